@@ -1,0 +1,8 @@
+using System;
+namespace weldavan.quarelio.fund.core.entity.gateway.def
+{
+	[Serializable]
+	public class ICPostExceptionReportOutput : ICBaseOutput
+	{
+	}
+}

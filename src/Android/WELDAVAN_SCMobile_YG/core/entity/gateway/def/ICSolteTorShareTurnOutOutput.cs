@@ -1,0 +1,17 @@
+using System;
+using System.Security.Cryptography;
+using weldavan.quarelio.fund.core.entity.gateway.def;
+using weldavan.quarelio.fund.core.entity.gateway.util;
+
+
+namespace weldavan.quarelio.fund.core.entity.gateway.def
+{
+[Serializable]
+public class ICSolteTorShareTurnOutOutput : ICBaseOutput
+{
+		private System.String applicationNo;
+		public virtual System.String ApplicationNo{get{return applicationNo;}set{applicationNo = value;}}
+		private System.DateTime transactionsDate;
+		public virtual System.DateTime TransactionsDate{get{return transactionsDate;}set{transactionsDate = value;}}
+}
+}

@@ -1,0 +1,57 @@
+using System;
+using weldavan.quarelio.fund.core.entity.gateway;
+
+namespace weldavan.quarelio.fund.core.entity.gateway.def
+{
+  [Serializable]
+  public class ICFundSmartTrendInvestmentPurchaseOutput : ICBaseOutput
+    {
+      private string agreementNo;
+      private DateTime acceptTime;
+      private DateTime transactionsDate;
+      
+      public ICFundSmartTrendInvestmentPurchaseOutput()
+    {
+        }
+		
+      public virtual string AgreementNo
+      {
+          get
+          {
+              return agreementNo;
+          }
+		
+          set
+          {
+              this.agreementNo = value;
+          }
+      }
+		
+      public virtual DateTime AcceptTime
+      {
+          get
+          {
+              return acceptTime;
+          }
+		
+          set
+          {
+              this.acceptTime = value;
+          }
+      }
+		
+      public virtual DateTime TransactionsDate
+      {
+          get
+          {
+              return transactionsDate;
+          }
+		
+          set
+          {
+              this.transactionsDate = value;
+          }
+      }
+		
+     }
+}

@@ -1,0 +1,7 @@
+namespace weldavan.quarelio.fund.core.controller
+{
+	public interface IFixInvestStep3View:IBaseView
+	{
+		void InitPage ();
+	}
+}

@@ -1,0 +1,7 @@
+namespace weldavan.quarelio.fund.core.controller
+{
+	public interface IFundSelectView :IBaseView
+	{
+		void RefreshUi ();
+	}
+}

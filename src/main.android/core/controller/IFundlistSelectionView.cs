@@ -1,0 +1,7 @@
+namespace weldavan.quarelio.fund.core.controller
+{
+	public interface IFundlistSelectionView : IBaseView
+	{
+		void Refresh (int row);
+	}
+}

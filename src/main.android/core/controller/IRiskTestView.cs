@@ -1,0 +1,7 @@
+namespace weldavan.quarelio.fund.core.controller
+{
+	public interface IRiskTestView :IBaseView
+	{
+    	void ShowUntest();
+	}
+}

@@ -1,0 +1,35 @@
+namespace weldavan.quarelio.fund.core.entity
+{
+	public enum CellIdentity
+	{
+		Empty = 0x0,
+		Empty1 = 0x1,
+		Empty2 = 0x2,
+		FundSelect = 0x3,
+		ToFundSelect = 0x4,
+		BankSelect = 0x5,
+		ToBankSelect = 0x6,
+		AmountInput = 0x7,
+		ShareInput = 0x8,
+		ChineseAmount = 0x9,
+		ChineseShare = 0xA,
+		TwoTips = 0xB,
+		ShareShow = 0xC,
+		AppointmentStyle = 0xD,
+		IndexCodeCondition = 0xE,
+		FundCodeCondition = 0xF,
+		BinaryOperation = 0x10,
+		ExpectValueCondition = 0x11,
+		AppointmentDate = 0x12,
+		ConfirmButton = 0x13,
+		FixedInvestCycle = 0x14,
+		SeparatelyCalculate = 0x15,
+		Icon = 0x16,
+		DisSelectIcon = 0x17,
+		SMSCode = 0x18,
+		RefreshCardNum = 0x19,
+		InputSPDBCardNum = 0x1A,
+		Treaty = 0x1B,
+		RedeemTypeSelect = 0x1C,
+	}
+}

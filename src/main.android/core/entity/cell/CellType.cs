@@ -1,0 +1,37 @@
+namespace weldavan.quarelio.fund.core.entity
+{
+	public enum CellType
+	{
+		Blank = 0x0,
+		FundSelect = 0x1,
+		ShareTypeSelect = 0x2,
+		BankSelect = 0x3,
+		AmountInput = 0x4,
+		ShareInput = 0x5,
+		ChineseAmount = 0x6,
+		ChineseShare = 0x7,
+		TwoTips = 0x8,
+		ShareShow = 0x9,
+		AgreementTitle = 0xA,
+		AgreementContent = 0xB,
+		AgreementCondition = 0xC,
+		SimpleSelect = 0xD,
+		SimpleDateSelect = 0xE,
+		LeftMenu = 0xF,
+		LeftMenuLine = 0x10,
+		ConfirmButton = 0x11,
+		PersonalInfo = 0x12,
+		PersonalInfoGray = 0x13,
+		SimpleDisableSelect = 0x14,
+		SimpleSwitch = 0x15,
+		SimpleDisabledSwitch = 0x16,
+		Icon = 0x17,
+		DisSelectIcon = 0x18,
+		SMSCode = 0x19,
+		RefreshCardNum = 0x1A,
+		InputSPDBCardNum = 0x1B,
+		Treaty = 0x1C,
+		RedeemTypeSelect = 0x1D,
+		CurrencyBalance = 0x1E,
+	}
+}

@@ -1,0 +1,40 @@
+using System; 
+ 
+namespace weldavan.quarelio.fund.core.entity.gateway.def { 
+	/// <summary> 
+	/// 对外产品预约服务修改输出类 
+	/// </summary> 
+	[Serializable]
+	public class ICFundAppointmentRedeemUpdateOutput : ICBaseOutput { 
+ 
+		// 协议编号 
+		private string agreementNo; 
+ 
+		// 受理时间 
+		private DateTime acceptTime; 
+ 
+		// 交易日期 
+		private DateTime transactionsDate; 
+        
+		public ICFundAppointmentRedeemUpdateOutput() { 
+		} 
+		
+         
+		public virtual string AgreementNo {
+			get{return agreementNo;}
+			set{agreementNo = value;}
+		}
+		
+         
+		public virtual DateTime AcceptTime {
+			get{return acceptTime;}
+			set{acceptTime = value;}
+		}
+		
+         
+		public virtual DateTime TransactionsDate {
+			get{return transactionsDate;}
+			set{transactionsDate = value;}
+		}
+	} 
+} 

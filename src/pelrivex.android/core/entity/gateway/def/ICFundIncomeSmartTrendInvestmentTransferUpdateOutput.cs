@@ -1,0 +1,54 @@
+using System;
+
+using weldavan.quarelio.fund.core.entity.gateway.util;
+
+namespace weldavan.quarelio.fund.core.entity.gateway.def
+{
+	/// <summary>
+    /// 【基金-拟客户自行下载】基金收益智能趋势定投转换修改应答（c0Q）
+	/// </summary>
+    [Serializable]
+    public class ICFundIncomeSmartTrendInvestmentTransferUpdateOutput : ICBaseOutput
+    {
+		
+		/// <summary>
+        /// 【协议号】
+		/// </summary>
+		private string agreementNo;
+		
+		/// <summary>
+        /// 【协议受理时间】
+		/// </summary>
+		private DateTime acceptTime;
+		
+		/// <summary>
+        /// 【转出基金交易日期】
+		/// </summary>
+		private DateTime transactionsDate;
+		
+		/// <summary>
+		/// 【协议号】
+		/// </summary>
+		public virtual string AgreementNo{
+			get{return agreementNo;}
+			set{this.agreementNo = value;}
+		}
+		
+		/// <summary>
+		/// 【协议受理时间】
+		/// </summary>
+		public virtual DateTime AcceptTime{
+			get{return acceptTime;}
+			set{this.acceptTime = value;}
+		}
+		
+		/// <summary>
+		/// 【转出基金交易日期】
+		/// </summary>
+		public virtual DateTime TransactionsDate{
+			get{return transactionsDate;}
+			set{this.transactionsDate = value;}
+		}
+		
+    }
+}

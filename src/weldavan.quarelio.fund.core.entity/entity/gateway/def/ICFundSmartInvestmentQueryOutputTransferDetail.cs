@@ -1,0 +1,382 @@
+using System;
+using weldavan.quarelio.fund.core.entity.gateway.util;
+
+namespace weldavan.quarelio.fund.core.entity.gateway.def
+{
+    [Serializable]
+    public class ICFundSmartInvestmentQueryOutputTransferDetail
+    {
+        private String agreementNo;
+        private DateTime startDate;
+        private String appointmentName;
+        private String outFundCode;
+        private String outShareType;
+        private String outTransactionsAccount;
+        private String inFundCode;
+        private String inShareType;
+        private String inTransactionsAccount;
+        private String cycleUnit;
+        private String cycleValue;
+        private String transactionsDate;
+        private String referenceIndexCode;
+        private String referenceAverageType;
+        private String referenceDeviateThreshold;
+        private double normalAmount;
+        private double highAmount;
+        private double lowAmount;
+        private String separatelyCalculateFlag;
+        private DateTime terminationDate;
+        private String agreementState;
+        private int successExecuteCount;
+        private int failExecuteCount;
+        private DateTime lastExecuteDate;
+        private double assetsBalance;
+        private double income;
+
+        public ICFundSmartInvestmentQueryOutputTransferDetail()
+        {
+
+        }
+
+        public virtual String AgreementNo
+        {
+			get
+			{
+                return this.agreementNo;
+			}
+			set
+			{
+                this.agreementNo = value;
+			}
+        }
+
+        public virtual DateTime StartDate
+        {
+			get
+			{
+                return this.startDate;
+			}
+			set
+			{
+                this.startDate = value;
+			}
+        }
+
+        public virtual String AppointmentName
+        {
+			get
+			{
+                return this.appointmentName;
+			}
+			set
+			{
+                this.appointmentName = value;
+			}
+        }
+
+        public virtual String OutFundCode
+        {
+			get
+			{
+                return this.outFundCode;
+			}
+			set
+			{
+                this.outFundCode = value;
+			}
+        }
+
+        public virtual String OutShareType
+        {
+			get
+			{
+                return this.outShareType;
+			}
+			set
+			{
+                this.outShareType = value;
+			}
+        }
+
+        public virtual String OutTransactionsAccount
+        {
+			get
+			{
+                return this.outTransactionsAccount;
+			}
+			set
+			{
+                this.outTransactionsAccount = value;
+			}
+        }
+
+        public virtual String InFundCode
+        {
+			get
+			{
+                return this.inFundCode;
+			}
+			set
+			{
+                this.inFundCode = value;
+			}
+        }
+
+        public virtual String InShareType
+        {
+			get
+			{
+                return this.inShareType;
+			}
+			set
+			{
+                this.inShareType = value;
+			}
+        }
+
+        public virtual String InTransactionsAccount
+        {
+			get
+			{
+                return this.inTransactionsAccount;
+			}
+			set
+			{
+                this.inTransactionsAccount = value;
+			}
+        }
+
+        public virtual String CycleUnit
+        {
+			get
+			{
+                return this.cycleUnit;
+			}
+			set
+			{
+                this.cycleUnit = value;
+			}
+        }
+
+        public virtual String CycleValue
+        {
+			get
+			{
+                return this.cycleValue;
+			}
+			set
+			{
+                this.cycleValue = value;
+			}
+        }
+
+        public virtual String TransactionsDate
+        {
+			get
+			{
+                return this.transactionsDate;
+			}
+			set
+			{
+                this.transactionsDate = value;
+			}
+        }
+
+        public virtual String ReferenceIndexCode
+        {
+			get
+			{
+                return this.referenceIndexCode;
+			}
+			set
+			{
+                this.referenceIndexCode = value;
+			}
+        }
+
+        public virtual String ReferenceAverageType
+        {
+			get
+			{
+                return this.referenceAverageType;
+			}
+			set
+			{
+                this.referenceAverageType = value;
+			}
+        }
+
+        public virtual String ReferenceDeviateThreshold
+        {
+			get
+			{
+                return this.referenceDeviateThreshold;
+			}
+			set
+			{
+                this.referenceDeviateThreshold = value;
+			}
+        }
+
+        public virtual double NormalAmount
+        {
+			get
+			{
+                return this.normalAmount;
+			}
+			set
+			{
+                this.normalAmount = value;
+			}
+        }
+
+        public virtual double HighAmount
+        {
+			get
+			{
+                return this.highAmount;
+			}
+			set
+			{
+                this.highAmount = value;
+			}
+        }
+
+        public virtual double LowAmount
+        {
+			get
+			{
+                return this.lowAmount;
+			}
+			set
+			{
+                this.lowAmount = value;
+			}
+        }
+
+        public virtual String SeparatelyCalculateFlag
+        {
+			get
+			{
+                return this.separatelyCalculateFlag;
+			}
+			set
+			{
+                this.separatelyCalculateFlag = value;
+			}
+        }
+
+        public virtual DateTime TerminationDate
+        {
+			get
+			{
+                return this.terminationDate;
+			}
+			set
+			{
+                this.terminationDate = value;
+			}
+        }
+
+        public virtual String AgreementState
+        {
+			get
+			{
+                return this.agreementState;
+			}
+			set
+			{
+                this.agreementState = value;
+			}
+        }
+
+        public virtual int SuccessExecuteCount
+        {
+			get
+			{
+                return this.successExecuteCount;
+			}
+			set
+			{
+                this.successExecuteCount = value;
+			}
+        }
+
+        public virtual int FailExecuteCount
+        {
+			get
+			{
+                return this.failExecuteCount;
+			}
+			set
+			{
+                this.failExecuteCount = value;
+			}
+        }
+
+        public virtual DateTime LastExecuteDate
+        {
+			get
+			{
+                return this.lastExecuteDate;
+			}
+			set
+			{
+                this.lastExecuteDate = value;
+			}
+        }
+
+        public virtual double AssetsBalance
+        {
+			get
+			{
+                return this.assetsBalance;
+			}
+			set
+			{
+                this.assetsBalance = value;
+			}
+        }
+
+        public virtual double Income
+        {
+			get
+			{
+                return this.income;
+			}
+			set
+			{
+                this.income = value;
+			}
+        }
+        public virtual void deserialize(byte[] buf, ref int readIndex)
+        {
+            AgreementNo = GatewayUtils.ReadLongString(buf, ref readIndex, 2);
+            StartDate = GatewayUtils.ReadDate(buf, ref readIndex, 8);
+            AppointmentName = GatewayUtils.ReadLongString(buf, ref readIndex, 2);
+            OutFundCode = GatewayUtils.ReadString(buf, ref readIndex, 6);
+            OutShareType = GatewayUtils.ReadString(buf, ref readIndex, 1);
+            OutTransactionsAccount = GatewayUtils.ReadLongString(buf, ref readIndex, 2);
+            InFundCode = GatewayUtils.ReadString(buf, ref readIndex, 6);
+            InShareType = GatewayUtils.ReadString(buf, ref readIndex, 1);
+            InTransactionsAccount = GatewayUtils.ReadLongString(buf, ref readIndex, 2);
+            CycleUnit = GatewayUtils.ReadString(buf, ref readIndex, 1);
+            CycleValue = GatewayUtils.ReadString(buf, ref readIndex, 2);
+            TransactionsDate = GatewayUtils.ReadString(buf, ref readIndex, 2);
+            ReferenceIndexCode = GatewayUtils.ReadString(buf, ref readIndex, 6);
+            ReferenceAverageType = GatewayUtils.ReadString(buf, ref readIndex, 2);
+            ReferenceDeviateThreshold = GatewayUtils.ReadString(buf, ref readIndex, 2);
+            NormalAmount = GatewayUtils.ReadDouble(buf, ref readIndex, 16, 2);
+            HighAmount = GatewayUtils.ReadDouble(buf, ref readIndex, 16, 2);
+            LowAmount = GatewayUtils.ReadDouble(buf, ref readIndex, 16, 2);
+            SeparatelyCalculateFlag = GatewayUtils.ReadString(buf, ref readIndex, 1);
+            TerminationDate = GatewayUtils.ReadDate(buf, ref readIndex, 8);
+            AgreementState = GatewayUtils.ReadString(buf, ref readIndex, 1);
+            SuccessExecuteCount = GatewayUtils.ReadInteger(buf, ref readIndex, 8);
+            FailExecuteCount = GatewayUtils.ReadInteger(buf, ref readIndex, 8);
+            LastExecuteDate = GatewayUtils.ReadDate(buf, ref readIndex, 8);
+            AssetsBalance = GatewayUtils.ReadDouble(buf, ref readIndex, 16, 2);
+            Income = GatewayUtils.ReadDouble(buf, ref readIndex, 16, 2);
+        }
+    }
+}
