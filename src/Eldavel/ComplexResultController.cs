@@ -2,7 +2,6 @@ namespace weldavan.quarelio.fund.core.controller {
 
     using System;
     using System.Collections.Generic;
-    using weldavan.quarelio.fund.core.baseview;
     using weldavan.quarelio.fund.core.entity;
 
     // 套餐办理类

@@ -1,9 +1,5 @@
 using weldavan.quarelio.fund.core.entity;
 using weldavan.quarelio.fund.core.controller;
-using weldavan.quarelio.fund.core.entity.bean;
-using weldavan.quarelio.fund.core.communication;
-using weldavan.quarelio.fund.core.communication.stub;
-using weldavan.quarelio.fund.core.communication.request;
 
 namespace weldavan.quarelio.fund.android
 {

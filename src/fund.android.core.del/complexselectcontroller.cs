@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using weldavan.common.utils;
 using weldavan.quarelio.fund.core.entity;
-using weldavan.quarelio.fund.core.sdk;
 
 namespace weldavan.quarelio.fund.core.controller
 {

@@ -7,8 +7,6 @@ namespace weldavan.quarelio.fund.android.ui
   using weldavan.quarelio.fund.core.controller;
   using weldavan.quarelio.fund.core.entity;
   using weldavan.quarelio.fund.mono.biz.gateway.client;
-  using weldavan.quarelio.fund.mono.biz.log;
-  using weldavan.quarelio.fund.mono.biz.gateway.service;
   using Java.Lang;
   using Android.Views.Animations;
   using weldavan.quarelio.fund.core.entity.gateway.def;

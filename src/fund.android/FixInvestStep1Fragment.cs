@@ -8,7 +8,6 @@ namespace weldavan.quarelio.fund.android.ui
   using Android.Widget;
   using weldavan.quarelio.fund.core.controller;
   using weldavan.quarelio.fund.core.entity;
-    using weldavan.quarelio.fund.core.view.impl;
     using weldavan.quarelio.fund.mono.biz.gateway.client;
     public class FixInvestStep1Fragment : BaseChildFragment, IFixInvestView
   {

@@ -10,7 +10,7 @@ using Android.Runtime;
 
 namespace weldavan.quarelio.fund.android.ui
 {
-    public class SelectFragment : BaseFragment, ISimpleSelectView
+    public partial class SelectFragment : BaseFragment, ISimpleSelectView
     {
         #region 成员变量
 

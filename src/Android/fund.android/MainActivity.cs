@@ -18,10 +18,6 @@ using Android.Graphics;
 using Android.Text;
 using weldavan.quarelio.fund.core.controller;
 using weldavan.quarelio.fund.core.entity;
-using weldavan.quarelio.fund.mono.android;
-using weldavan.quarelio.fund.core.service;
-using weldavan.quarelio.fund.core.logger;
-using weldavan.quarelio.fund.core.exception;
 
 namespace weldavan.quarelio.fund.android.ui
 {

@@ -12,8 +12,6 @@ using Android.Widget;
 
 using weldavan.quarelio.fund.core.controller;
 using weldavan.quarelio.fund.android.ui;
-using weldavan.quarelio.fund.core.common;
-using weldavan.quarelio.fund.android.ui.framework;
 
 namespace weldavan.quarelio.fund.android.ui
 {

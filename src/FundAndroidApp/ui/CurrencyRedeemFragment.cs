@@ -12,7 +12,6 @@ using weldavan.quarelio.fund.core.controller;
 using weldavan.quarelio.fund.core.entity;
 using Android.Text;
 using Android.Graphics;
-using weldavan.common.entity;
 using Android.Views.Animations;
 
 namespace weldavan.quarelio.fund.android.ui

@@ -2,7 +2,6 @@ using System;
 using Android.Content;
 using Android.Util;
 using Android.Views;
-using weldavan.common.entity;
 using weldavan.common.utils;
 using weldavan.android.common.entity;
 using weldavan.quarelio.fund.core.controller;

@@ -5,7 +5,6 @@ using Android.Content;
 using weldavan.quarelio.fund.core.controller;
 using Android.Graphics;
 using weldavan.common.utils;
-using weldavan.quarelio.fund.core.uibase;
 using Android.Views;
 using Android.Widget;
 using Android.Util;

@@ -7,7 +7,6 @@ using weldavan.quarelio.fund.core.biz.gateway.client;
 using weldavan.quarelio.fund.core.biz.gateway.client.command;
 using weldavan.quarelio.fund.core.entity.gateway.def;
 using weldavan.common.utils;
-using weldavan.common.controller;
 
 namespace weldavan.quarelio.fund.core.controller
 {

@@ -1,6 +1,5 @@
 using System;
 using weldavan.common.utils;
-using weldavan.common.utils.log;
 using weldavan.quarelio.fund.core.entity;
 
 namespace weldavan.quarelio.fund.core.entity {

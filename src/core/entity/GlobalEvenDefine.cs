@@ -1,4 +1,3 @@
-using weldavan.quarelio.fund.core.entity.v1001;
 using weldavan.common.utils;
 using weldavan.quarelio.fund.core.controller;
 

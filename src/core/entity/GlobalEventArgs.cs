@@ -59,7 +59,7 @@ namespace weldavan.quarelio.fund.core.entity {
     /// <summary>
     /// function 类型的事件定义.
     /// </summary>
-    public class GlobalEventFunctionArgs : GlobalEventArgs {
+    public partial class GlobalEventFunctionArgs : GlobalEventArgs {
         /// <summary>
         /// 构造方法.
         /// </summary>

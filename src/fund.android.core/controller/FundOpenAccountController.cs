@@ -8,9 +8,7 @@ using weldavan.quarelio.fund.core.entity.gateway.def;
 using weldavan.quarelio.fund.core.entity.gateway;
 using weldavan.quarelio.fund.core.entity;
 using weldavan.quarelio.fund.core.controller;
-using weldavan.quarelio.fund.core.controller.main;
-using weldavan.quarelio.fund.core.resource;
-using AndHUD;
+using AndroidHUD;
 
 
 namespace weldavan.quarelio.fund.core.controller

@@ -10,7 +10,6 @@ using Android.Widget;
 using Android.OS;
 using Android.Text;
 using weldavan.quarelio.fund.mono.biz.gateway.client;
-using weldavan.quarelio.fund.core.entity.gateway.exchange;
 using weldavan.quarelio.fund.core.entity;
 using Android.Text.Style;
 using Java.Lang;

@@ -13,7 +13,6 @@ using Android.Text;
 using Android.Text.Style;
 using Android.Graphics;
 using weldavan.quarelio.fund.core.entity;
-using weldavan.quarelio.fund.core.entity.gateway.exchange;
 using weldavan.quarelio.fund.mono.biz.gateway.client;
 
 namespace weldavan.quarelio.fund.android.ui

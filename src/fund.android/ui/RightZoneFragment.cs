@@ -18,7 +18,7 @@ using weldavan.quarelio.fund.core.entity;
 
 namespace weldavan.quarelio.fund.android.ui
 {
-    public class RightZoneFragment: BaseFragment, IRightZoneView
+    public partial class RightZoneFragment: BaseFragment, IRightZoneView
     {
 
         List<Button> btns;

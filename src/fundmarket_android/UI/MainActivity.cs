@@ -13,9 +13,7 @@ using Android.Views.Animations;
 using Android.Views.InputMethods;
 using Android.Widget;
 using weldavan.common.utils;
-using weldavan.quarelio.fund.android.adater;
 using weldavan.quarelio.fund.android.ui;
-using weldavan.quarelio.fund.core.biz.trade;
 using weldavan.quarelio.fund.core.controller;
 using weldavan.quarelio.fund.core.entity;
 using Android.Util;
@@ -32,7 +30,7 @@ namespace weldavan.quarelio.fund.android.ui
     Theme = "@android:style/Theme.NoTitleBar",
     ScreenOrientation = ScreenOrientation.Portrait // 禁用横屏
     )]
-    public class MainActivity : BaseActivity, IMainView
+    public class MainActivity : BaseActivity, IMainView, ICommonViewProvider, ICommandWaiting
     {
         public const float MENU_SHOW_RATE = 0.85f;
 

@@ -9,7 +9,6 @@ using Android.OS;
 using Android.Graphics;
 using Android.Views;
 using Android.Widget;
-using cn.com.quarelio.fund.acts;
 using weldavan.common.utils;
 using weldavan.quarelio.fund.core.controller;
 using weldavan.quarelio.fund.core.entity;

@@ -10,7 +10,6 @@ using Android.Util;
 using Java.Util;
 using Android.App;
 using Android.Test.Suitebuilder.Annotation;
-using weldavan.quarelio.fund.core.platform;
 
 namespace weldavan.quarelio.fund.android.ui
 {

@@ -3,16 +3,9 @@ using System.Collections.Generic;
 
 using weldavan.quarelio.fund.core.biz.gateway.client.command;
 using weldavan.quarelio.fund.core.entity;
-using weldavan.quarelio.fund.core.entity.util;
-using weldavan.quarelio.fund.core.entity.gateway.@object;
 using weldavan.quarelio.fund.core.entity.gateway.def;
-using weldavan.quarelio.fund.core.entity.common;
-using weldavan.quarelio.fund.core.entity.setting;
-using weldavan.quarelio.fund.core.biz.calc;
 using weldavan.quarelio.fund.core.biz.gateway.client;
 using weldavan.quarelio.fund.core.biz.gateway;
-using weldavan.quarelio.fund.core.controller.command;
-using weldavan.quarelio.fund.core.controller.data;
 
 namespace weldavan.quarelio.fund.core.controller
 {

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using weldavan.quarelio.fund.core.biz.gateway.client.command;
 using weldavan.quarelio.fund.core.biz.gateway.client;
-using weldavan.quarelio.fund.core.controller.command;
 using weldavan.quarelio.fund.core.entity.gateway.def;
-using weldavan.quarelio.fund.core.controller.data;
 
 namespace weldavan.quarelio.fund.core.controller
 {

@@ -1,9 +1,6 @@
 using System;
 using weldavan.quarelio.fund.core.entity;
 using weldavan.quarelio.fund.core.entity.gateway.def;
-using weldavan.quarelio.fund.core.io;
-using weldavan.quarelio.fund.core.util;
-using weldavan.quarelio.fund.core.util.logger;
 using weldavan.quarelio.fund.core.biz.gateway.client.command;
 
 namespace weldavan.quarelio.fund.core.biz.gateway.client

@@ -3,7 +3,6 @@ using weldavan.quarelio.fund.core.biz.gateway.client.command;
 using weldavan.quarelio.fund.core.entity;
 using weldavan.quarelio.fund.core.entity.gateway;
 using weldavan.quarelio.fund.core.entity.gateway.def;
-using weldavan.quarelio.fund.core.biz.gateway.client.proxy.handler;
 
 namespace weldavan.quarelio.fund.core.biz.gateway.client
 {

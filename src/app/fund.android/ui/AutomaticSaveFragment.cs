@@ -7,8 +7,6 @@ using Android.App;
 using Java.Util;
 using weldavan.quarelio.fund.core;
 using weldavan.quarelio.fund.core.controller;
-using weldavan.quarelio.fund.android.ui.view;
-using weldavan.quarelio.fund.core.platform;
 
 namespace weldavan.quarelio.fund.android.ui
 {

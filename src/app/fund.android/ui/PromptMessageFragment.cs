@@ -15,6 +15,7 @@ namespace weldavan.quarelio.fund.android.ui
         private TextView txtMoneyAndDate;
         private Button btnIKnow;
 		private ImageView imgBankLogo;
+		private RelativeLayout hy;
 
         public PromptMessageFragment()
         { }
@@ -42,6 +43,7 @@ namespace weldavan.quarelio.fund.android.ui
             txtBankName = view.FindViewById<TextView>(Resource.Id.txt_bank_name);
             txtMoneyAndDate = view.FindViewById<TextView>(Resource.Id.txt_money_date);
             btnIKnow = view.FindViewById<Button>(Resource.Id.btn_i_know);
+            hy = view.FindViewById<RelativeLayout>(Resource.Id.hy);
 
             hy.Visibility = ViewStates.Gone;
 

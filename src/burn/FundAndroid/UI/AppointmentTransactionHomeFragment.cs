@@ -12,7 +12,6 @@ using Java.Lang;
 using Java.Sql;
 using Exception = System.Exception;
 using String = System.String;
-using weldavan.quarelio.fund.android.component;
 
 namespace weldavan.quarelio.fund.android.ui
 {

@@ -12,27 +12,17 @@ using Android.Text;
 using Android.Views;
 using Android.Views.Animations;
 using Android.Widget;
-using Com.Jeremyfeinstein.Slidingmenu.Lib;
 
 using weldavan.quarelio.fund.android;
-using weldavan.quarelio.fund.android.data;
 using weldavan.quarelio.fund.android.ui;
-using weldavan.quarelio.fund.android.widget;
 using weldavan.quarelio.fund.core.controller;
 using weldavan.quarelio.fund.core.entity;
 using weldavan.quarelio.fund.core.biz;
 using weldavan.quarelio.fund.mono.biz.gateway.client;
-using weldavan.quarelio.fund.core.entity.enums;
 
 using Android.Media;
 using Java.Math;
 using Java.Lang;
-using weldavan.quarelio.fund.android.Utils;
-using fund.android;
-using weldavan.quarelio.fund.core.entity.message;
-using transfuse.alipay;
-using weldavan.quarelio.fund.mono.app.response;
-using weldavan.quarelio.fund.mono.app.response.trade;
 
 namespace weldavan.quarelio.fund.android.ui
 {

@@ -10,12 +10,9 @@ using Android.Runtime;
 using Android.Text;
 using Android.Views;
 using Android.Widget;
-using Com.Jeremyfeinstein.Slidingmenu.Lib;
 
 using weldavan.quarelio.fund.android;
-using weldavan.quarelio.fund.android.data;
 using weldavan.quarelio.fund.android.ui;
-using weldavan.quarelio.fund.android.widget;
 using weldavan.quarelio.fund.core.controller;
 using weldavan.quarelio.fund.core.entity;
 using weldavan.quarelio.fund.core.biz;
@@ -24,9 +21,6 @@ using weldavan.quarelio.fund.mono.biz.gateway.client;
 using Android.Media;
 using Java.Math;
 using Java.Lang;
-using weldavan.quarelio.fund.android.Utils;
-using fund.android;
-using weldavan.quarelio.fund.core.entity.message;
 
 namespace weldavan.quarelio.fund.android.ui
 {

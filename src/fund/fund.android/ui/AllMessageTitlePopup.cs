@@ -6,10 +6,7 @@ using Android.Views;
 using Android.Widget;
 using Android.Views.Animations;
 using weldavan.common.utils;
-using weldavan.quarelio.fund.core.common;
 using weldavan.quarelio.fund.core.controller;
-using weldavan.quarelio.fund.core.entities;
-using weldavan.quarelio.fund.core.services;
 
 namespace weldavan.quarelio.fund.android.ui
 {

@@ -8,9 +8,7 @@ using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
 using weldavan.quarelio.fund.core.controller;
-using weldavan.quarelio.fund.core.dto;
 using weldavan.quarelio.fund.core.utils;
-using weldavan.quarelio.fund.core.view;
 
 namespace weldavan.quarelio.fund.android.ui
 {

@@ -8,7 +8,7 @@ using weldavan.common.utils;
 
 namespace weldavan.quarelio.fund.android.ui
 {
-    public class SwitchButton : View,IOnClickListener
+    public class SwitchButton : View,View.IOnClickListener
     {
         public event Action RefreshBtn;
         bool Checked = false;

@@ -9,7 +9,6 @@ using Android.Widget;
 using Android.Views.Animations;
 using weldavan.quarelio.fund.core.controller;
 using Newtonsoft.Json;
-using weldavan.common.net;
 using weldavan.common.utils;
 
 namespace weldavan.quarelio.fund.android.ui

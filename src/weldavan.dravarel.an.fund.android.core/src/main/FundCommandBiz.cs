@@ -1,8 +1,5 @@
 using System;
-using weldavan.quarelio.fund.core.biz.gateway.execute;
-using weldavan.quarelio.fund.core.biz.gateway.server.command;
 using weldavan.quarelio.fund.core.biz.gateway.client.command;
-using weldavan.quarelio.fund.core.biz.executecore;
 using weldavan.quarelio.fund.core.entity.gateway.def;
 
 namespace weldavan.quarelio.fund.core.biz.gateway.client

@@ -15,7 +15,6 @@ using Javax.Security.Auth.X500;
 
 using Newtonsoft.Json;
 
-using weldavan.quarelio.fund.android.utils;
 using weldavan.quarelio.fund.core.controller;
 using weldavan.quarelio.fund.core.entity;
 

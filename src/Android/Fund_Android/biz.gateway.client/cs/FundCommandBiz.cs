@@ -1,10 +1,6 @@
 using System;
 using weldavan.quarelio.fund.core.entity.gateway.def;
-using weldavan.quarelio.fund.core.util;
-using weldavan.quarelio.fund.core.boundary.gateway.def;
 using weldavan.quarelio.fund.core.biz.gateway.client.command;
-using weldavan.quarelio.fund.core.entity.def;
-using weldavan.quarelio.fund.core.entity.api.define;
 
 
 namespace weldavan.quarelio.fund.core.biz.gateway.client {

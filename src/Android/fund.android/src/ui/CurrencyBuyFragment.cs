@@ -11,8 +11,6 @@ using Newtonsoft.Json.Linq;
 using weldavan.quarelio.fund.mono.biz.gateway.client;
 using Android.Views.Animations;
 using weldavan.quarelio.fund.core.entity;
-using weldavan.quarelio.fund.android.entity;
-using weldavan.quarelio.fund.android.ui.widget;
 using weldavan.quarelio.fund.core.controller;
 using Android.Graphics;
 using weldavan.quarelio.fund.core.utils;

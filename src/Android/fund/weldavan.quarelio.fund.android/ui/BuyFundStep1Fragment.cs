@@ -12,10 +12,7 @@ using Android.Graphics;
 using Android.Graphics.Drawables;
 
 using weldavan.quarelio.fund.core.controller;
-using weldavan.quarelio.fund.core.errors;
-using weldavan.quarelio.fund.core.resource;
 
-using weldavan.quarelio.fund.ui;
 using Timer = System.Timers.Timer;
 
 namespace weldavan.quarelio.fund.android.ui

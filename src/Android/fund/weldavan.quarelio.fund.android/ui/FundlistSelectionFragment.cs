@@ -5,7 +5,6 @@ using Android.Views;
 using Android.Widget;
 using Android.OS;
 using weldavan.quarelio.fund.core.controller;
-using weldavan.quarelio.fund.core.task;
 using weldavan.quarelio.fund.core.entity;
 
 namespace weldavan.quarelio.fund.android.ui

@@ -21,7 +21,7 @@ using Java.Lang;
 
 namespace weldavan.quarelio.fund.android.ui
 {
-	public class MyAssetFragment : BaseParentFragment, MyAssetController.IMyAssetView
+	public partial class MyAssetFragment : BaseParentFragment, MyAssetController.IMyAssetView
 	{
 		Button piechartBtn;
 		Button piechart_bottom_Btn;

@@ -11,14 +11,12 @@ using Android.App;
 using Android.Media;
 using Android.OS;
 using Android.Text;
-using weldavan.quarelio.fund.core.entity.service;
 using System.Net.Sockets;
 using Android.Locations;
 using Android.Net.Sip;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using weldavan.quarelio.fund.android;
-using cn.com.quarelio.fund.acts;
 
 namespace weldavan.quarelio.fund.android.ui
 {

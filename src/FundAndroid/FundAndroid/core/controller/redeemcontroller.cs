@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using android.content;
 using System.Text.RegularExpressions;
 using System.Globalization;
 

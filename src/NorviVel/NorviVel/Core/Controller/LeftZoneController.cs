@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using weldavan.common.interfaces;
 using weldavan.common.utils;
 using weldavan.quarelio.fund.core.entity;
 using weldavan.quarelio.fund.core.entity.gateway.def;

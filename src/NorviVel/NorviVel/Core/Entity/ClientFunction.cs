@@ -248,7 +248,7 @@ namespace weldavan.quarelio.fund.core.entity
 		/// </summary>
 		public bool NeedSPDBCardNum{ get; set; }
 	}
-	public class FunctionItem
+	public partial class FunctionItem
 	{
        /// <summary>
        /// 构造函数
@@ -280,7 +280,7 @@ namespace weldavan.quarelio.fund.core.entity
         public int FunctionCode { get; set; }
 	}
 	
-	public class CellItem
+	public partial class CellItem
 	{
 		public CellItem(CellType type, CellIdentity identity, string text1, string text2, string text3, bool isShow):this(type, identity, text1, text2, text3, null, isShow)
 		{

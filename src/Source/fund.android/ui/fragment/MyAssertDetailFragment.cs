@@ -10,7 +10,6 @@ using System.Collections.Generic;
 using weldavan.quarelio.fund.core.controller;
 using weldavan.quarelio.fund.core;
 using Android.Graphics;
-using weldavan.quarelio.fund.util;
 using Android.Graphics.Drawables;
 using Android.Util;
 using weldavan.quarelio.fund.core.entity.gateway.def;

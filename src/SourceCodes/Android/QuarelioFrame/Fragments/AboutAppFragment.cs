@@ -10,7 +10,7 @@ using Android.Graphics;
 
 namespace weldavan.quarelio.fund.android.ui
 {
-	public class AboutAppFragment : BaseChildFragment,IAboutQuarelioView
+	public partial class AboutAppFragment : BaseChildFragment,IAboutQuarelioView
 	{
 
         public ListViewAdapter listViewAdapter;

@@ -12,8 +12,6 @@ using weldavan.quarelio.fund.core.entity;
 
 using Android.Runtime;
 using Android.Content;
-using weldavan.quarelio.fund.core.entity.contract.argument;
-using weldavan.quarelio.fund.core.entity.contract;
 using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.Provider;

@@ -31,5 +31,9 @@ namespace weldavan.quarelio.fund.core.entity
 		InputSPDBCardNum = 0x1A,
 		Treaty = 0x1B,
 		RedeemTypeSelect = 0x1C,
+		DetailInfo = 0x1D,
+		FundMenu = 0x1E,
+		Segment = 0x1F,
+		SimpleReminderTitle = 0x20,
 	}
 }

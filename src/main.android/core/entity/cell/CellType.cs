@@ -33,5 +33,6 @@ namespace weldavan.quarelio.fund.core.entity
 		Treaty = 0x1C,
 		RedeemTypeSelect = 0x1D,
 		CurrencyBalance = 0x1E,
+		HeaderCell = 0x1F,
 	}
 }

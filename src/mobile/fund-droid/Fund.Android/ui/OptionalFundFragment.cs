@@ -7,7 +7,6 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using weldavan.quarelio.fund.android;
-using weldavan.quarelio.fund.android.ui.view;
 using weldavan.quarelio.fund.core.controller;
 using weldavan.quarelio.fund.core.entity;
 using Android.Views.Animations;

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using Newtonsoft.Json;
-using weldavan.quarelio.fund.core.view ;
 using weldavan.quarelio.fund.core.entity;
 using weldavan.quarelio.fund.core.biz.gateway.client;
 using weldavan.quarelio.fund.core.biz.gateway.client.command;
@@ -10,7 +9,7 @@ using weldavan.quarelio.fund.core.entity.gateway.def;
 
 namespace weldavan.quarelio.fund.core.controller
 {
-	public class GestureVirifictionController: BaseController<IGestureVirifictionView>
+	public partial class GestureVirifictionController: BaseController<IGestureVirifictionView>
 	{
 		private GestureVirifictionDataArgs selectDataArgs ; 
 

@@ -11,6 +11,7 @@ namespace weldavan.quarelio.fund.android.ui
     {
         public ListView listView;
         public ListViewAdapter listViewAdapter;
+        public Button bt_unBundlingBankCard;
 
         public BankCardDetailFragment(): base()
         {
@@ -31,6 +32,7 @@ namespace weldavan.quarelio.fund.android.ui
             base.InitializeComponent(view);
             var context = Activity;
             listView = view.FindViewById<ListView>(Resource.Id.listview_base);
+            bt_unBundlingBankCard = view.FindViewById<Button>(Resource.Id.bt_unBundlingBankCard);
             listView.Adapter = listViewAdapter;
 
             bt_unBundlingBankCard.Click += delegate

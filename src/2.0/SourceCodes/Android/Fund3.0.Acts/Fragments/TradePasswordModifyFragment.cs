@@ -12,7 +12,7 @@ namespace weldavan.quarelio.fund.android.ui
     {
         private Button confrimBtn;
         private EditText OldPassWord, NewPassWord, RepeatNewPassWord, id_no;
-        private LinearLayout parent;
+        private LinearLayout parent, id_no_layout;
 
         public TradePasswordModifyFragment() :
             base()
@@ -38,6 +38,7 @@ namespace weldavan.quarelio.fund.android.ui
             RepeatNewPassWord = view.FindViewById<EditText>(Resource.Id.RepeatNewPassWord);
 
             parent = view.FindViewById<LinearLayout>(Resource.Id.parent);
+            id_no_layout = view.FindViewById<LinearLayout>(Resource.Id.id_no_layout);
 
             id_no = view.FindViewById<EditText>(Resource.Id.id_no);
 

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using weldavan.quarelio.fund.core.biz.gateway.client;
 using weldavan.quarelio.fund.core.biz.gateway.client.command;
-using weldavan.quarelio.fund.core.controller.query;
 using weldavan.quarelio.fund.core.entity;
 using weldavan.quarelio.fund.core.entity.gateway.def;
 using weldavan.quarelio.fund.mono.biz.gateway.client;

@@ -227,7 +227,7 @@ namespace weldavan.quarelio.fund.core.controller
 			return trackSubmitInfo;
 		}
 		
-		public void pushTradeTrack(String exitview,String tradeType,String enterview,String money){
+		public void pushTradeTrack(String exitview,String tradeType,String enterview,String money=""){
 			TrackSubmitInfo trackSubmitInfo=GetTradeSubmitInfo(exitview,tradeType,enterview,money);
 			trackSubmitInfo.TrackType="Trade";
 			fundBiz.SaveQuery(trackSubmitInfo.ToString());

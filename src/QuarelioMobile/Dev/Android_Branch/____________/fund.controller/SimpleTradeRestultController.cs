@@ -6,8 +6,6 @@ using weldavan.quarelio.fund.core.entity;
 using weldavan.quarelio.fund.core.biz;
 using weldavan.quarelio.fund.core.biz.gateway.client.command;
 using weldavan.quarelio.fund.core.biz.gateway.client;
-using weldavan.quarelio.fund.core.entity.ui;
-using weldavan.quarelio.fund.core.entity.controller;
 
 namespace weldavan.quarelio.fund.core.controller
 {

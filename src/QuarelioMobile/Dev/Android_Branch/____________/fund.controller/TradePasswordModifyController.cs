@@ -5,7 +5,6 @@ using weldavan.quarelio.fund.core.biz.gateway.client.command;
 using weldavan.quarelio.fund.core.biz.gateway.client;
 using weldavan.quarelio.fund.core.entity;
 using System.Text.RegularExpressions;
-using weldavan.quarelio.fund.core.entity.controller;
 using weldavan.quarelio.fund.core.entity.gateway.def;
 
 namespace weldavan.quarelio.fund.core.controller

@@ -12,10 +12,6 @@ using Android.Graphics;
 using Android.Graphics.Drawables.Shapes;
 
 using weldavan.quarelio.fund.core.controller;
-using weldavan.quarelio.fund.core.controller.cmd;
-using weldavan.quarelio.fund.core.controller.loader.android;
-using weldavan.jstrader.mobile.android.Components;
-using weldavan.quarelio.fund.core.controller.bll;
 using weldavan.quarelio.fund.core;
 using weldavan.quarelio.fund.core.entity.gateway;
 

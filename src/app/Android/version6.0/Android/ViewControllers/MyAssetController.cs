@@ -4,21 +4,15 @@ using System.Collections.Generic;
 using weldavan.quarelio.fund.core.biz.gateway.client;
 using weldavan.quarelio.fund.core.biz.gateway.client.command;
 using weldavan.quarelio.fund.core.entity;
-using weldavan.quarelio.fund.core.entity.gateway.output;
-using weldavan.quarelio.fund.core.entity.packet;
-using WeldaVan.Framework.Controls;
 using weldavan.common.utils;
 using weldavan.quarelio.fund.core.entity.gateway.def;
-using weldavan.quarelio.fund.core.entity.gateway.input;
 using System.Globalization;
 using weldavan.quarelio.fund;
-using weldavan.quarelio.fund.core.entity.utils;
-using weldavan.quarelio.fund.core.entity.def;
 using weldavan.quarelio.fund.core.controller;
 
 namespace weldavan.quarelio.fund.core.controller
 {
-    public class MyAssetController : BaseController<MyAssetController.IMyAssetView>
+    public partial class MyAssetController : BaseController<MyAssetController.IMyAssetView>
     {
         public int timerMode;
 
@@ -1048,7 +1042,7 @@ namespace weldavan.quarelio.fund.core.controller
             }
         }
 
-        public interface IMyAssetView : IBaseView
+        public partial interface IMyAssetView : IBaseView
         {
             void ShowTips();
             void RereshLichart(int segment);

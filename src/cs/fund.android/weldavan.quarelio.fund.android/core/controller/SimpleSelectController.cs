@@ -4,7 +4,6 @@ using weldavan.quarelio.fund.core.biz.gateway.client;
 using weldavan.quarelio.fund.core.biz.gateway.client.command;
 using weldavan.quarelio.fund.core.entity;
 using weldavan.quarelio.fund.core.entity.gateway.def;
-using weldavan.quarelio.fund.core.field;
 using weldavan.common.utils;
 namespace weldavan.quarelio.fund.core.controller
 {

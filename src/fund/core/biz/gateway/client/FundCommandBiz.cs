@@ -2,7 +2,6 @@ using System;
 using weldavan.quarelio.fund.core.entity.gateway.def;
 using weldavan.quarelio.fund.core.biz.gateway.client;
 using weldavan.quarelio.fund.core.biz.gateway.client.command;
-using weldavan.mobile.sdk.common.command;
 
 namespace weldavan.quarelio.fund.core.biz.gateway.client
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using weldavan.quarelio.fund.core.entity.gateway.client.def;
 
 namespace weldavan.quarelio.fund.core.entity.gateway.def
 {

@@ -1,6 +1,5 @@
 using System;
 
-using weldavan.quarelio.fund.core.entity.gateway.client.def;
 using weldavan.quarelio.fund.core.entity.gateway.util;
 
 namespace weldavan.quarelio.fund.core.entity.gateway.def

@@ -1,8 +1,5 @@
 using System;
 using weldavan.quarelio.fund.core.biz.gateway.client.command;
-using weldavan.quarelio.fund.core.entity.gateway.action;
-using weldavan.quarelio.fund.core.entity.gateway.attach;
-using weldavan.quarelio.fund.core.entity.gateway.chance;
 using weldavan.quarelio.fund.core.entity.gateway.def;
 using weldavan.quarelio.fund.core.entity.gateway;
 namespace weldavan.quarelio.fund.core.biz.gateway.client

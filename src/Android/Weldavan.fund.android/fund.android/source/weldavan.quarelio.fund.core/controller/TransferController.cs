@@ -5,7 +5,6 @@ using weldavan.quarelio.fund.core.entity.gateway.def;
 using System.Globalization;
 using weldavan.quarelio.fund.core.biz.gateway.client;
 using weldavan.quarelio.fund.core.biz.gateway.client.command;
-using weldavan.quarelio.fund.core.entity.param.command;
 
 namespace weldavan.quarelio.fund.core.controller
 {

@@ -3,10 +3,6 @@ using System;
 using weldavan.quarelio.fund.core.entity.gateway.def;
 using weldavan.quarelio.fund.core.biz.gateway.client.command;
 using weldavan.quarelio.fund.core.entity;
-using weldavan.quarelio.fund.core.util;
-using weldavan.quarelio.fund.core.login;
-using weldavan.quarelio.fund.core.config;
-using weldavan.quarelio.fund.core.log;
 
 namespace weldavan.quarelio.fund.core.biz.gateway.client
 {

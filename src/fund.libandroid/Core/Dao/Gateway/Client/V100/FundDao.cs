@@ -7,7 +7,7 @@ using weldavan.common.utils;
 
 namespace weldavan.quarelio.fund.core.dao.gateway.client.v100
 {
-    public class FundDao : FundDaoBase
+    public partial class FundDao : FundDaoBase
     {
         /**
 	 * 交易明细查询

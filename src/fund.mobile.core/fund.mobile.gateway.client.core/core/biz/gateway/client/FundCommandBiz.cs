@@ -1,7 +1,6 @@
 using System;
 using weldavan.quarelio.fund.core.biz.gateway.client.command;
 using weldavan.quarelio.fund.core.entity.gateway.def;
-using weldavan.quarelio.fund.core.service;
 
 namespace weldavan.quarelio.fund.core.biz.gateway.client
 {

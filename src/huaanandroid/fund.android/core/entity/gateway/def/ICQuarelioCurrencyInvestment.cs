@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using weldavan.quarelio.fund.core.entity.gateway.crypt;
 using weldavan.quarelio.fund.core.entity.gateway.util;
 
 namespace weldavan.quarelio.fund.core.entity.gateway.def

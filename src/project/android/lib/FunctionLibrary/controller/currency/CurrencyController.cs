@@ -6,7 +6,6 @@ using weldavan.quarelio.fund.core.entity.gateway;
 using weldavan.quarelio.fund.mono.biz.gateway.client;
 using weldavan.quarelio.fund.core.biz.gateway.client;
 using weldavan.quarelio.fund.core.biz.gateway.client.command;
-using weldavan.quarelio.fund.mono.entity.gateway.def;
 using System.Timers;
 
 namespace weldavan.quarelio.fund.core.controller

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using HKtrade_Mono.Android.controller;
 using weldavan.quarelio.fund.core.entity;
 using weldavan.quarelio.fund.mono.biz.gateway.client;
 

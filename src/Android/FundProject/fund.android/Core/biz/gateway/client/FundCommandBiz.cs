@@ -2,7 +2,6 @@ using System;
 using System.Runtime;
 using weldavan.quarelio.fund.core.biz.gateway.client.command;
 using weldavan.quarelio.fund.core.biz.gateway.client;
-using weldavan.quarelio.fund.core.entity.gateway.client;
 using weldavan.quarelio.fund.core.entity.gateway.def;
 
 using Newtonsoft.Json;

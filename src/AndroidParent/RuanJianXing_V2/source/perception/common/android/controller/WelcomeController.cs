@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Json;
 using System.Security.Cryptography;
 
 
@@ -12,8 +11,6 @@ using weldavan.quarelio.fund.core.entity.gateway.def;
 using weldavan.quarelio.fund.core.biz.gateway.client;
 using weldavan.quarelio.fund.core.biz.gateway.client.command;
 
-using weldavan.quarelio.fund.core.entity.gateway.online;
-using weldavan.quarelio.fund.core.biz.tools;
 
 
 namespace weldavan.quarelio.fund.core.controller
@@ -118,7 +115,7 @@ namespace weldavan.quarelio.fund.core.controller
                 GlobalData.Instance.ClientSign = fundBiz.GetPureMD5(clientSign);
             }
 
-            GlobalData.Instance.GatewayServiceUrl = "http://203.0.113.26/mobile-gateway";
+            GlobalData.Instance.GatewayServiceUrl = Environment.GetEnvironmentVariable("FUND_GATEWAY_URL") ?? "http://203.0.113.26/mobile-gateway";
 
             RefreshBaseData();
         }
@@ -641,7 +638,7 @@ namespace weldavan.quarelio.fund.core.controller
     }
 
 
-    public class ControllerNotifyArgs : EventArgs
+    public partial class ControllerNotifyArgs : EventArgs
     {
         public const int NOTIFY_CONFIRM = 1;
         public const int NOTIFY_CANCEL = 2;

@@ -1,7 +1,5 @@
 using System;
 
-using weldavan.quarelio.fund.core.entity.gateway.data;
-using weldavan.quarelio.fund.core.entity.gateway.exchange;
 
 namespace weldavan.quarelio.fund.core.entity.gateway.def
 {

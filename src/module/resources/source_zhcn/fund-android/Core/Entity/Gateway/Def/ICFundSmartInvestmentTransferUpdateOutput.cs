@@ -1,8 +1,6 @@
 using System;
 
-using weldavan.quarelio.fund.core.entity.gateway.data;
 using weldavan.quarelio.fund.core.entity.gateway.util;
-using weldavan.quarelio.fund.core.entity.gateway.exchange;
 
 namespace weldavan.quarelio.fund.core.entity.gateway.def
 {

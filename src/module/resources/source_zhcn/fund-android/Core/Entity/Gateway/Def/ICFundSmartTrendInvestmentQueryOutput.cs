@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using weldavan.quarelio.fund.core.entity.gateway.data;
 using weldavan.quarelio.fund.core.entity.gateway.util;
-using weldavan.quarelio.fund.core.entity.gateway.exchange;
 
 namespace weldavan.quarelio.fund.core.entity.gateway.def
 {

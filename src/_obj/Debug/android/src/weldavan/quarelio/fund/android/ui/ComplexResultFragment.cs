@@ -7,14 +7,7 @@ namespace weldavan.quarelio.fund.android.ui
 	using Android.Widget;
 	using Android.OS;
 	using weldavan.quarelio.fund.core.controller;
-	using weldavan.quarelio.fund.core.config;
-	using weldavan.quarelio.fund.core.controller.activity;
-	using weldavan.quarelio.fund.core.network.daoimpl;
-	using weldavan.quarelio.fund.core.network;
 	using System;
-	using weldavan.quarelio.fund.core.util.key;
-	using weldavan.quarelio.fund.core.network.dao;
-	using weldavan.quarelio.fund.core.model;
 
 	public class ComplexResultFragment : BaseChildFragment, IComplexResultView
 	{

@@ -2,7 +2,6 @@ using System;
 
 
 using weldavan.quarelio.fund.core.entity.gateway.def;
-using weldavan.quarelio.fund.core.biz.gateway.command;
 using weldavan.quarelio.fund.core.biz.gateway.client.command;
 
 

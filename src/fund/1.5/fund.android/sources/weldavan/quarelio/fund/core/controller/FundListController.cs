@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using weldavan.quarelio.fund.core.biz.gateway.client;
 using weldavan.quarelio.fund.core.biz.gateway.client.command;
 using weldavan.quarelio.fund.core.entity;
-using weldavan.quarelio.fund.core.entity.gateway.@base;
 using weldavan.quarelio.fund.core.entity.gateway.def;
 using weldavan.quarelio.fund.mono.biz.gateway.client;
-using weldavan.quarelio.fund.core.controller.entity;
 using System.Text.RegularExpressions;
 namespace weldavan.quarelio.fund.core.controller
 {

@@ -1,16 +1,8 @@
 using System;
 using weldavan.quarelio.fund.core.biz.gateway.client.command;
-using weldavan.quarelio.fund.core.entity.gateway.client;
-using weldavan.quarelio.fund.core.entity.gateway.pub;
-using weldavan.quarelio.fund.core.util.gateway;
 using Newtonsoft.Json;
-using weldavan.quarelio.fund.core.util;
-using weldavan.quarelio.fund.core.cache.quarelioClient;
-using weldavan.quarelio.fund.core.biz.gateway.client.exception;
 using Android.Runtime;
-using weldavan.quarelio.fund.core.biz.gateway.client.common;
 using weldavan.quarelio.fund.core.entity.gateway.def;
-using weldavan.quarelio.fund.core.entity.gateway.client.@call;
 
 namespace weldavan.quarelio.fund.core.biz.gateway.client
 {

@@ -1,8 +1,5 @@
 using System;
 using weldavan.quarelio.fund.core.entity.gateway.def;
-using weldavan.quarelio.fund.core.entity.gateway.result;
-using weldavan.quarelio.fund.core.api.fi.request;
-using weldavan.quarelio.fund.core.api.fi.response;
 
 using weldavan.quarelio.fund.core.biz.gateway.client.command;
 

@@ -1,11 +1,7 @@
 using System;
 using Android.Content;
-using weldavan.quarelio.fund.android.util;
-using weldavan.quarelio.fund.core.biz.impl;
 using weldavan.quarelio.fund.core.biz.gateway.client.command;
 using weldavan.quarelio.fund.core.entity.gateway.def;
-using GateWay.Client;
-using GateWay.Client.Command;
 using weldavan.quarelio.fund.android.ui;
 using weldavan.quarelio.fund.core.biz.gateway.client;
 

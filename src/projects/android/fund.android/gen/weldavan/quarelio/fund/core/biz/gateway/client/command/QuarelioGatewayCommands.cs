@@ -1,5 +1,4 @@
 using weldavan.quarelio.fund.core.entity.gateway.def;
-using weldavan.quarelio.fund.core.entity.paging;
 
 namespace weldavan.quarelio.fund.core.biz.gateway.client.command
 {

@@ -1,0 +1,10 @@
+namespace weldavan.quarelio.fund.android.ui
+{
+    /// <summary>
+    /// ShowChildUI / CloseChildUI 的位置 (MainActivity.InnerShowChildUI).
+    /// </summary>
+    public enum FragmentIndex
+    {
+        Setting = 4 // 中间区域压栈显示
+    }
+}

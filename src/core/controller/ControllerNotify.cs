@@ -1,0 +1,10 @@
+namespace weldavan.quarelio.fund.core.controller
+{
+    /// <summary>
+    /// 通知码别名 (值取自 ControllerNotifyArgs).
+    /// </summary>
+    public enum ControllerNotify
+    {
+        OK = ControllerNotifyArgs.NOTIFY_CONFIRM
+    }
+}

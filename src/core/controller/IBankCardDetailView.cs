@@ -1,0 +1,6 @@
+namespace weldavan.quarelio.fund.core.controller
+{
+	public interface IBankCardDetailView :IBaseView
+	{
+	}
+}

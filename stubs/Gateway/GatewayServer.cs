@@ -1,0 +1,192 @@
+// Stand-in for the fund company's gateway server: one HTTP endpoint for the JSON batch protocol, dispatching by Z_funcCode.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Threading;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace Gateway
+{
+    /// <summary>
+    /// The gateway: takes a posted ICMultiInput, answers each InputList item by its Z_funcCode
+    /// from the data it holds (and changes), and returns an ICMultiOutput.
+    /// </summary>
+    public partial class GatewayServer
+    {
+        public const string SUCCESS = "0000";
+        public const string SYSTEM_UNKNOWN_ERROR = "1999";
+        public const string CUSTOMER_LOGIN_ERROR = "3001";
+        public const string SESSION_TIMEOUT = "3002";
+
+        private delegate JObject Handler(JObject input, string sessionKey);
+
+        private readonly IDictionary<string, Handler> handlers = new Dictionary<string, Handler>();
+        private HttpListener listener;
+        private Thread serveThread;
+
+        public GatewayServer()
+            : this(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "gateway-data.json"))
+        {
+        }
+
+        public GatewayServer(string dataFile)
+        {
+            Data = JObject.Parse(File.ReadAllText(dataFile, Encoding.UTF8));
+            Sessions = new Dictionary<string, string>();
+
+            handlers.Add("b02", CheckVersion);
+            handlers.Add("b04", Login);
+            handlers.Add("b05", LoginOut);
+            handlers.Add("b06", QueryBaseInfo);
+            handlers.Add("b08", QueryMenu);
+            handlers.Add("b11", TrackInfoSubmit);
+            handlers.Add("b13", CheckSessionKey);
+            handlers.Add("c1n", QuarelioQueryFundListInfo);
+            handlers.Add("n06", QueryFundList);
+            handlers.Add("n0t", QuerySupportOpenAccountBankList);
+        }
+
+        /// <summary>
+        /// The back end's data: the data file, as the actions have changed it.
+        /// </summary>
+        public JObject Data { get; private set; }
+
+        /// <summary>
+        /// The session keys handed out, each with the customer number logged in on it (empty when none).
+        /// </summary>
+        public IDictionary<string, string> Sessions { get; private set; }
+
+        public void Start(int port)
+        {
+            listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            serveThread = new Thread(Serve);
+            serveThread.IsBackground = true;
+            serveThread.Start();
+        }
+
+        public void Stop()
+        {
+            listener.Close();
+            serveThread.Join();
+        }
+
+        private void Serve()
+        {
+            while (true)
+            {
+                HttpListenerContext context;
+                try
+                {
+                    context = listener.GetContext();
+                }
+                catch (Exception)
+                {
+                    return; // stopped
+                }
+                Answer(context);
+            }
+        }
+
+        private void Answer(HttpListenerContext context)
+        {
+            string body;
+            using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+            {
+                body = reader.ReadToEnd();
+            }
+
+            JObject answer;
+            try
+            {
+                JObject batch = JObject.Parse(body);
+                JArray outputList = new JArray();
+                foreach (JObject input in batch["InputList"])
+                {
+                    outputList.Add(Dispatch(input, (string)batch["Z_sessionKey"]));
+                }
+                answer = new JObject(
+                    new JProperty("Code", SUCCESS),
+                    new JProperty("Msg", string.Empty),
+                    new JProperty("OutputList", outputList));
+            }
+            catch (Exception e)
+            {
+                answer = Refuse("2001", "输入参数格式错误\n" + e.Message);
+            }
+
+            byte[] bytes = Encoding.UTF8.GetBytes(answer.ToString(Formatting.None));
+            context.Response.ContentType = "application/json; charset=utf-8";
+            context.Response.ContentLength64 = bytes.Length;
+            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+            context.Response.Close();
+        }
+
+        private JObject Dispatch(JObject input, string batchSessionKey)
+        {
+            string funcCode = (string)input["Z_funcCode"] ?? string.Empty;
+            string sessionKey = (string)input["Z_sessionKey"];
+            if (string.IsNullOrEmpty(sessionKey))
+            {
+                sessionKey = batchSessionKey;
+            }
+
+            JObject output;
+            Handler handler;
+            if (funcCode != "b02" && (sessionKey == null || !Sessions.ContainsKey(sessionKey)))
+            {
+                output = Refuse(SESSION_TIMEOUT, "会话已超时\n请重新启动应用");
+            }
+            else if (handlers.TryGetValue(funcCode, out handler))
+            {
+                try
+                {
+                    output = handler(input, sessionKey);
+                }
+                catch (Exception e)
+                {
+                    output = Refuse(SYSTEM_UNKNOWN_ERROR, "系统异常\n" + e.Message);
+                }
+            }
+            else
+            {
+                string name;
+                ActionNames.ByFuncCode.TryGetValue(funcCode, out name);
+                output = Refuse(SYSTEM_UNKNOWN_ERROR, "暂不支持该功能\n" + (name ?? "未知功能") + " (" + funcCode + ")");
+            }
+
+            if (output["Code"] == null)
+            {
+                output.AddFirst(new JProperty("Msg", string.Empty));
+                output.AddFirst(new JProperty("Code", SUCCESS));
+            }
+            output.AddFirst(new JProperty("z_funcCode", funcCode));
+            return output;
+        }
+
+        private static JObject Refuse(string code, string msg)
+        {
+            return new JObject(new JProperty("Code", code), new JProperty("Msg", msg));
+        }
+
+        /// <summary>
+        /// The named fields of an object of the data, copied.
+        /// </summary>
+        private static JObject Pick(JToken from, params string[] names)
+        {
+            JObject picked = new JObject();
+            foreach (string name in names)
+            {
+                if (from[name] != null)
+                {
+                    picked[name] = from[name].DeepClone();
+                }
+            }
+            return picked;
+        }
+    }
+}

@@ -1,0 +1,261 @@
+// Stand-in for Android's own side of Xamarin.Android's Mono.Android: not Xamarin API, the host's part (activity stack,
+// UI thread, shown dialogs, toasts and intents) that the launcher and the tests drive (notes/host-api.md).
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using Android.Content;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+
+namespace Android.App
+{
+    public static class AndroidHost
+    {
+        private static readonly List<Activity> Stack = new List<Activity>();
+        private static string appDataDir;
+        private static ManifestInfo manifest;
+
+        static AndroidHost()
+        {
+            Dialogs = new List<Dialog>();
+            Popups = new List<PopupWindow>();
+            Toasts = new List<string>();
+            StartedIntents = new List<Intent>();
+        }
+
+        // Shown, not dismissed dialogs; showing popups; every toast text shown, in order; intents that started no
+        // activity of the app (browser, phone, camera, home...).
+        public static IList<Dialog> Dialogs { get; private set; }
+
+        public static IList<PopupWindow> Popups { get; private set; }
+
+        public static IList<string> Toasts { get; private set; }
+
+        public static IList<Intent> StartedIntents { get; private set; }
+
+        // The top started, not finished activity.
+        public static Activity CurrentActivity
+        {
+            get { return Stack.LastOrDefault(a => !a.IsFinishing); }
+        }
+
+        // The app's private data folder: a fresh temporary folder per process unless set.
+        public static string AppDataDir
+        {
+            get
+            {
+                if (appDataDir == null)
+                {
+                    appDataDir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fund-android-" + Process.GetCurrentProcess().Id + "-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+                }
+                Directory.CreateDirectory(appDataDir);
+                return appDataDir;
+            }
+            set { appDataDir = value; }
+        }
+
+        // The calling thread becomes the UI thread; the activity is created and runs OnCreate, OnStart, OnResume.
+        public static Activity Start(Type activityType)
+        {
+            Looper.PrepareMainLooper();
+            var intent = new Intent(Intent.ActionMain);
+            intent.AddCategory("android.intent.category.LAUNCHER");
+            return Launch(activityType, intent, null, -1, null);
+        }
+
+        // Runs every message of the UI queue that is due now.
+        public static void RunPending()
+        {
+            while (Looper.MainLooper.RunOne())
+            {
+            }
+        }
+
+        // Pumps the UI queue until done() (checked between messages) or the time is up; returns done().
+        public static bool RunUntil(Func<bool> done, int timeoutMs)
+        {
+            var clock = Stopwatch.StartNew();
+            while (!done())
+            {
+                if (clock.ElapsedMilliseconds >= timeoutMs)
+                {
+                    return false;
+                }
+                if (!Looper.MainLooper.RunOne())
+                {
+                    Looper.MainLooper.WaitForMessage((int)Math.Min(10, Math.Max(1, timeoutMs - clock.ElapsedMilliseconds)));
+                }
+            }
+            return true;
+        }
+
+        public static void RunFor(int ms)
+        {
+            RunUntil(() => false, ms);
+        }
+
+        // Forgets activities, dialogs, popups, toasts, intents and the UI queue.
+        public static void Reset()
+        {
+            Stack.Clear();
+            Dialogs.Clear();
+            Popups.Clear();
+            Toasts.Clear();
+            StartedIntents.Clear();
+            WindowManager.Views.Clear();
+            var focused = View.FocusedView;
+            if (focused != null)
+            {
+                focused.ClearFocus();
+            }
+            Looper.PrepareMainLooper();
+        }
+
+        internal static ManifestInfo Manifest
+        {
+            get
+            {
+                if (manifest == null)
+                {
+                    manifest = ManifestInfo.Load();
+                }
+                return manifest;
+            }
+        }
+
+        // Context.StartActivity: an intent naming an activity class launches it (posted, as on Android); others are kept.
+        internal static void StartActivity(Context from, Intent intent, int requestCode, Fragment fragment = null)
+        {
+            if (intent.ComponentType == null)
+            {
+                StartedIntents.Add(intent);
+                return;
+            }
+            var caller = from as Activity;
+            Looper.PostToMain(() => Launch(intent.ComponentType, intent, caller, requestCode, fragment), 0);
+        }
+
+        internal static void Finished(Activity activity)
+        {
+            Looper.PostToMain(() => Destroy(activity), 0);
+        }
+
+        internal static Java.Lang.Object GetSystemService(Context context, string name)
+        {
+            switch (name)
+            {
+                case Context.ActivityService:
+                    return new ActivityManager();
+                case Context.ConnectivityService:
+                    return new Android.Net.ConnectivityManager();
+                case Context.InputMethodService:
+                    return new Android.Views.InputMethods.InputMethodManager();
+                case Context.WindowService:
+                    return new WindowManager();
+                default:
+                    return null;
+            }
+        }
+
+        private static Activity Launch(Type type, Intent intent, Activity caller, int requestCode, Fragment fragment)
+        {
+            if ((intent.Flags & ActivityFlags.ClearTop) != 0)
+            {
+                int index = Stack.FindIndex(a => a.GetType() == type && !a.IsFinishing);
+                if (index >= 0)
+                {
+                    foreach (var above in Stack.Skip(index).Reverse().ToArray())
+                    {
+                        above.Finish();
+                    }
+                }
+            }
+            var previous = Stack.LastOrDefault();
+            if (previous != null && previous.IsResumed)
+            {
+                previous.PerformPause(true);
+            }
+            var activity = (Activity)Activator.CreateInstance(type);
+            activity.Intent = intent;
+            activity.Caller = caller;
+            activity.RequestCode = requestCode;
+            activity.ResultFragment = fragment;
+            Stack.Add(activity);
+            activity.PerformCreate();
+            activity.PerformStart();
+            activity.PerformResume();
+            if (previous != null && !previous.IsFinishing)
+            {
+                previous.PerformStop();
+            }
+            return activity;
+        }
+
+        private static void Destroy(Activity activity)
+        {
+            if (!Stack.Contains(activity))
+            {
+                return;
+            }
+            bool wasTop = Stack.Last() == activity;
+            if (activity.IsResumed)
+            {
+                activity.PerformPause(false);
+            }
+            Stack.Remove(activity);
+            if (activity.Caller != null && activity.RequestCode >= 0 && Stack.Contains(activity.Caller))
+            {
+                if (activity.ResultFragment != null)
+                {
+                    activity.ResultFragment.OnActivityResult(activity.RequestCode, activity.ResultCode, activity.ResultData);
+                }
+                else
+                {
+                    activity.Caller.PerformActivityResult(activity.RequestCode, activity.ResultCode, activity.ResultData);
+                }
+            }
+            var next = CurrentActivity;
+            if (wasTop && next != null && !next.IsResumed)
+            {
+                if (next.IsStopped)
+                {
+                    next.PerformRestart();
+                }
+                next.PerformResume();
+            }
+            if (!activity.IsStopped)
+            {
+                activity.PerformStop();
+            }
+            activity.PerformDestroy();
+        }
+
+        internal sealed class ManifestInfo
+        {
+            public string PackageName = "cn.com.quarelio.fund";
+            public string VersionName = "1.0";
+            public int VersionCode = 1;
+
+            // Properties/AndroidManifest.xml beside the app assembly.
+            public static ManifestInfo Load()
+            {
+                var info = new ManifestInfo();
+                var resources = Android.Content.Res.Resources.ResourcesDirectory;
+                var file = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(resources), "Properties", "AndroidManifest.xml");
+                if (File.Exists(file))
+                {
+                    XNamespace android = "http://schemas.android.com/apk/res/android";
+                    var root = XDocument.Load(file).Root;
+                    info.PackageName = (string)root.Attribute("package") ?? info.PackageName;
+                    info.VersionName = (string)root.Attribute(android + "versionName") ?? info.VersionName;
+                    info.VersionCode = (int?)root.Attribute(android + "versionCode") ?? info.VersionCode;
+                }
+                return info;
+            }
+        }
+    }
+}
