@@ -226,13 +226,13 @@ namespace weldavan.quarelio.fund.launcher
             return found;
         }
 
-        // Pumps the UI queue until the screen stops changing and the HUD is gone (at most 30 s).
+        // Pumps the UI queue until the screen has not changed for a second and the HUD is gone (at most 30 s).
         private static void Settle()
         {
             var clock = Stopwatch.StartNew();
             string last = null;
             int stable = 0;
-            while (stable < 3 && clock.ElapsedMilliseconds < 30000 && !quit)
+            while (stable < 10 && clock.ElapsedMilliseconds < 30000 && !quit)
             {
                 Guard(() => AndroidHost.RunFor(100));
                 var now = Screen();

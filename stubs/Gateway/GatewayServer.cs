@@ -44,9 +44,12 @@ namespace Gateway
             handlers.Add("b08", QueryMenu);
             handlers.Add("b11", TrackInfoSubmit);
             handlers.Add("b13", CheckSessionKey);
+            handlers.Add("c00", QuarelioQueryCustomerInfo);
             handlers.Add("c1n", QuarelioQueryFundListInfo);
+            handlers.Add("c2s", SpecialFundOperate);
             handlers.Add("n06", QueryFundList);
             handlers.Add("n0t", QuerySupportOpenAccountBankList);
+            handlers.Add("u06", QuerySpecialFundList);
         }
 
         /// <summary>

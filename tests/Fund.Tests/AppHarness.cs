@@ -1,0 +1,157 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using Android.App;
+using Android.Views;
+using Android.Widget;
+using Gateway;
+using weldavan.common.utils;
+using weldavan.quarelio.fund.android.ui;
+using weldavan.quarelio.fund.core.controller;
+using weldavan.quarelio.fund.core.entity;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Fund.Tests
+{
+    /// <summary>
+    /// The app as the launcher runs it: the gateway stand-in in-process on a free loopback port, WelcomeActivity
+    /// started through the Android stand-in, the UI thread run by the test until what it waits for is shown.
+    /// </summary>
+    public class AppHarness : IDisposable
+    {
+        public const string IdNo = "110101198001010014";
+        public const string LoginPassword = "123456";
+
+        public readonly GatewayServer Gateway = new GatewayServer();
+        public readonly int Port = FreePort();
+        private readonly string dataDir = Path.Combine(Path.GetTempPath(), "fund-tests-" + Guid.NewGuid().ToString("N"));
+
+        public AppHarness()
+        {
+            Gateway.Start(Port);
+            Environment.SetEnvironmentVariable("FUND_GATEWAY_URL", "http://127.0.0.1:" + Port + "/mobile-gateway");
+            AndroidHost.AppDataDir = dataDir;
+        }
+
+        public void Dispose()
+        {
+            Gateway.Stop();
+            AndroidHost.Reset();
+            if (Directory.Exists(dataDir))
+            {
+                Directory.Delete(dataDir, true);
+            }
+        }
+
+        /// <summary>
+        /// A new process of the app (its data folder kept): the app's singletons anew, WelcomeActivity started.
+        /// </summary>
+        public void StartApp()
+        {
+            AndroidHost.Reset();
+            NewInstance(typeof(GlobalData), "instance");
+            NewInstance(typeof(GlobalEventCenter), "instance");
+            ((Dictionary<Type, object>)typeof(ObjectService).GetField("services", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+            MainController.Instance = new MainController();
+            AndroidHost.Start(typeof(WelcomeActivity));
+        }
+
+        /// <summary>
+        /// Start-up, "登录" on the welcome page, the customer's id number and password, and on to the home screen.
+        /// </summary>
+        public void LogIn()
+        {
+            StartApp();
+            WaitFor(() => Find<Button>("login_btn") != null && Find<Button>("login_btn").Enabled);
+            Tap("login_btn");
+            Type("editText_account", IdNo);
+            Type("editText_password", LoginPassword);
+            Tap("button_login");
+            WaitFor(() => GlobalData.Instance.HasLogin && Find<View>("editText_password") == null);
+        }
+
+        public void WaitFor(Func<bool> done, int timeoutMs = 15000)
+        {
+            Assert.True(AndroidHost.RunUntil(done, timeoutMs), "the screen did not get there");
+        }
+
+        public void Tap(string id)
+        {
+            WaitFor(() => Find<View>(id) != null);
+            Find<View>(id).PerformClick();
+        }
+
+        public void Type(string id, string text)
+        {
+            WaitFor(() => Find<TextView>(id) != null);
+            Find<TextView>(id).Text = text;
+        }
+
+        /// <summary>
+        /// The shown view with that id name: in an open dialog first, then in the current activity.
+        /// </summary>
+        public T Find<T>(string idName) where T : View
+        {
+            Activity activity = AndroidHost.CurrentActivity;
+            if (activity == null)
+            {
+                return null;
+            }
+            int id = activity.Resources.GetIdentifier(idName, "id", activity.PackageName);
+            return AndroidHost.Dialogs.Select(d => d.Window.DecorView).Reverse().Concat(new[] { activity.Window.DecorView })
+                .SelectMany(Shown).OfType<T>().FirstOrDefault(v => v.Id == id);
+        }
+
+        /// <summary>
+        /// The texts of the shown views, in tree order.
+        /// </summary>
+        public IList<string> Texts()
+        {
+            Activity activity = AndroidHost.CurrentActivity;
+            return Shown(activity.Window.DecorView).OfType<TextView>().Select(t => t.Text).Where(t => !String.IsNullOrEmpty(t)).ToList();
+        }
+
+        public string DialogMessage()
+        {
+            Dialog dialog = AndroidHost.Dialogs.LastOrDefault();
+            return dialog == null ? null : Shown(dialog.Window.DecorView).OfType<TextView>().Select(t => t.Text).FirstOrDefault(t => t != null && t.Length > 6);
+        }
+
+        private static IEnumerable<View> Shown(View view)
+        {
+            if (view.Visibility != ViewStates.Visible)
+            {
+                yield break;
+            }
+            yield return view;
+            ViewGroup group = view as ViewGroup;
+            for (int i = 0; group != null && i < group.ChildCount; i++)
+            {
+                foreach (View child in Shown(group.GetChildAt(i)))
+                {
+                    yield return child;
+                }
+            }
+        }
+
+        private static void NewInstance(Type type, string field)
+        {
+            type.GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Activator.CreateInstance(type, true));
+        }
+
+        private static int FreePort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+    }
+}
