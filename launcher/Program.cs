@@ -178,8 +178,8 @@ namespace weldavan.quarelio.fund.launcher
             }
         }
 
-        // The shown view with that id name on the top window (dialog, popup, then the activity); the last one
-        // in the tree is the one on top.
+        // The shown view with that id name (or, for a view without one, that text) on the top window (dialog, popup,
+        // then the activity); the last one in the tree is the one on top.
         private static View Find(string name)
         {
             var activity = AndroidHost.CurrentActivity;
@@ -196,10 +196,14 @@ namespace weldavan.quarelio.fund.launcher
                 .Reverse().Concat(new[] { activity.Window.DecorView });
             foreach (var root in roots)
             {
-                var found = All(root, v => v.Id == id);
+                var found = All(root, id != 0 ? (Func<View, bool>)(v => v.Id == id) : v => v is TextView && ((TextView)v).Text == name);
                 if (found.Count > 0)
                 {
-                    return found.LastOrDefault(v => v.IsShown) ?? found.Last();
+                    var view = found.LastOrDefault(v => v.IsShown) ?? found.Last();
+                    var cell = view.Parent as ViewGroup;
+                    // a label over its cell's button, as in the right menu: the finger lands on the button
+                    return id != 0 || view.Clickable || cell == null ? view
+                        : All(cell, v => v.Clickable && v != cell).FirstOrDefault() ?? view;
                 }
             }
             return null;

@@ -13,7 +13,6 @@ namespace weldavan.quarelio.fund.core.controller {
 
         public PersonalInfoController() {
             UiData = new UIData();
-            QueryPersonalInfo();
         }
 
         public bool IsModify { get; set; }

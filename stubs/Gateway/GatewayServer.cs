@@ -50,7 +50,26 @@ namespace Gateway
             handlers.Add("n06", QueryFundList);
             handlers.Add("n0t", QuerySupportOpenAccountBankList);
             handlers.Add("u06", QuerySpecialFundList);
+            AddAccountActions();
+            AddAssetActions();
+            AddTradeActions();
+            AddPlanActions();
+            AddWalletActions();
+            AddProfileActions();
         }
+
+        // Each group of the jobs' actions adds its handlers in its own file.
+        partial void AddAccountActions();
+
+        partial void AddAssetActions();
+
+        partial void AddTradeActions();
+
+        partial void AddPlanActions();
+
+        partial void AddWalletActions();
+
+        partial void AddProfileActions();
 
         /// <summary>
         /// The back end's data: the data file, as the actions have changed it.
@@ -91,7 +110,14 @@ namespace Gateway
                 {
                     return; // stopped
                 }
-                Answer(context);
+                try
+                {
+                    Answer(context);
+                }
+                catch (Exception e) when (e is IOException || e is HttpListenerException)
+                {
+                    // the client hung up
+                }
             }
         }
 

@@ -32,7 +32,7 @@ namespace Gateway
             string account = (string)input["LoginAccount"];
             bool knownAccount = account == (string)customer["IdNo"]
                 || Data["FundAccounts"].Any(a => (string)a["FundAccount"] == account);
-            if (!knownAccount || (string)input["LoginPassowrd"] != (string)customer["LoginPassword"])
+            if (!knownAccount || (string)input["LoginPassowrd"] != (string)customer[LoginPasswordField((string)input["LoginType"])])
             {
                 return Refuse(CUSTOMER_LOGIN_ERROR, "登录失败\n登录账号或密码错误");
             }

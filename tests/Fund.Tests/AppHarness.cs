@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using Android.App;
+using Android.Content;
 using Android.Views;
 using Android.Widget;
 using Gateway;
@@ -60,6 +61,8 @@ namespace Fund.Tests
             ((Dictionary<Type, object>)typeof(ObjectService).GetField("services", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
             MainController.Instance = new MainController();
             AndroidHost.Start(typeof(WelcomeActivity));
+            // a process builds MainController when WelcomeController first touches it, after the platform tools exist
+            typeof(BaseController<IMainView>).GetProperty("PlatformTools").SetValue(MainController.Instance, ObjectService.Get<IPlatformTools>());
         }
 
         /// <summary>
@@ -87,9 +90,13 @@ namespace Fund.Tests
             Find<View>(id).PerformClick();
         }
 
+        /// <summary>
+        /// Typing as a person does: the field takes the focus (the one before loses it), then the text.
+        /// </summary>
         public void Type(string id, string text)
         {
             WaitFor(() => Find<TextView>(id) != null);
+            Find<TextView>(id).RequestFocus();
             Find<TextView>(id).Text = text;
         }
 
@@ -117,10 +124,40 @@ namespace Fund.Tests
             return Shown(activity.Window.DecorView).OfType<TextView>().Select(t => t.Text).Where(t => !String.IsNullOrEmpty(t)).ToList();
         }
 
+        /// <summary>
+        /// The message of the open dialog, or null.
+        /// </summary>
         public string DialogMessage()
         {
             Dialog dialog = AndroidHost.Dialogs.LastOrDefault();
-            return dialog == null ? null : Shown(dialog.Window.DecorView).OfType<TextView>().Select(t => t.Text).FirstOrDefault(t => t != null && t.Length > 6);
+            int message = dialog == null ? 0 : dialog.Context.Resources.GetIdentifier("android:id/message", null, null);
+            return dialog == null ? null : Shown(dialog.Window.DecorView).OfType<TextView>().Where(t => t.Id == message).Select(t => t.Text).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// Presses a button of the open dialog.
+        /// </summary>
+        public void Answer(DialogButtonType button)
+        {
+            ((AlertDialog)AndroidHost.Dialogs.Last()).GetButton((int)button).PerformClick();
+        }
+
+        /// <summary>
+        /// Taps row N of a list, as a finger on that row does.
+        /// </summary>
+        public void Item(string id, int row)
+        {
+            WaitFor(() => Find<AdapterView>(id) != null && Find<AdapterView>(id).ChildCount > row);
+            AdapterView list = Find<AdapterView>(id);
+            list.PerformItemClick(list.GetChildAt(row), row, row);
+        }
+
+        /// <summary>
+        /// Opens a screen by its function code, as the menus do.
+        /// </summary>
+        public void Open(string funcCode, object otherParams = null)
+        {
+            MainController.Instance.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventType.SWITCH_FUNCTION_CONTROLLER, funcCode, otherParams));
         }
 
         private static IEnumerable<View> Shown(View view)

@@ -8,9 +8,9 @@ namespace weldavan.quarelio.fund.core.controller
 		public static class WorkMode
 		{
 			/// <summary>
-			/// 修改手势密码: 完成后关闭并回调 GestureDataDelegate
+			/// 修改手势密码: 绘制两次 (GestureLine 的重置模式 2), 完成后关闭并回调 GestureDataDelegate
 			/// </summary>
-			public const int ModifyGesture = 1;
+			public const int ModifyGesture = 2;
 		}
 	}
 }

@@ -37,6 +37,7 @@ namespace weldavan.quarelio.fund.core.entity
             SolteTorShortTermFinancialMap = new Dictionary<string, ICQuarelioQueryFundListInfoOutputShortTermFinancialFundNetValueDetail>();
 
             RightMenuFixedList = new List<ClientFunction>();
+            RightMenuFixedList.Add(new ClientFunction(ClientFunction.SUBSCRIBE, "认购", "right_menu_subscribe", true));
             RightMenuFixedList.Add(new ClientFunction(ClientFunction.MY_ASSERT, "资产总览", "right_menu_myassert", true));
             RightMenuFixedList.Add(new ClientFunction(ClientFunction.TRADE_RECORD, "交易记录", "right_menu_record", true));
             RightMenuFixedList.Add(new ClientFunction(ClientFunction.MY_BANK_CARD, "银行卡管理", "right_menu_bankcard", true));

@@ -1050,7 +1050,7 @@ namespace weldavan.quarelio.fund.android.ui
 
         public IOpinionFeedBackView OpinionFeedBackView
         {
-            get { throw new NotSupportedException(); }
+            get { return new FreeBackFragment() { Owner = this }; }
         }
 
         public IAboutQuarelioView AboutQuarelioView

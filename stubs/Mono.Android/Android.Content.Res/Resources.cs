@@ -128,6 +128,11 @@ namespace Android.Content.Res
 
         public ColorStateList GetColorStateList(int id)
         {
+            // A colour state list can also be a drawable's <selector> file, which the stand-in doesn't have: black.
+            if (EntryName("Color", id) == null && EntryName(id) != null)
+            {
+                return new ColorStateList(Color.Black);
+            }
             return new ColorStateList(GetColor(id));
         }
 

@@ -37,7 +37,20 @@ namespace Android.Views
         }
 
         // True for the root of a shown window (an activity's decor view, a dialog's, a shown popup's or toast's content).
-        internal bool IsWindowRoot { get; set; }
+        internal bool IsWindowRoot
+        {
+            get { return isWindowRoot; }
+            set
+            {
+                isWindowRoot = value;
+                if (value)
+                {
+                    Android.Widget.ListView.LayOutDeferred(this);
+                }
+            }
+        }
+
+        private bool isWindowRoot;
 
         internal int BackgroundResource { get; private set; }
 

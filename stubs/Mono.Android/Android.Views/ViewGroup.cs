@@ -99,6 +99,10 @@ namespace Android.Views
                 children.Insert(index, child);
             }
             child.Parent = this;
+            if (child.WindowToken != null)
+            {
+                Android.Widget.ListView.LayOutDeferred(child);
+            }
         }
 
         public virtual void RemoveView(View view)

@@ -247,6 +247,26 @@ namespace Android.Widget
             RequestRows();
         }
 
+        private bool wasInWindow;
+
+        private bool deferred;
+
+        // The lists under a view that has come into a window lay out the rows they were asked for while out of it.
+        internal static void LayOutDeferred(View view)
+        {
+            var list = view as ListView;
+            if (list != null && list.deferred)
+            {
+                list.deferred = false;
+                list.RequestRows();
+            }
+            var group = view as ViewGroup;
+            for (int i = 0; group != null && i < group.ChildCount; i++)
+            {
+                LayOutDeferred(group.GetChildAt(i));
+            }
+        }
+
         // Lays the rows out on the next message of the UI queue (once, however often it is asked for).
         internal void RequestRows()
         {
@@ -258,6 +278,13 @@ namespace Android.Widget
             new Handler(Looper.MainLooper).Post(() =>
             {
                 layoutPending = false;
+                // A list taken out of its window (its fragment removed) is laid out when it is in one again, as on a device.
+                if (wasInWindow && WindowToken == null)
+                {
+                    deferred = true;
+                    return;
+                }
+                wasInWindow = WindowToken != null;
                 LayoutRows();
             });
         }

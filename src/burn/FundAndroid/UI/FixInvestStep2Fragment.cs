@@ -182,7 +182,7 @@ namespace weldavan.quarelio.fund.android.ui
 				}
 
 				if (cellItem.Identity == CellIdentity.SeparatelyCalculate) {
-					switchBtn = cellView.FindViewById<SwitchButton> (Resource.Id.switchbtn);
+					switchBtn = cellView.FindViewById<SwitchButton> (Resource.Id.switch1);
 
 					if (cellItem.ItemType == CellType.SimpleSwitch && Controller.InputData.SeparatelyCalculateFlag=="1") {
 						switchBtn.Check (true);

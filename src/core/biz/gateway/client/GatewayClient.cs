@@ -13,17 +13,17 @@ namespace weldavan.quarelio.fund.core.biz.gateway.client
         private const string CONTENT_TYPE = "application/json; charset=utf-8";
 
         /// <summary>
-        /// 给没有会话 Key 的请求加上当前会话 Key, POST 到网关, 读取响应.
+        /// 给没有会话 Key 和交易密码的请求加上当前会话 Key 和输入的交易密码, POST 到网关, 读取响应.
         /// 网络失败时抛出 WebException.
         /// </summary>
         /// <param name="multiInput">请求</param>
         /// <param name="timeOut">超时(秒)</param>
         public static ICMultiOutput Send(ICMultiInput multiInput, int timeOut)
         {
-            StampSessionKey(multiInput);
+            StampSession(multiInput);
             foreach (ICBaseInput input in multiInput.InputList)
             {
-                StampSessionKey(input);
+                StampSession(input);
             }
             string request = JsonConvert.SerializeObject(multiInput, new DateTimeConverter());
             string response = HttpUtils.Post(GlobalData.Instance.GatewayServiceUrl, CONTENT_TYPE, request, timeOut);
@@ -47,11 +47,15 @@ namespace weldavan.quarelio.fund.core.biz.gateway.client
             command.IsFinished = true;
         }
 
-        private static void StampSessionKey(ICBaseInput input)
+        private static void StampSession(ICBaseInput input)
         {
             if (string.IsNullOrEmpty(input.Z_sessionKey))
             {
                 input.Z_sessionKey = GlobalData.Instance.SessionKey;
+            }
+            if (string.IsNullOrEmpty(input.Z_password))
+            {
+                input.Z_password = GlobalData.Instance.Password;
             }
         }
     }

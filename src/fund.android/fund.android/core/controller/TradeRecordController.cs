@@ -365,7 +365,7 @@ namespace weldavan.quarelio.fund.core.controller
                 {
                     switch (e.NotifyType)
                     {
-                        case 1:
+                        case 3:
                             ComplexSelectController complexController = (ComplexSelectController)sender;
                             if (complexController.StartTime > complexController.EndTime)
                             {
@@ -417,7 +417,7 @@ namespace weldavan.quarelio.fund.core.controller
                 {
                     switch (e.NotifyType)
                     {
-                        case 1:
+                        case 3:
                             PassivityTradeController passivityController = (PassivityTradeController)sender;
                             if (passivityController.StartTime > passivityController.EndTime)
                             {
@@ -682,7 +682,7 @@ namespace weldavan.quarelio.fund.core.controller
                                                                 FundBiz.GetInstance().GetFundName(detail.FundCode),
                                                                 string.Empty,
                                                                 detail.TransactionsName,
-                                                                GetAmonut(detail.ApplyAmount, detail.ApplyAmount) + FundBiz.GetAmountUnit(detail.TransactionsType),
+                                                                GetAmonut(detail.ApplyAmount, detail.ApplyShare) + FundBiz.GetAmountUnit(detail.TransactionsType),
                                                                 GetTransactionAccountName(detail.TransactionsAccount),
                                                                 detail.ConfirmInfo));
                         }

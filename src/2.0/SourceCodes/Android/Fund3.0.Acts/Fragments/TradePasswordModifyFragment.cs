@@ -107,7 +107,7 @@ namespace weldavan.quarelio.fund.android.ui
                     else 
                         id_no.Hint="请输入基金账号";
                 }
-                Controller.RepeatNewPassWord = RepeatNewPassWord.Text;
+                Controller.IdNo = id_no.Text;
             };
 
             OldPassWord.Hint = "请输入原密码";

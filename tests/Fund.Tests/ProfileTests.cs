@@ -1,0 +1,296 @@
+using System.Linq;
+using Android.App;
+using Android.Content;
+using Android.Views;
+using Android.Webkit;
+using Android.Widget;
+using Newtonsoft.Json.Linq;
+using weldavan.quarelio.fund.core.controller;
+using weldavan.quarelio.fund.core.entity;
+using Xunit;
+
+namespace Fund.Tests
+{
+    /// <summary>
+    /// Jobs 8, 34, 36-39, 41-45: opening an account, bank cards, the risk test, messages, the personal centre and info,
+    /// about, recommended apps, feedback, documents, customer service and the wallet app.
+    /// </summary>
+    public class ProfileTests : AppHarness
+    {
+        private const string TradePassword = "147258";
+
+        [Fact]
+        public void NewCustomerOpensAnAccountAtABankThatVerifiesOnItsWebPage()
+        {
+            StartOpenAccount();
+            Item("restoreBankLStview", 1);
+            WaitFor(() => Find<EditText>("editName") != null);
+            Enter("editName", "王芳");
+            Enter("editCardNo", "6225880100001111");
+            Enter("editClaimsNo", "110101199001010028");
+            Enter("edit_no_sms", "13900000002");
+            Tap("btnNext");
+
+            WaitFor(() => Texts().Contains("请设置交易密码，用于交易验证"));
+            EnterPassword("369258");
+            WaitFor(() => Texts().Contains("请再次填写以确认"));
+            EnterPassword("369258");
+            Tap("open_account_password_commit");
+
+            WaitFor(() => Find<Button>("btn_bank_verification") != null);
+            JToken opened = Gateway.Data["OpenedAccounts"].Single();
+            Assert.Equal("王芳", (string)opened["CustomerName"]);
+            Assert.Equal("6225880100001111", (string)opened["BankAccount"]);
+            Assert.Equal("369258", (string)opened["TradePassword"]);
+            Tap("btn_bank_verification");
+            WaitFor(() => Find<WebView>("NetBankingMainSrcollViewContent") != null);
+            Assert.Equal("https://netbank.example.com/cmb/verify", Find<WebView>("NetBankingMainSrcollViewContent").Url);
+        }
+
+        [Fact]
+        public void OpenAccountRefusesABadBankCardAndAWrongName()
+        {
+            StartOpenAccount();
+            Item("restoreBankLStview", 1);
+            WaitFor(() => Find<EditText>("editName") != null);
+            Enter("editName", "王芳");
+            Enter("editClaimsNo", AppHarness.IdNo);
+            Enter("edit_no_sms", "13900000002");
+            Enter("editCardNo", "62258801");
+            Tap("btnNext");
+            WaitFor(() => DialogMessage() != null);
+            Assert.Equal("银行卡号有误，请核对后重新输入", DialogMessage());
+            CloseDialog();
+
+            Enter("editCardNo", "6225880100001111");
+            Tap("btnNext");
+            WaitFor(() => DialogMessage() != null);
+            Assert.Equal("姓名或证件号码错误", DialogMessage());
+            Assert.Empty(Gateway.Data["OpenedAccounts"]);
+        }
+
+        [Fact]
+        public void BankCardsListTheCustomersCardsAndAddOneWithTheSmsCodeAndTradePassword()
+        {
+            LogIn();
+            Open("13");
+            WaitFor(() => Texts().Contains("尾号   5678"));
+            Assert.Contains("工商银行", Texts());
+            Assert.Contains("尾号   1234", Texts());
+
+            Tap("title_right_button");
+            Item("restoreBankLStview", 0);
+            Enter("add_bankcardnum", "6222020200009999");
+            Enter("add_phonenum", "13800000001");
+            Tap("add_sms_btn");
+            WaitFor(() => Find<Button>("add_sms_btn").Text.EndsWith("秒"));
+            Enter("add_sms", (string)Gateway.Data["SmsCodes"][0]["ValidCode"]);
+            Tap("btnNext2");
+            WaitFor(() => Texts().Contains("请输入交易密码验证身份"));
+            EnterPassword(TradePassword);
+            Tap("open_account_password_commit");
+
+            WaitFor(() => Texts().Contains("尾号   9999"));
+            JToken card = Gateway.Data["TradeAccounts"].Last();
+            Assert.Equal("6222020200009999", (string)card["BankAccount"]);
+            Assert.Equal("002", (string)card["BankNo"]);
+        }
+
+        [Fact]
+        public void RiskTestAnswersGiveTheCustomersRiskLevel()
+        {
+            LogIn();
+            Open("47");
+            WaitFor(() => Find<Button>("test_btn") != null);
+            Tap("test_btn");
+            for (int question = 0; question < 3; question++)
+            {
+                WaitFor(() => Texts().Contains((string)Gateway.Data["RiskExam"][question]["Title"]));
+                Item("list_body", 2);
+                Tap("back_btn");
+            }
+
+            WaitFor(() => Find<TextView>("name2") != null && Find<TextView>("name2").Text == "进取型");
+            Assert.Equal("3", (string)Gateway.Data["Customer"]["RiskLevel"]);
+            Assert.Equal("C|C|C|", (string)Gateway.Data["RiskEvaluations"].Single()["AnswerList"]);
+            Assert.Equal("进取型", GlobalData.Instance.LoginOutput.RiskLevelDesc);
+        }
+
+        [Fact]
+        public void MessagesListAllThenTheBusinessMessagesChosenInThePopup()
+        {
+            LogIn();
+            Open("11");
+            WaitFor(() => Find<ListView>("all_message_list") != null && Find<ListView>("all_message_list").ChildCount == 14);
+            Assert.Contains("“微钱宝”取现到账快至1秒!", Texts());
+
+            Tap("allmessagepull_btn");
+            WaitFor(() => AndroidHost.Popups.Any());
+            AndroidHost.Popups.Last().ContentView.FindViewById<TextView>(weldavan.quarelio.fund.android.Resource.Id.allmessageinfo_listitem_textview2).PerformClick();
+            WaitFor(() => Find<ListView>("all_message_list").ChildCount == 1);
+        }
+
+        [Fact]
+        public void PersonalCentreOpensFromTheLeftMenuHeaderAndShowsTheCustomer()
+        {
+            LogIn();
+            Tap("btn_account_header");
+            WaitFor(() => Find<TextView>("accountNameTextView") != null);
+            Assert.Equal("李明", Find<TextView>("accountNameTextView").Text);
+            Assert.Contains("银行卡管理", Texts());
+        }
+
+        [Fact]
+        public void PersonalInfoSavesANewEmailWithTheTradePasswordAndTheAvatarIsPickedFromTheGallery()
+        {
+            LogIn();
+            Tap("btn_account_header");
+            Tap("accountRelativeLayout");
+            WaitFor(() => Texts().Contains("liming@example.com"));
+            Assert.Contains("北京市东城区示例路1号", Texts());
+            Assert.Contains("040000000001", Texts());
+
+            Item("contentListView", 9);
+            WaitFor(() => AndroidHost.Dialogs.Any());
+            EditText email = (EditText)Descendants(AndroidHost.Dialogs.Last().Window.DecorView).First(v => v is EditText);
+            email.Text = "li.ming@example.com";
+            ((AlertDialog)AndroidHost.Dialogs.Last()).GetButton((int)DialogButtonType.Positive).PerformClick();
+            WaitFor(() => Texts().Contains("li.ming@example.com"));
+            Tap("saveBtn");
+            Type("password_edittext", TradePassword);
+            Tap("sure_btn");
+            WaitFor(() => (string)Gateway.Data["Customer"]["Email"] == "li.ming@example.com");
+
+            Tap("accountBtn");
+            WaitFor(() => Find<RelativeLayout>("headPortraitLayout") != null);
+            Tap("photoBtn");
+            Assert.Equal(Intent.ActionPick, AndroidHost.StartedIntents.Last().Action);
+        }
+
+        [Fact]
+        public void AboutShowsTheCompany()
+        {
+            LogIn();
+            Open("20");
+            WaitFor(() => Texts().Any(t => t.StartsWith("专为鑫源基金投资人")));
+            Assert.Contains("关于鑫源", Texts());
+        }
+
+        [Fact]
+        public void RecommendedWalletAppIsDownloadedWhenNotInstalled()
+        {
+            LogIn();
+            Open("19");
+            WaitFor(() => Texts().Contains("实时行情,股价提醒,随时掌握先机"));
+            Item("listview_base", 0);
+            WaitFor(() => AndroidHost.StartedIntents.Any());
+            Assert.Equal("http://www.quarelio.example/app/android_currency_download.jsp", AndroidHost.StartedIntents.Last().Data.ToString());
+        }
+
+        [Fact]
+        public void FeedbackOpens()
+        {
+            LogIn();
+            Open("18");
+            WaitFor(() => Texts().Contains("意见反馈"));
+        }
+
+        [Fact]
+        public void TransferLimitsDocumentOpensInAWebView()
+        {
+            LogIn();
+            Open("13");
+            WaitFor(() => Texts().Contains("我的银行卡"));
+            Tap("title_right_button");
+            WaitFor(() => Texts().Contains("增加银行卡") && Texts().Contains("招商银行"));
+            Tap("title_right_button");
+            WaitFor(() => Find<WebView>("webFileContent") != null);
+            Assert.EndsWith("/app/OpenAccountTransferMoney.action", Find<WebView>("webFileContent").Url);
+            Assert.Contains("划款限额一览", Texts());
+        }
+
+        [Fact]
+        public void CustomerServiceRowCallsTheHotlineAndTheWalletAppIsLookedFor()
+        {
+            LogIn();
+            // On a device MainController.Instance is first made after WelcomeActivity has registered the platform
+            // tools; the harness makes it before, so it is handed them here.
+            typeof(BaseController<IMainView>).GetProperty("PlatformTools").SetValue(MainController.Instance, weldavan.common.utils.ObjectService.Get<weldavan.common.utils.IPlatformTools>());
+            ListView menu = Find<ListView>("listView1");
+            int row = Enumerable.Range(0, menu.ChildCount).First(i => menu.GetChildAt(i).FindViewById<TextView>(weldavan.quarelio.fund.android.Resource.Id.item_title)?.Text == "客服电话");
+            menu.PerformItemClick(menu.GetChildAt(row), row, row);
+            WaitFor(() => DialogMessage() != null);
+            Assert.Equal("是否拨打示例基金客服电话:555 0100？", DialogMessage());
+            ((AlertDialog)AndroidHost.Dialogs.Last()).GetButton((int)DialogButtonType.Positive).PerformClick();
+            WaitFor(() => AndroidHost.StartedIntents.Any());
+            Assert.Equal("tel://5550100", AndroidHost.StartedIntents.Last().Data.ToString());
+
+            Open("0101");
+            WaitFor(() => AndroidHost.StartedIntents.Count == 2);
+            Assert.StartsWith("itms-apps://", AndroidHost.StartedIntents.Last().Data.ToString());
+        }
+
+        /// <summary>
+        /// Start-up and "开户" on the welcome page: the banks that accounts can be opened at.
+        /// </summary>
+        private void StartOpenAccount()
+        {
+            StartApp();
+            WaitFor(() => Find<Button>("register_btn") != null && Find<Button>("register_btn").Enabled);
+            Tap("register_btn");
+            WaitFor(() => Find<ListView>("restoreBankLStview") != null && Texts().Contains("招商银行"));
+        }
+
+        private void Open(string funcCode)
+        {
+            MainController.Instance.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventType.SWITCH_FUNCTION_CONTROLLER, funcCode));
+        }
+
+        private void Item(string id, int row)
+        {
+            WaitFor(() => Find<ListView>(id) != null && Find<ListView>(id).ChildCount > row);
+            ListView list = Find<ListView>(id);
+            list.PerformItemClick(list.GetChildAt(row), row, row);
+        }
+
+        /// <summary>
+        /// Typing as a person does: the field focused first (the open-account fields take only a focused field's text).
+        /// </summary>
+        private void Enter(string id, string text)
+        {
+            WaitFor(() => Find<EditText>(id) != null);
+            Find<EditText>(id).RequestFocus();
+            Find<EditText>(id).Text = text;
+        }
+
+        /// <summary>
+        /// The six digits typed into the open-account password screen's field (made in code, without an id).
+        /// </summary>
+        private void EnterPassword(string password)
+        {
+            WaitFor(() => Find<LinearLayout>("open_account_password_parent2") != null);
+            EditText field = (EditText)Find<LinearLayout>("open_account_password_parent2").GetChildAt(0);
+            field.RequestFocus();
+            field.Text = password;
+        }
+
+        private static System.Collections.Generic.IEnumerable<View> Descendants(View view)
+        {
+            yield return view;
+            ViewGroup group = view as ViewGroup;
+            for (int i = 0; group != null && i < group.ChildCount; i++)
+            {
+                foreach (View child in Descendants(group.GetChildAt(i)))
+                {
+                    yield return child;
+                }
+            }
+        }
+
+        private void CloseDialog()
+        {
+            ((AlertDialog)AndroidHost.Dialogs.Last()).GetButton((int)DialogButtonType.Positive).PerformClick();
+            WaitFor(() => DialogMessage() == null);
+        }
+    }
+}
