@@ -27,8 +27,8 @@ namespace Fund.Tests
             Type("editText_account", IdNo);
             Type("editText_password", "654321");
             Tap("button_login");
-            WaitFor(() => Message() != null);
-            Assert.Equal("登录账号或密码错误", Message());
+            WaitFor(() => DialogMessage() != null);
+            Assert.Equal("登录账号或密码错误", DialogMessage());
             Assert.False(GlobalData.Instance.HasLogin);
             Answer(DialogButtonType.Positive);
 
@@ -56,9 +56,9 @@ namespace Fund.Tests
             WaitFor(() => Find<EditText>("id_no") != null);
             Assert.Contains("查询密码修改", Texts());
 
-            TypeFocused("id_no", "040000000001");
+            Type("id_no", "040000000001");
             ChangePassword("010014", "123789");
-            WaitFor(() => Message() == "修改成功");
+            WaitFor(() => DialogMessage() == "修改成功");
             Assert.Equal("123789", (string)customer["LoginPassword"]);
             Answer(DialogButtonType.Positive);
             WaitFor(() => Find<TextView>("gesture_message") != null);
@@ -96,8 +96,7 @@ namespace Fund.Tests
             Draw("gesture_line", "layout_dragpanel", 1, 5, 9, 8);
             WaitFor(() => Find<TextView>("resetText").Text == "再次绘制解锁图案");
             Draw("gesture_line", "layout_dragpanel", 1, 5, 9, 8);
-            TypeFocused("password_edittext", "147258");
-            Tap("sure_btn");
+            EnterTradePassword();
             WaitFor(() => GlobalData.Instance.Options.HasGesturePassword && Find<View>("gesture_line") == null);
             Assert.Equal(FundBiz.GetMD5(FundBiz.GetMD5("1598")), (string)Gateway.Data["Customer"]["GesturePassword"]);
             WaitFor(() => Texts().Contains("手势密码修改"));
@@ -111,10 +110,10 @@ namespace Fund.Tests
             Item("listview_base", 0);
             WaitFor(() => Texts().Contains("交易密码修改") && Find<EditText>("OldPassWord") != null);
             ChangePassword("111111", "258369");
-            WaitFor(() => Message() == "原交易密码错误");
+            WaitFor(() => DialogMessage() == "原交易密码错误");
             Answer(DialogButtonType.Positive);
             ChangePassword("147258", "258369");
-            WaitFor(() => Message() == "修改成功");
+            WaitFor(() => DialogMessage() == "修改成功");
             Assert.Equal("258369", (string)Gateway.Data["Customer"]["TradePassword"]);
         }
 
@@ -125,12 +124,11 @@ namespace Fund.Tests
             OpenSettings();
             Assert.Contains("手势密码修改", Texts());
             Tap("toggle_button");
-            TypeFocused("password_edittext", "147258");
-            Tap("sure_btn");
+            EnterTradePassword();
             WaitFor(() => GlobalData.Instance.Options.SkipPassword == 1 && !Texts().Contains("手势密码修改"));
 
             Tap("quitlogin_button");
-            WaitFor(() => Message() == "是否确定退出");
+            WaitFor(() => DialogMessage() == "是否确定退出");
             Answer(DialogButtonType.Positive);
             WaitFor(() => Find<EditText>("editText_password") != null && !Gateway.Sessions.Values.Contains("100000001"));
             Assert.False(GlobalData.Instance.HasLogin);
@@ -142,27 +140,11 @@ namespace Fund.Tests
             WaitFor(() => Find<Button>("quitlogin_button") != null && Texts().Contains("查询密码修改"));
         }
 
-        private void Item(string id, int row)
-        {
-            ListView list = Find<ListView>(id);
-            list.PerformItemClick(list.GetChildAt(row), row, row);
-        }
-
-        /// <summary>
-        /// Typing as a person does: the field takes the focus (the one before loses it), then the text.
-        /// </summary>
-        private void TypeFocused(string id, string text)
-        {
-            WaitFor(() => Find<EditText>(id) != null);
-            Find<EditText>(id).RequestFocus();
-            Type(id, text);
-        }
-
         private void ChangePassword(string oldPassword, string newPassword)
         {
-            TypeFocused("OldPassWord", oldPassword);
-            TypeFocused("NewPassWord", newPassword);
-            TypeFocused("RepeatNewPassWord", newPassword);
+            Type("OldPassWord", oldPassword);
+            Type("NewPassWord", newPassword);
+            Type("RepeatNewPassWord", newPassword);
             Tap("next_btn");
         }
 
@@ -183,35 +165,5 @@ namespace Fund.Tests
             line.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Up, 0, 0, MetaKeyStates.None));
         }
 
-        /// <summary>
-        /// The message of the open dialog, short ones too.
-        /// </summary>
-        private string Message()
-        {
-            Dialog dialog = AndroidHost.Dialogs.LastOrDefault();
-            return dialog == null ? null : TextsIn(dialog.Window.DecorView).LastOrDefault();
-        }
-
-        private static IEnumerable<string> TextsIn(View view)
-        {
-            TextView text = view as TextView;
-            if (text != null && !(view is Button))
-            {
-                yield return text.Text;
-            }
-            ViewGroup group = view as ViewGroup;
-            for (int i = 0; group != null && i < group.ChildCount; i++)
-            {
-                foreach (string child in TextsIn(group.GetChildAt(i)))
-                {
-                    yield return child;
-                }
-            }
-        }
-
-        private void Answer(DialogButtonType button)
-        {
-            ((AlertDialog)AndroidHost.Dialogs.Last()).GetButton((int)button).PerformClick();
-        }
     }
 }

@@ -28,6 +28,7 @@ namespace Fund.Tests
     {
         public const string IdNo = "110101198001010014";
         public const string LoginPassword = "123456";
+        public const string TradePassword = "147258";
 
         public readonly GatewayServer Gateway = new GatewayServer();
         public readonly int Port = FreePort();
@@ -140,6 +141,43 @@ namespace Fund.Tests
         public void Answer(DialogButtonType button)
         {
             ((AlertDialog)AndroidHost.Dialogs.Last()).GetButton((int)button).PerformClick();
+        }
+
+        /// <summary>
+        /// The trade password typed into the password pad and confirmed.
+        /// </summary>
+        public void EnterTradePassword(string password = TradePassword)
+        {
+            Type("password_edittext", password);
+            WaitFor(() => Find<Button>("sure_btn").Enabled);
+            Tap("sure_btn");
+        }
+
+        /// <summary>
+        /// Presses the open dialog's positive button and waits for it to close.
+        /// </summary>
+        public void CloseDialog()
+        {
+            Answer(DialogButtonType.Positive);
+            WaitFor(() => DialogMessage() == null);
+        }
+
+        /// <summary>
+        /// The shown cell holding the label with that text (a row or button without an id of its own).
+        /// </summary>
+        public View Cell(string label)
+        {
+            WaitFor(() => Texts().Contains(label));
+            return Descendants(AndroidHost.CurrentActivity.Window.DecorView).OfType<TextView>().Last(t => t.Text == label && t.IsShown).Parent as View;
+        }
+
+        /// <summary>
+        /// A view and every view inside it, shown or not.
+        /// </summary>
+        public static IEnumerable<View> Descendants(View view)
+        {
+            ViewGroup group = view as ViewGroup;
+            return new[] { view }.Concat(Enumerable.Range(0, group == null ? 0 : group.ChildCount).SelectMany(i => Descendants(group.GetChildAt(i))));
         }
 
         /// <summary>

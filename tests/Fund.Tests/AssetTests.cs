@@ -108,6 +108,8 @@ namespace Fund.Tests
         public void WatchListShowsTheFollowedFundsTheHoldingsAndUnfollows()
         {
             LogIn();
+            // the followed funds come with the data loaded after login, as a person waits for the home screen
+            WaitFor(() => GlobalData.Instance.FollowFundSet.Contains("000002"));
             Menu("自选基金");
             WaitFor(() => Texts().Contains("鑫盛稳健债券"));
             Assert.Equal("1.0520", Find<TextView>("act_sf_fund_value").Text);

@@ -19,13 +19,11 @@ namespace Fund.Tests
     /// </summary>
     public class PlanTests : AppHarness
     {
-        public const string TradePassword = "147258";
-
         [Fact]
         public void TodaysApplicationIsCancelledFromItsDetailWithTheTradePassword()
         {
             LogIn();
-            OpenFunction("28", new TradeRecordController.OtherParams());
+            Open("28", new TradeRecordController.OtherParams());
             WaitFor(() => Texts().Contains("已受理"));
             Assert.Contains("鑫盛价值股票-申购", Texts());
 
@@ -48,7 +46,7 @@ namespace Fund.Tests
         public void ApplicationConfirmedMeanwhileIsNotCancelled()
         {
             LogIn();
-            OpenFunction("28", new TradeRecordController.OtherParams());
+            Open("28", new TradeRecordController.OtherParams());
             WaitFor(() => Texts().Contains("已受理"));
             Item("tradeRecordListView", 0);
             Gateway.Data["Applications"].Single(a => (string)a["ApplicationNo"] == "20240510000003")["ApplicationState"] = "1";
@@ -68,7 +66,7 @@ namespace Fund.Tests
             TradeRecordController.OtherParams history = new TradeRecordController.OtherParams();
             history.InitSegmentType = 1;
             history.Functioncode = "405";
-            OpenFunction("405", history);
+            Open("405", history);
             WaitFor(() => Texts().Contains("300.00份"));
             Assert.Contains("2,000.00元", Texts());
 
@@ -90,7 +88,7 @@ namespace Fund.Tests
             TradeRecordController.OtherParams history = new TradeRecordController.OtherParams();
             history.InitSegmentType = 1;
             history.Functioncode = "405";
-            OpenFunction("405", history);
+            Open("405", history);
             WaitFor(() => Find<TextView>("norecord_textview") != null);
             Segment segment = Find<Segment>("trade_list_info_button");
             float right = Math.Max(segment.Width, 1) * 5 / 6f;
@@ -111,7 +109,7 @@ namespace Fund.Tests
         public void PurchasePlanIsPausedAndANewOneSigned()
         {
             LogIn();
-            OpenFunction("308", null);
+            Open("308", null);
             WaitFor(() => Texts().Contains("定期申购"));
             Item("listview", 0);
             WaitFor(() => Texts().Contains("申购001(正常)"));
@@ -130,14 +128,14 @@ namespace Fund.Tests
             Tap("btn");
             WaitFor(() => DialogTexts().Contains("交易数量不能小于1000"));
             CloseDialog();
-            FocusType("input", "60000");
+            Type("input", "60000");
             Tap("btn");
             EnterTradePassword();
             WaitFor(() => DialogTexts().Any(t => t != null && t.Contains("每期金额应在")));
             CloseDialog();
             Assert.Single(Gateway.Data["FixedInvestments"]);
 
-            FocusType("input", "1000");
+            Type("input", "1000");
             Tap("btn");
             EnterTradePassword();
             WaitFor(() => Texts().Contains("定投协议签订成功"));
@@ -151,7 +149,7 @@ namespace Fund.Tests
         public void AppointmentIsCancelledAndANewOneMade()
         {
             LogIn();
-            OpenFunction("307", null);
+            Open("307", null);
             WaitFor(() => Texts().Contains("沪深300收盘点位低于或等于3500点"));
             Item("listview", 0);
             Tap("delete");
@@ -170,7 +168,7 @@ namespace Fund.Tests
             Cell("交易账户").PerformClick();
             Item("ListView", 0);
             WaitFor(() => Texts().SkipWhile(t => t != "交易账户").ElementAtOrDefault(1) == "工商银行(尾号1234)");
-            FocusType("input", "3000");
+            Type("input", "3000");
             Tap("btn");
             WaitFor(() => Texts().Contains("指定日期预约"));
             Tap("btn");
@@ -185,57 +183,9 @@ namespace Fund.Tests
 
         private IList<string> DialogTexts()
         {
-            return AndroidHost.Dialogs.SelectMany(d => All(d.Window.DecorView)).OfType<TextView>().Select(t => t.Text).ToList();
+            return AndroidHost.Dialogs.SelectMany(d => Descendants(d.Window.DecorView)).OfType<TextView>().Select(t => t.Text).ToList();
         }
 
-        private static IEnumerable<View> All(View view)
-        {
-            ViewGroup group = view as ViewGroup;
-            return new[] { view }.Concat(Enumerable.Range(0, group == null ? 0 : group.ChildCount).SelectMany(i => All(group.GetChildAt(i))));
-        }
-
-        /// <summary>
-        /// The shown cell (a row of a screen's cell list) named by that text.
-        /// </summary>
-        private View Cell(string name)
-        {
-            WaitFor(() => Texts().Contains(name));
-            return All(AndroidHost.CurrentActivity.Window.DecorView).OfType<TextView>().Last(t => t.Text == name && t.IsShown).Parent as View;
-        }
-
-        private void CloseDialog()
-        {
-            ((AlertDialog)AndroidHost.Dialogs.Last()).GetButton((int)DialogButtonType.Positive).PerformClick();
-        }
-
-        /// <summary>
-        /// Types into a text the screen reads only while it has the focus.
-        /// </summary>
-        private void FocusType(string id, string text)
-        {
-            WaitFor(() => Find<TextView>(id) != null);
-            Find<TextView>(id).RequestFocus();
-            Find<TextView>(id).Text = text;
-        }
-
-        private void EnterTradePassword()
-        {
-            Type("password_edittext", TradePassword);
-            WaitFor(() => Find<Button>("sure_btn").Enabled);
-            Tap("sure_btn");
-        }
-
-        private void OpenFunction(string code, object otherParams)
-        {
-            MainController.Instance.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventType.SWITCH_FUNCTION_CONTROLLER, code, otherParams));
-        }
-
-        private void Item(string id, int row)
-        {
-            WaitFor(() => Find<ListView>(id) != null && Find<ListView>(id).ChildCount > row);
-            ListView list = Find<ListView>(id);
-            list.PerformItemClick(list.GetChildAt(row), row, row);
-        }
 
         private void AddApplication(string no, int days, string type, string name, string fundCode, double amount, string state)
         {

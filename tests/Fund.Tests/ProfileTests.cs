@@ -17,18 +17,16 @@ namespace Fund.Tests
     /// </summary>
     public class ProfileTests : AppHarness
     {
-        private const string TradePassword = "147258";
-
         [Fact]
         public void NewCustomerOpensAnAccountAtABankThatVerifiesOnItsWebPage()
         {
             StartOpenAccount();
             Item("restoreBankLStview", 1);
             WaitFor(() => Find<EditText>("editName") != null);
-            Enter("editName", "王芳");
-            Enter("editCardNo", "6225880100001111");
-            Enter("editClaimsNo", "110101199001010028");
-            Enter("edit_no_sms", "13900000002");
+            Type("editName", "王芳");
+            Type("editCardNo", "6225880100001111");
+            Type("editClaimsNo", "110101199001010028");
+            Type("edit_no_sms", "13900000002");
             Tap("btnNext");
 
             WaitFor(() => Texts().Contains("请设置交易密码，用于交易验证"));
@@ -53,16 +51,16 @@ namespace Fund.Tests
             StartOpenAccount();
             Item("restoreBankLStview", 1);
             WaitFor(() => Find<EditText>("editName") != null);
-            Enter("editName", "王芳");
-            Enter("editClaimsNo", AppHarness.IdNo);
-            Enter("edit_no_sms", "13900000002");
-            Enter("editCardNo", "62258801");
+            Type("editName", "王芳");
+            Type("editClaimsNo", AppHarness.IdNo);
+            Type("edit_no_sms", "13900000002");
+            Type("editCardNo", "62258801");
             Tap("btnNext");
             WaitFor(() => DialogMessage() != null);
             Assert.Equal("银行卡号有误，请核对后重新输入", DialogMessage());
             CloseDialog();
 
-            Enter("editCardNo", "6225880100001111");
+            Type("editCardNo", "6225880100001111");
             Tap("btnNext");
             WaitFor(() => DialogMessage() != null);
             Assert.Equal("姓名或证件号码错误", DialogMessage());
@@ -80,11 +78,11 @@ namespace Fund.Tests
 
             Tap("title_right_button");
             Item("restoreBankLStview", 0);
-            Enter("add_bankcardnum", "6222020200009999");
-            Enter("add_phonenum", "13800000001");
+            Type("add_bankcardnum", "6222020200009999");
+            Type("add_phonenum", "13800000001");
             Tap("add_sms_btn");
             WaitFor(() => Find<Button>("add_sms_btn").Text.EndsWith("秒"));
-            Enter("add_sms", (string)Gateway.Data["SmsCodes"][0]["ValidCode"]);
+            Type("add_sms", (string)Gateway.Data["SmsCodes"][0]["ValidCode"]);
             Tap("btnNext2");
             WaitFor(() => Texts().Contains("请输入交易密码验证身份"));
             EnterPassword(TradePassword);
@@ -157,8 +155,7 @@ namespace Fund.Tests
             ((AlertDialog)AndroidHost.Dialogs.Last()).GetButton((int)DialogButtonType.Positive).PerformClick();
             WaitFor(() => Texts().Contains("li.ming@example.com"));
             Tap("saveBtn");
-            Type("password_edittext", TradePassword);
-            Tap("sure_btn");
+            EnterTradePassword();
             WaitFor(() => (string)Gateway.Data["Customer"]["Email"] == "li.ming@example.com");
 
             Tap("accountBtn");
@@ -241,28 +238,6 @@ namespace Fund.Tests
             WaitFor(() => Find<ListView>("restoreBankLStview") != null && Texts().Contains("招商银行"));
         }
 
-        private void Open(string funcCode)
-        {
-            MainController.Instance.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventType.SWITCH_FUNCTION_CONTROLLER, funcCode));
-        }
-
-        private void Item(string id, int row)
-        {
-            WaitFor(() => Find<ListView>(id) != null && Find<ListView>(id).ChildCount > row);
-            ListView list = Find<ListView>(id);
-            list.PerformItemClick(list.GetChildAt(row), row, row);
-        }
-
-        /// <summary>
-        /// Typing as a person does: the field focused first (the open-account fields take only a focused field's text).
-        /// </summary>
-        private void Enter(string id, string text)
-        {
-            WaitFor(() => Find<EditText>(id) != null);
-            Find<EditText>(id).RequestFocus();
-            Find<EditText>(id).Text = text;
-        }
-
         /// <summary>
         /// The six digits typed into the open-account password screen's field (made in code, without an id).
         /// </summary>
@@ -274,23 +249,5 @@ namespace Fund.Tests
             field.Text = password;
         }
 
-        private static System.Collections.Generic.IEnumerable<View> Descendants(View view)
-        {
-            yield return view;
-            ViewGroup group = view as ViewGroup;
-            for (int i = 0; group != null && i < group.ChildCount; i++)
-            {
-                foreach (View child in Descendants(group.GetChildAt(i)))
-                {
-                    yield return child;
-                }
-            }
-        }
-
-        private void CloseDialog()
-        {
-            ((AlertDialog)AndroidHost.Dialogs.Last()).GetButton((int)DialogButtonType.Positive).PerformClick();
-            WaitFor(() => DialogMessage() == null);
-        }
     }
 }

@@ -16,8 +16,6 @@ namespace Fund.Tests
     /// </summary>
     public class TradeTests : AppHarness
     {
-        private const string TradePassword = "147258";
-
         [Fact]
         public void BuyingABondFundRecordsAPurchaseAndShowsItsSteps()
         {
@@ -27,8 +25,7 @@ namespace Fund.Tests
             WaitFor(() => Texts().Contains("鑫盛稳健债券") && Texts().Contains("工商银行(尾号1234)"));
             Type("input", "1000");
             Tap("btn");
-            Type("password_edittext", TradePassword);
-            Tap("sure_btn");
+            EnterTradePassword();
             WaitFor(() => Texts().Contains("买入结果") && Texts().Contains("申请已受理"));
 
             JToken application = Gateway.Data["Applications"].Last();
@@ -51,8 +48,7 @@ namespace Fund.Tests
             WaitFor(() => DialogMessage() != null);
             Assert.StartsWith("您属于稳健型投资者，但您认购的基金鑫盛价值股票风险级别为高", DialogMessage());
             ((AlertDialog)AndroidHost.Dialogs.Last()).GetButton((int)DialogButtonType.Positive).PerformClick();
-            Type("password_edittext", TradePassword);
-            Tap("sure_btn");
+            EnterTradePassword();
             WaitFor(() => Texts().Contains("基金认购") && Texts().Contains("委托成功"));
 
             JToken application = Gateway.Data["Applications"].Last();
@@ -73,8 +69,7 @@ namespace Fund.Tests
 
             Type("input", "1000");
             Tap("btn");
-            Type("password_edittext", "111111");
-            Tap("sure_btn");
+            EnterTradePassword("111111");
             WaitFor(() => DialogMessage() != null);
             Assert.Equal("请重新输入交易密码", DialogMessage());
             CloseDialog();
@@ -87,8 +82,7 @@ namespace Fund.Tests
 
             Type("input", "60000");
             Tap("btn");
-            Type("password_edittext", TradePassword);
-            Tap("sure_btn");
+            EnterTradePassword();
             WaitFor(() => DialogMessage() != null);
             Assert.Equal("超过单笔限额50000.00元", DialogMessage());
             Assert.Equal(applications, Gateway.Data["Applications"].Count());
@@ -105,8 +99,7 @@ namespace Fund.Tests
             Row("listview", "鑫盛成长混合").FindViewById(weldavan.quarelio.fund.android.Resource.Id.btnLayout).PerformClick();
             Tap("reinvestment");
             Tap("title_right_button");
-            Type("password_edittext", TradePassword);
-            Tap("sure_btn");
+            EnterTradePassword();
             WaitFor(() => DialogMessage() != null);
             Assert.Equal("分红设置修改成功", DialogMessage());
             Assert.Equal("0", (string)Share("0002", "000003")["BonusType"]);
@@ -122,8 +115,7 @@ namespace Fund.Tests
             WaitFor(() => Texts().Contains("10,000.00 份") && Texts().Count(t => t == "工商银行(尾号1234)") == 2);
             Type("input", "1000");
             Tap("btn");
-            Type("password_edittext", TradePassword);
-            Tap("sure_btn");
+            EnterTradePassword();
             WaitFor(() => Texts().Contains("卖出结果") && Texts().Contains("申请已受理"));
 
             JToken share = Share("0001", "000002");
@@ -163,8 +155,7 @@ namespace Fund.Tests
             WaitFor(() => Texts().Contains("转换") && Texts().Contains("鑫盛成长混合"));
             Type("input", "1000");
             Tap("btn");
-            Type("password_edittext", TradePassword);
-            Tap("sure_btn");
+            EnterTradePassword();
             WaitFor(() => Texts().Contains("基金转换"));
 
             JToken share = Share("0001", "000002");
@@ -190,18 +181,6 @@ namespace Fund.Tests
             AndroidHost.RunFor(500);
         }
 
-        private void Open(string funcCode)
-        {
-            MainController.Instance.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventType.SWITCH_FUNCTION_CONTROLLER, funcCode));
-        }
-
-        private void Item(string id, int row)
-        {
-            WaitFor(() => Find<ListView>(id) != null && Find<ListView>(id).ChildCount > row);
-            ListView list = Find<ListView>(id);
-            list.PerformItemClick(list.GetChildAt(row), row, row);
-        }
-
         /// <summary>
         /// The shown row of a list that shows that text.
         /// </summary>
@@ -212,29 +191,10 @@ namespace Fund.Tests
                 .First(r => Descendants(r).OfType<TextView>().Any(t => t.Text == text));
         }
 
-        /// <summary>
-        /// The shown cell (a row of a screen's cell list) named by that text.
-        /// </summary>
-        private View Cell(string name)
-        {
-            return Descendants(AndroidHost.CurrentActivity.Window.DecorView).OfType<TextView>().Last(t => t.Text == name && t.IsShown).Parent as View;
-        }
-
-        private static IEnumerable<View> Descendants(View view)
-        {
-            ViewGroup group = view as ViewGroup;
-            return new[] { view }.Concat(Enumerable.Range(0, group == null ? 0 : group.ChildCount).SelectMany(i => Descendants(group.GetChildAt(i))));
-        }
-
         private JToken Share(string transactionsAccount, string fundCode)
         {
             return Gateway.Data["Shares"].First(s => (string)s["TransactionAccount"] == transactionsAccount && (string)s["FundCode"] == fundCode);
         }
 
-        private void CloseDialog()
-        {
-            ((AlertDialog)AndroidHost.Dialogs.Last()).GetButton((int)DialogButtonType.Positive).PerformClick();
-            WaitFor(() => DialogMessage() == null);
-        }
     }
 }
