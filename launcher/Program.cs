@@ -17,7 +17,7 @@ namespace weldavan.quarelio.fund.launcher
 {
     public static class Program
     {
-        private const string Usage = "commands: tap ID | type ID TEXT | item ID N | dialog N | back | quit";
+        private const string Usage = "commands: tap ID | type ID TEXT | item ID N | draw ID PANEL N... | dialog N | back | quit";
 
         private static volatile bool quit;
         private static volatile bool printDue;
@@ -119,6 +119,24 @@ namespace weldavan.quarelio.fund.launcher
                         text.Text = parts.Length == 3 ? parts[2] : "";
                     }
                     return text != null;
+                case "draw/3":
+                    // a finger dragged on view ID over the centres of a panel's points (its children, from 1): a gesture
+                    var points = parts[2].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                    var panel = Find(points[0]) as ViewGroup;
+                    var touches = points.Skip(1).Select(p => int.TryParse(p, out n) && n >= 1 && panel != null && n <= panel.ChildCount
+                        ? panel.GetChildAt(n - 1).LayoutParameters as AbsoluteLayout.LayoutParams : null).ToList();
+                    if (view == null || touches.Count == 0 || touches.Contains(null))
+                    {
+                        return false;
+                    }
+                    var action = MotionEventActions.Down;
+                    foreach (var at in touches)
+                    {
+                        view.DispatchTouchEvent(MotionEvent.Obtain(0, 0, action, at.X + at.Width / 2, at.Y + at.Height / 2, MetaKeyStates.None));
+                        action = MotionEventActions.Move;
+                    }
+                    view.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Up, 0, 0, MetaKeyStates.None));
+                    return true;
                 case "item/3":
                     var list = view as AdapterView;
                     if (list == null || n < 0 || n >= list.ChildCount)

@@ -228,35 +228,6 @@ namespace Gateway
         }
 
         /// <summary>
-        /// u0w: the customer's bank cards (one per trade account) with their bank; BankAccount is the card's last four digits,
-        /// LogoName the trade account (My bank cards opens the card's holdings with it).
-        /// </summary>
-        private JObject WalletBankSeatQuery(JObject input, string sessionKey)
-        {
-            JObject refusal = WalletRefusal(input, sessionKey);
-            if (refusal != null)
-            {
-                return refusal;
-            }
-            JArray detail = new JArray();
-            foreach (JToken tradeAccount in Data["TradeAccounts"])
-            {
-                JToken bank = WalletBank(tradeAccount);
-                string card = (string)tradeAccount["BankAccount"];
-                JObject item = Pick(bank, "PaySeatNo", "BankNo", "BankName");
-                item["SeatName"] = tradeAccount["TransactionsName"].DeepClone();
-                item["ShortName"] = bank["BankName"].DeepClone();
-                item["FullName"] = tradeAccount["TransactionsName"].DeepClone();
-                item["LogoName"] = tradeAccount["TransactionsAccount"].DeepClone();
-                item["LogoUrl"] = bank["BankLogo"].DeepClone();
-                item["TradeAccount"] = tradeAccount["TransactionsAccount"].DeepClone();
-                item["BankAccount"] = card.Substring(card.Length - 4);
-                detail.Add(item);
-            }
-            return new JObject(new JProperty("Detail", detail));
-        }
-
-        /// <summary>
         /// An application of the wallet's fund, recorded with the others; its number is the date and a serial.
         /// </summary>
         private JObject WalletApplication(string account, string type, string name, double amount)

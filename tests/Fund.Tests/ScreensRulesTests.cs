@@ -49,12 +49,12 @@ namespace Fund.Tests
             Assert.Equal(268435466, GlobalEventType.GLOBALEVENT_LOGIN_SUCCESS);
             int showFunction = GlobalEventType.GLOBALEVENT_SHOWFUNCTION;
             Assert.Equal(268435460, showFunction);
-            Assert.Equal(showFunction, FundGlobalEventType.BEvent_ShowFunction);
-            Assert.Equal(showFunction, GlobalEventFunctionArgs.E_EventType.OpenFunction);
-            Assert.Equal(showFunction, GlobalEventFunctionArgs.GlobalFucntionEnum.NEW_TOPVIEW);
-            Assert.Equal(showFunction, GlobalEventId.SWITCH_FUNCTION);
-            Assert.Equal(showFunction, GlobalEventsType.RequestSwitchView);
-            Assert.Equal(showFunction, ViewType.VIEWTYPE_BUYFUND);
+            Assert.Equal(FundGlobalEventType.BEvent_ShowFunction, showFunction);
+            Assert.Equal(GlobalEventFunctionArgs.E_EventType.OpenFunction, showFunction);
+            Assert.Equal(GlobalEventFunctionArgs.GlobalFucntionEnum.NEW_TOPVIEW, showFunction);
+            Assert.Equal(GlobalEventId.SWITCH_FUNCTION, showFunction);
+            Assert.Equal(GlobalEventsType.RequestSwitchView, showFunction);
+            Assert.Equal(ViewType.VIEWTYPE_BUYFUND, showFunction);
             Assert.Equal(GlobalEventType.GLOBALEVENT_REMOVECURRENTFUNCTION, GlobalNotifyType.GOFUNCTION);
             // A sub-screen's "finished" is every receiver's "accepted".
             Assert.Equal(ControllerNotifyType.CloseForAccept, E_ControllerNotifyType.Finish);

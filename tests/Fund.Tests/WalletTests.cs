@@ -1,6 +1,7 @@
 using System.Linq;
 using Android.App;
 using Android.Content;
+using Android.Views;
 using Android.Widget;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -12,8 +13,6 @@ namespace Fund.Tests
     /// </summary>
     public class WalletTests : AppHarness
     {
-        private const string TradePassword = "147258";
-
         /// <summary>
         /// The stand-in's SMS code: the last 6 digits of the customer's mobile number 13800000001.
         /// </summary>
@@ -25,9 +24,7 @@ namespace Fund.Tests
         private void OpenWallet()
         {
             LogIn();
-            ListView menu = Find<ListView>("listView1");
-            int row = Enumerable.Range(0, menu.ChildCount).First(i => menu.GetChildAt(i).FindViewById<TextView>(weldavan.quarelio.fund.android.Resource.Id.item_title)?.Text == "微钱宝");
-            menu.PerformItemClick(menu.GetChildAt(row), row, row);
+            Item("listView1", 7);
             WaitFor(() => Find<TextView>("TodayIncome") != null && !string.IsNullOrEmpty(Find<TextView>("TodayIncome").Text));
         }
 
@@ -58,8 +55,7 @@ namespace Fund.Tests
             WaitFor(() => Find<ListView>("listview") == null);
             Type("input", "100");
             Tap("btn");
-            Type("password_edittext", TradePassword);
-            Tap("sure_btn");
+            EnterTradePassword();
             WaitFor(() => DialogMessage() != null);
             Assert.Equal("存入成功，100.00元已存入微钱宝", DialogMessage());
             Assert.Equal(100.0, (double)WalletShare("0002")["AvailableShareBalance"]);
@@ -80,8 +76,7 @@ namespace Fund.Tests
             Find<EditText>("input").RequestFocus();
             Type("input", "200");
             Tap("btn");
-            Type("password_edittext", TradePassword);
-            Tap("sure_btn");
+            EnterTradePassword();
             WaitFor(() => (double)WalletShare("0001")["AvailableShareBalance"] == 4800.0);
             Assert.Contains(Gateway.Data["Applications"], a => (string)a["FundCode"] == "000001" && (string)a["TransactionsName"] == "快速取出");
         }
@@ -98,8 +93,7 @@ namespace Fund.Tests
             WaitFor(() => Find<EditText>("inputText") != null);
             Type("inputText", SmsCode);
             Tap("btn");
-            Type("password_edittext", TradePassword);
-            Tap("sure_btn");
+            EnterTradePassword();
             WaitFor(() => DialogMessage() != null);
             Assert.Equal("取出成功，300.00元预计1分钟内到账", DialogMessage());
             Assert.Equal(4700.0, (double)WalletShare("0001")["AvailableShareBalance"]);
@@ -124,8 +118,7 @@ namespace Fund.Tests
             WaitFor(() => Find<EditText>("inputText") != null);
             Type("inputText", "123456");
             Tap("btn");
-            Type("password_edittext", TradePassword);
-            Tap("sure_btn");
+            EnterTradePassword();
             WaitFor(() => DialogMessage() != null);
             Assert.Equal("请重新获取短信验证码", DialogMessage());
             Assert.Equal(5000.0, (double)WalletShare("0001")["AvailableShareBalance"]);
@@ -182,8 +175,7 @@ namespace Fund.Tests
             WaitFor(() => Texts().Contains("每月10号"));
             Type("edit_money", "800");
             Tap("btn_add");
-            Type("password_edittext", password);
-            Tap("sure_btn");
+            EnterTradePassword(password);
         }
 
         [Fact]
@@ -204,6 +196,15 @@ namespace Fund.Tests
             WaitFor(() => DialogMessage() != null);
             Assert.Equal("请重新输入交易密码", DialogMessage());
             Assert.Single(Gateway.Data["WalletPlans"]);
+        }
+
+        [Fact]
+        public void IncomeQueryShowsItsPieChartAndNotices()
+        {
+            LogIn();
+            Open("25");
+            WaitFor(() => Find<View>("income_query_piechart") != null);
+            Assert.Contains("理财助手", Texts());
         }
     }
 }

@@ -976,6 +976,11 @@ namespace weldavan.quarelio.fund.android.ui
             get { return new PersonalFragment() { Owner = this }; }
         }
 
+        public IIncomeQueryView IncomeQueryView
+        {
+            get { return new IncomeQueryFragment() { Owner = this }; }
+        }
+
         public IOptionalFundView OptionalFundView
         {
             get { return new OptionalFundFragment() { Owner = this }; }

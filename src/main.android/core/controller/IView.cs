@@ -115,6 +115,8 @@ namespace weldavan.quarelio.fund.core.controller
 
 		IPersonalView PersonalView { get; }
 
+		IIncomeQueryView IncomeQueryView { get; }
+
 		IAutomaticSaveView AutomaticSaveView { get; }
 
 		IOptionalFundView OptionalFundView { get; }

@@ -622,6 +622,8 @@ namespace weldavan.quarelio.fund.core.controller
                     return GetFundListController();
                 case "5":
                     return GetPersonalController();
+                case "25":
+                    return GetIncomeQueryController();
                 case "332":
                     return GetAutomaticSaveController();
                 case "8":
@@ -739,6 +741,13 @@ namespace weldavan.quarelio.fund.core.controller
         {
             PersonalController controller = new PersonalController();
             controller.SetHomeView(HomeView.PersonalView);
+            return controller;
+        }
+
+        IncomeQueryController GetIncomeQueryController()
+        {
+            IncomeQueryController controller = new IncomeQueryController();
+            controller.SetHomeView(HomeView.IncomeQueryView);
             return controller;
         }
 
