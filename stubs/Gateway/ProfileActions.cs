@@ -136,7 +136,7 @@ namespace Gateway
                 tradeAccounts.Add(new JObject(
                     new JProperty("TransactionsAccount", (tradeAccounts.Count + 1).ToString("0000")),
                     new JProperty("TransactionsName", (string)bank["BankName"] + "(尾号" + BankAccountTail(bankAccount) + ")"),
-                    new JProperty("FinancialAccountName", (string)customer["CustomerName"]),
+                    new JProperty("FinancialAccountName", (string)bank["BankName"] + "[" + BankAccountTail(bankAccount) + "]"),
                     new JProperty("PaySeatNo", (string)bank["PaySeatNo"]),
                     new JProperty("BankNo", (string)bank["BankNo"]),
                     new JProperty("BankAccount", bankAccount)));

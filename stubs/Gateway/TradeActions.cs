@@ -64,14 +64,6 @@ namespace Gateway
             JArray detail = new JArray(Data["TradeAccounts"]
                 .Where(a => string.IsNullOrEmpty(transactionsAccount) || (string)a["TransactionsAccount"] == transactionsAccount)
                 .Select(a => a.DeepClone()));
-            if (transactionsCode == "909")
-            {
-                // where a redemption is paid: the account's bank card
-                foreach (JToken account in detail)
-                {
-                    account["FinancialAccountName"] = account["TransactionsName"].DeepClone();
-                }
-            }
             output["Detail"] = detail;
             return output;
         }

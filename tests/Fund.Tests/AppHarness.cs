@@ -67,7 +67,7 @@ namespace Fund.Tests
         }
 
         /// <summary>
-        /// Start-up, "登录" on the welcome page, the customer's id number and password, and on to the home screen.
+        /// Start-up, "登录" on the welcome page, the customer's id number and password, and on to the gesture set-up.
         /// </summary>
         public void LogIn()
         {
@@ -77,7 +77,8 @@ namespace Fund.Tests
             Type("editText_account", IdNo);
             Type("editText_password", LoginPassword);
             Tap("button_login");
-            WaitFor(() => GlobalData.Instance.HasLogin && Find<View>("editText_password") == null);
+            // the login ends on the gesture set-up screen, which would replace a screen opened before it
+            WaitFor(() => GlobalData.Instance.HasLogin && Find<TextView>("gesture_message") != null);
         }
 
         public void WaitFor(Func<bool> done, int timeoutMs = 15000)

@@ -124,7 +124,7 @@ namespace Fund.Tests
             Tap("title_right_button");
             WaitFor(() => Texts().Contains("鑫盛价值股票"));
             Item("contentListView1", 1);
-            WaitFor(() => Texts().SkipWhile(t => t != "结算渠道").ElementAtOrDefault(1) == "李明");
+            WaitFor(() => Texts().SkipWhile(t => t != "结算渠道").ElementAtOrDefault(1) == "工商银行[1234]");
             Tap("btn");
             WaitFor(() => DialogTexts().Contains("交易数量不能小于1000"));
             CloseDialog();

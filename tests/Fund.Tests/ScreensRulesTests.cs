@@ -25,7 +25,7 @@ namespace Fund.Tests
             Type("editText_account", IdNo);
             Type("editText_password", LoginPassword);
             Tap("button_login");
-            WaitFor(() => loginSuccess && GlobalData.Instance.HasLogin);
+            WaitFor(() => loginSuccess && GlobalData.Instance.HasLogin && Find<TextView>("gesture_message") != null);
 
             RecommandFundController.OtherParams funds = new RecommandFundController.OtherParams();
             funds.FundCode = "000002,000003";

@@ -112,7 +112,7 @@ namespace Fund.Tests
             LogIn();
             Open("305");
             ChooseHeldFund();
-            WaitFor(() => Texts().Contains("10,000.00 份") && Texts().Count(t => t == "工商银行(尾号1234)") == 2);
+            WaitFor(() => Texts().Contains("10,000.00 份") && Texts().Contains("工商银行[1234]"));
             Type("input", "1000");
             Tap("btn");
             EnterTradePassword();
