@@ -61,7 +61,7 @@ namespace Gateway
         /// </summary>
         private JObject TransactionsPasswordUpdate(JObject input, string sessionKey)
         {
-            return PasswordUpdate(input, sessionKey, "TradePassword", "3004", "交易密码");
+            return PasswordUpdate(input, sessionKey, "TradePassword", INVALID_TRADE_PASSWORD, "交易密码");
         }
 
         /// <summary>

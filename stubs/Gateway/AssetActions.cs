@@ -32,7 +32,7 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioQueryTotalAssets(JObject input, string sessionKey)
         {
-            JObject refusal = AssetRefusal(input, sessionKey, "QueryAccount");
+            JObject refusal = CustomerRefusal(input, sessionKey, "QueryAccount");
             if (refusal != null)
             {
                 return refusal;
@@ -52,7 +52,7 @@ namespace Gateway
         /// </summary>
         private JObject AppHomeIncomeChangeList(JObject input, string sessionKey)
         {
-            JObject refusal = AssetRefusal(input, sessionKey, null);
+            JObject refusal = CustomerRefusal(input, sessionKey, null);
             if (refusal != null)
             {
                 return refusal;
@@ -96,7 +96,7 @@ namespace Gateway
         /// </summary>
         private JObject QueryFundShareList(JObject input, string sessionKey)
         {
-            JObject refusal = AssetRefusal(input, sessionKey, "QueryAccount");
+            JObject refusal = CustomerRefusal(input, sessionKey, "QueryAccount");
             if (refusal != null)
             {
                 return refusal;
@@ -106,8 +106,7 @@ namespace Gateway
             foreach (JToken share in Data["Shares"].Where(s => !availableOnly || (double)s["AvailableShareBalance"] > 0))
             {
                 JObject item = (JObject)share.DeepClone();
-                JToken account = Data["TradeAccounts"].FirstOrDefault(a => (string)a["TransactionsAccount"] == (string)share["TransactionAccount"]);
-                item["TransactionsAccountName"] = account == null ? string.Empty : (string)account["TransactionsName"];
+                item["TransactionsAccountName"] = AccountName((string)share["TransactionAccount"]);
                 detail.Add(item);
             }
             return new JObject(
@@ -120,7 +119,7 @@ namespace Gateway
         /// </summary>
         private JObject QueryAssetsChangeList(JObject input, string sessionKey)
         {
-            JObject refusal = AssetRefusal(input, sessionKey, "CustomerNo");
+            JObject refusal = CustomerRefusal(input, sessionKey, "CustomerNo");
             if (refusal != null)
             {
                 return refusal;
@@ -136,7 +135,7 @@ namespace Gateway
         /// </summary>
         private JObject QueryIncomeChangeList(JObject input, string sessionKey)
         {
-            JObject refusal = AssetRefusal(input, sessionKey, "CustomerNo");
+            JObject refusal = CustomerRefusal(input, sessionKey, "CustomerNo");
             if (refusal != null)
             {
                 return refusal;
@@ -154,7 +153,7 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioQueryInvestIncomeCash(JObject input, string sessionKey)
         {
-            JObject refusal = AssetRefusal(input, sessionKey, "CustomerNo");
+            JObject refusal = CustomerRefusal(input, sessionKey, "CustomerNo");
             if (refusal != null)
             {
                 return refusal;
@@ -207,7 +206,7 @@ namespace Gateway
         /// </summary>
         private JObject QueryFundInfo(JObject input, string sessionKey)
         {
-            JToken fund = AssetFund((string)input["Fundcode"]);
+            JToken fund = FindFund((string)input["Fundcode"]);
             JToken info = Data["FundInfos"].FirstOrDefault(i => (string)i["Fundcode"] == (string)input["Fundcode"]);
             if (fund == null || info == null)
             {
@@ -230,7 +229,7 @@ namespace Gateway
         private JObject QueryFundHisNetValue(JObject input, string sessionKey)
         {
             string fundCode = (string)input["FundCode"];
-            if (AssetFund(fundCode) == null)
+            if (FindFund(fundCode) == null)
             {
                 return Refuse(INVALID_FUND_CODE, "无效的基金代码\n" + fundCode);
             }
@@ -249,7 +248,7 @@ namespace Gateway
         private JObject QueryFundPerformanceList(JObject input, string sessionKey)
         {
             string fundCode = (string)input["FundCode"];
-            if (AssetFund(fundCode) == null)
+            if (FindFund(fundCode) == null)
             {
                 return Refuse(INVALID_FUND_CODE, "无效的基金代码\n" + fundCode);
             }
@@ -307,33 +306,11 @@ namespace Gateway
         }
 
         /// <summary>
-        /// A refusal when no customer is logged in on the session, or when the account named by the input's field (if any) is another.
-        /// </summary>
-        private JObject AssetRefusal(JObject input, string sessionKey, string customerField)
-        {
-            if (Sessions[sessionKey].Length == 0)
-            {
-                return Refuse(SESSION_TIMEOUT, "尚未登录\n请先登录");
-            }
-            string customerNo = customerField == null ? null : (string)input[customerField];
-            if (!string.IsNullOrEmpty(customerNo) && customerNo != Sessions[sessionKey])
-            {
-                return Refuse(INPUT_PARAM_ERROR, "参数错误\n客户号不是登录的客户");
-            }
-            return null;
-        }
-
-        private JToken AssetFund(string fundCode)
-        {
-            return Data["Funds"].FirstOrDefault(f => (string)f["FundCode"] == fundCode);
-        }
-
-        /// <summary>
         /// What a share is worth: its shares at its fund's latest net value.
         /// </summary>
         private double AssetShareValue(JToken share)
         {
-            JToken fund = AssetFund((string)share["FundCode"]);
+            JToken fund = FindFund((string)share["FundCode"]);
             return (double)share["CurrentShareBalance"] * double.Parse((string)fund["NetValue"], CultureInfo.InvariantCulture);
         }
 
@@ -392,17 +369,12 @@ namespace Gateway
             double income = sum[3] - sum[0] - sum[1] + sum[2];
             double cost = sum[0] + sum[1];
             return new JObject(
-                new JProperty("BeginAssetsBalance", AssetMoney(sum[0])),
-                new JProperty("IncreaseCostSum", AssetMoney(sum[1])),
-                new JProperty("ReduceCostSum", AssetMoney(sum[2])),
-                new JProperty("EndAssetsBalance", AssetMoney(sum[3])),
-                new JProperty("IncomeSum", AssetMoney(income)),
+                new JProperty("BeginAssetsBalance", Money(sum[0])),
+                new JProperty("IncreaseCostSum", Money(sum[1])),
+                new JProperty("ReduceCostSum", Money(sum[2])),
+                new JProperty("EndAssetsBalance", Money(sum[3])),
+                new JProperty("IncomeSum", Money(income)),
                 new JProperty("IncomeRate", AssetPercent(cost == 0 ? 0 : income / cost)));
-        }
-
-        private static string AssetMoney(double value)
-        {
-            return value.ToString("0.00", CultureInfo.InvariantCulture);
         }
 
         private static string AssetPercent(double rate)
@@ -412,7 +384,7 @@ namespace Gateway
 
         private JObject AssetPortfolio(string fundCode, string part)
         {
-            if (AssetFund(fundCode) == null)
+            if (FindFund(fundCode) == null)
             {
                 return Refuse(INVALID_FUND_CODE, "无效的基金代码\n" + fundCode);
             }

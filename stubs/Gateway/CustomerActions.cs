@@ -20,14 +20,10 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioQueryCustomerInfo(JObject input, string sessionKey)
         {
-            if (Sessions[sessionKey].Length == 0)
+            JObject refused = CustomerRefusal(input, sessionKey, "CustomerNo");
+            if (refused != null)
             {
-                return Refuse(SESSION_TIMEOUT, "尚未登录\n请先登录");
-            }
-            string customerNo = (string)input["CustomerNo"];
-            if (!string.IsNullOrEmpty(customerNo) && customerNo != Sessions[sessionKey])
-            {
-                return Refuse(INPUT_PARAM_ERROR, "参数错误\n客户号不是登录的客户");
+                return refused;
             }
 
             JObject customer = (JObject)Data["Customer"];

@@ -1,7 +1,9 @@
 // Stand-in for the fund company's gateway server: one HTTP endpoint for the JSON batch protocol, dispatching by Z_funcCode.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
@@ -20,6 +22,7 @@ namespace Gateway
         public const string SYSTEM_UNKNOWN_ERROR = "1999";
         public const string CUSTOMER_LOGIN_ERROR = "3001";
         public const string SESSION_TIMEOUT = "3002";
+        public const string INVALID_TRADE_PASSWORD = "3004";
 
         private delegate JObject Handler(JObject input, string sessionKey);
 
@@ -200,6 +203,93 @@ namespace Gateway
         private static JObject Refuse(string code, string msg)
         {
             return new JObject(new JProperty("Code", code), new JProperty("Msg", msg));
+        }
+
+        /// <summary>
+        /// A refusal when no customer is logged in on the session, or when the customer named by the input's field (if
+        /// any) is another; else null.
+        /// </summary>
+        private JObject CustomerRefusal(JObject input, string sessionKey, string customerField)
+        {
+            if (Sessions[sessionKey].Length == 0)
+            {
+                return Refuse(SESSION_TIMEOUT, "尚未登录\n请先登录");
+            }
+            string customerNo = customerField == null ? null : (string)input[customerField];
+            if (!string.IsNullOrEmpty(customerNo) && customerNo != Sessions[sessionKey])
+            {
+                return Refuse(INPUT_PARAM_ERROR, "参数错误\n客户号不是登录的客户");
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// A refusal when no customer is logged in on the session, or when the input carries a trade password
+        /// (Z_password) that is not the customer's; else null.
+        /// </summary>
+        private JObject TraderRefusal(JObject input, string sessionKey)
+        {
+            if (Sessions[sessionKey].Length == 0)
+            {
+                return Refuse(SESSION_TIMEOUT, "尚未登录\n请先登录");
+            }
+            string password = (string)input["Z_password"];
+            if (!string.IsNullOrEmpty(password) && password != (string)Data["Customer"]["TradePassword"])
+            {
+                return Refuse(INVALID_TRADE_PASSWORD, "交易密码错误\n请重新输入交易密码");
+            }
+            return null;
+        }
+
+        private JToken FindFund(string fundCode)
+        {
+            return Data["Funds"].FirstOrDefault(f => (string)f["FundCode"] == fundCode);
+        }
+
+        private JToken FindShare(string transactionsAccount, string fundCode)
+        {
+            return Data["Shares"].FirstOrDefault(s => (string)s["TransactionAccount"] == transactionsAccount && (string)s["FundCode"] == fundCode);
+        }
+
+        private JToken FindTradeAccount(string transactionsAccount)
+        {
+            return Data["TradeAccounts"].FirstOrDefault(a => (string)a["TransactionsAccount"] == transactionsAccount);
+        }
+
+        /// <summary>
+        /// A trade account's name ("工商银行(尾号1234)"), empty for an unknown account.
+        /// </summary>
+        private string AccountName(string transactionsAccount)
+        {
+            JToken account = FindTradeAccount(transactionsAccount);
+            return account == null ? string.Empty : (string)account["TransactionsName"];
+        }
+
+        /// <summary>
+        /// The bank of a trade account.
+        /// </summary>
+        private JToken BankOf(JToken tradeAccount)
+        {
+            return Data["Banks"].First(b => (string)b["PaySeatNo"] == (string)tradeAccount["PaySeatNo"] && (string)b["BankNo"] == (string)tradeAccount["BankNo"]);
+        }
+
+        private static string Money(double value)
+        {
+            return value.ToString("0.00", CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// A new application's number: today's date and the first serial not yet used.
+        /// </summary>
+        private string NewApplicationNo()
+        {
+            string today = DateTime.Now.ToString("yyyyMMdd");
+            int serial = 1;
+            while (Data["Applications"].Any(a => (string)a["ApplicationNo"] == today + serial.ToString("D6")))
+            {
+                serial++;
+            }
+            return today + serial.ToString("D6");
         }
 
         /// <summary>

@@ -165,7 +165,7 @@ namespace Gateway
         /// </summary>
         private JObject CancelTransaction(JObject input, string sessionKey)
         {
-            JObject refused = CheckTrader(input, sessionKey);
+            JObject refused = TraderRefusal(input, sessionKey);
             if (refused != null)
             {
                 return refused;
@@ -185,8 +185,7 @@ namespace Gateway
             application["ConfirmInfo"] = "已撤单";
             if (!IsAmount(application))
             {
-                JToken share = Data["Shares"].FirstOrDefault(s => (string)s["TransactionAccount"] == (string)application["TransactionsAccount"]
-                    && (string)s["FundCode"] == (string)application["FundCode"]);
+                JToken share = FindShare((string)application["TransactionsAccount"], (string)application["FundCode"]);
                 if (share != null)
                 {
                     share["AvailableShareBalance"] = (double)share["AvailableShareBalance"] + (double)application["ApplyAmount"];
@@ -287,7 +286,7 @@ namespace Gateway
         /// </summary>
         private JObject FundFixedInvestmentStateUpdate(JObject input, string sessionKey)
         {
-            JObject refused = CheckTrader(input, sessionKey);
+            JObject refused = TraderRefusal(input, sessionKey);
             if (refused != null)
             {
                 return refused;
@@ -323,7 +322,7 @@ namespace Gateway
 
         private JObject NewPlan(JObject input, string sessionKey, string tradeType)
         {
-            JObject refused = CheckTrader(input, sessionKey) ?? CheckPlan(input, tradeType);
+            JObject refused = TraderRefusal(input, sessionKey) ?? CheckPlan(input, tradeType);
             if (refused != null)
             {
                 return refused;
@@ -347,7 +346,7 @@ namespace Gateway
 
         private JObject ChangePlan(JObject input, string sessionKey, string tradeType)
         {
-            JObject refused = CheckTrader(input, sessionKey);
+            JObject refused = TraderRefusal(input, sessionKey);
             if (refused != null)
             {
                 return refused;
@@ -381,12 +380,12 @@ namespace Gateway
             bool transfer = tradeType == PLAN_TRANSFER;
             string fundCode = (string)input[transfer ? "OutFundCode" : "FundCode"];
             string account = (string)input[transfer ? "OutTransactionsAccount" : "TransactionsAccount"];
-            JToken fund = Data["Funds"].FirstOrDefault(f => (string)f["FundCode"] == fundCode);
+            JToken fund = FindFund(fundCode);
             if (fund == null || (string)fund["SupportFixedInvest"] != "1")
             {
                 return Refuse(INVALID_FUND_CODE, "无效的基金代码\n该基金不能定期定额交易");
             }
-            if (!Data["TradeAccounts"].Any(a => (string)a["TransactionsAccount"] == account))
+            if (FindTradeAccount(account) == null)
             {
                 return Refuse(INPUT_PARAM_ERROR, "参数错误\n请选择结算渠道");
             }
@@ -419,23 +418,6 @@ namespace Gateway
                 || !int.TryParse((string)input["TransactionsDate"], out day) || day < 1 || day > (cycleUnit == "W" ? 5 : 31))
             {
                 return Refuse(INPUT_PARAM_ERROR, "参数错误\n交易时间不正确");
-            }
-            return null;
-        }
-
-        /// <summary>
-        /// The refusal of a trade by no logged-in customer or with a wrong trade password (Z_password, when sent); null when neither.
-        /// </summary>
-        private JObject CheckTrader(JObject input, string sessionKey)
-        {
-            if (Sessions[sessionKey].Length == 0)
-            {
-                return Refuse(SESSION_TIMEOUT, "尚未登录\n请先登录");
-            }
-            string password = (string)input["Z_password"];
-            if (!string.IsNullOrEmpty(password) && password != (string)Data["Customer"]["TradePassword"])
-            {
-                return Refuse(CUSTOMER_LOGIN_ERROR, "交易失败\n交易密码错误");
             }
             return null;
         }
@@ -569,7 +551,7 @@ namespace Gateway
         /// </summary>
         private JObject FundAppointmentCancel(JObject input, string sessionKey)
         {
-            JObject refused = CheckTrader(input, sessionKey);
+            JObject refused = TraderRefusal(input, sessionKey);
             if (refused != null)
             {
                 return refused;
@@ -592,7 +574,7 @@ namespace Gateway
         private JObject NewAppointment(JObject input, string sessionKey, string transactionsCode)
         {
             JObject appointment = AppointmentOf(input, transactionsCode);
-            JObject refused = CheckTrader(input, sessionKey) ?? CheckAppointment(appointment, transactionsCode);
+            JObject refused = TraderRefusal(input, sessionKey) ?? CheckAppointment(appointment, transactionsCode);
             if (refused != null)
             {
                 return refused;
@@ -609,7 +591,7 @@ namespace Gateway
 
         private JObject ChangeAppointment(JObject input, string sessionKey, string transactionsCode)
         {
-            JObject refused = CheckTrader(input, sessionKey);
+            JObject refused = TraderRefusal(input, sessionKey);
             if (refused != null)
             {
                 return refused;
@@ -654,12 +636,12 @@ namespace Gateway
         {
             string fundCode = (string)appointment["FundCode"];
             string account = (string)appointment["TransactionsAccount"];
-            JToken fund = Data["Funds"].FirstOrDefault(f => (string)f["FundCode"] == fundCode);
+            JToken fund = FindFund(fundCode);
             if (fund == null)
             {
                 return Refuse(INVALID_FUND_CODE, "无效的基金代码\n" + fundCode);
             }
-            if (!Data["TradeAccounts"].Any(a => (string)a["TransactionsAccount"] == account))
+            if (FindTradeAccount(account) == null)
             {
                 return Refuse(INPUT_PARAM_ERROR, "参数错误\n请选择交易账户");
             }
@@ -699,12 +681,6 @@ namespace Gateway
                 return Refuse(INPUT_PARAM_ERROR, "参数错误\n截止日期应在明日至12个月之内");
             }
             return null;
-        }
-
-        private string AccountName(string transactionsAccount)
-        {
-            JToken account = Data["TradeAccounts"].FirstOrDefault(a => (string)a["TransactionsAccount"] == transactionsAccount);
-            return account == null ? string.Empty : (string)account["TransactionsName"];
         }
 
         /// <summary>

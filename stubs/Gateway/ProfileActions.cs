@@ -130,7 +130,7 @@ namespace Gateway
             {
                 if (password != (string)customer["TradePassword"])
                 {
-                    return Refuse("3004", "交易密码错误\n请重新输入");
+                    return Refuse(INVALID_TRADE_PASSWORD, "交易密码错误\n请重新输入");
                 }
                 JArray tradeAccounts = (JArray)Data["TradeAccounts"];
                 tradeAccounts.Add(new JObject(
@@ -224,7 +224,7 @@ namespace Gateway
             JArray detail = new JArray();
             foreach (JToken account in Data["TradeAccounts"])
             {
-                JToken bank = Data["Banks"].First(b => (string)b["PaySeatNo"] == (string)account["PaySeatNo"] && (string)b["BankNo"] == (string)account["BankNo"]);
+                JToken bank = BankOf(account);
                 JObject item = Pick(bank, "PaySeatNo", "BankNo", "BankName");
                 item["SeatName"] = account["TransactionsName"].DeepClone();
                 item["ShortName"] = bank["BankName"].DeepClone();

@@ -8,7 +8,6 @@ namespace Gateway
 {
     public partial class GatewayServer
     {
-        public const string TRADE_PASSWORD_ERROR = "3005";
         public const string TRADE_AMOUNT_ERROR = "3006";
         public const string SHARE_NOT_ENOUGH = "3007";
 
@@ -338,32 +337,18 @@ namespace Gateway
                 new JProperty("StepFinished", finished ? "1" : "0"));
         }
 
-        private JToken FindFund(string fundCode)
-        {
-            return Data["Funds"].FirstOrDefault(f => (string)f["FundCode"] == fundCode);
-        }
-
-        private JToken FindShare(string transactionsAccount, string fundCode)
-        {
-            return Data["Shares"].FirstOrDefault(s => (string)s["TransactionAccount"] == transactionsAccount && (string)s["FundCode"] == fundCode);
-        }
-
         /// <summary>
         /// The refusal of a trade that is not the logged-in customer's: a wrong trade password (Z_password, checked when
         /// the input carries one) or another trade account; else null.
         /// </summary>
         private JObject CheckCustomer(JObject input, string sessionKey, string transactionsAccount)
         {
-            if (Sessions[sessionKey].Length == 0)
+            JObject refused = TraderRefusal(input, sessionKey);
+            if (refused != null)
             {
-                return Refuse(SESSION_TIMEOUT, "尚未登录\n请先登录");
+                return refused;
             }
-            string password = (string)input["Z_password"];
-            if (password != null && password != (string)Data["Customer"]["TradePassword"])
-            {
-                return Refuse(TRADE_PASSWORD_ERROR, "交易密码错误\n请重新输入交易密码");
-            }
-            if (!Data["TradeAccounts"].Any(a => (string)a["TransactionsAccount"] == transactionsAccount))
+            if (FindTradeAccount(transactionsAccount) == null)
             {
                 return Refuse(INPUT_PARAM_ERROR, "参数错误\n无效的交易账户: " + (transactionsAccount ?? string.Empty));
             }
@@ -446,15 +431,5 @@ namespace Gateway
             return output;
         }
 
-        private string NewApplicationNo()
-        {
-            string today = DateTime.Now.ToString("yyyyMMdd");
-            int serial = 1;
-            while (Data["Applications"].Any(a => (string)a["ApplicationNo"] == today + serial.ToString("D6")))
-            {
-                serial++;
-            }
-            return today + serial.ToString("D6");
-        }
     }
 }

@@ -8,7 +8,6 @@ namespace Gateway
 {
     public partial class GatewayServer
     {
-        public const string WALLET_TRADE_PASSWORD_ERROR = "3005";
         public const string WALLET_BALANCE_NOT_ENOUGH = "3006";
         public const string WALLET_VERIFY_CODE_ERROR = "3007";
 
@@ -53,28 +52,6 @@ namespace Gateway
             return WalletShares(account).Sum(s => (double)s[field]);
         }
 
-        private static string WalletMoney(double value)
-        {
-            return value.ToString("0.00", CultureInfo.InvariantCulture);
-        }
-
-        /// <summary>
-        /// A refusal when no customer is logged in on the session, or when the input carries a trade password that is not the customer's.
-        /// </summary>
-        private JObject WalletRefusal(JObject input, string sessionKey)
-        {
-            if (Sessions[sessionKey].Length == 0)
-            {
-                return Refuse(SESSION_TIMEOUT, "尚未登录\n请先登录");
-            }
-            string password = (string)input["Z_password"];
-            if (!string.IsNullOrEmpty(password) && password != (string)Data["Customer"]["TradePassword"])
-            {
-                return Refuse(WALLET_TRADE_PASSWORD_ERROR, "交易密码错误\n请重新输入交易密码");
-            }
-            return null;
-        }
-
         /// <summary>
         /// The SMS code the stand-in "sends": the last 6 digits of the customer's mobile number.
         /// </summary>
@@ -85,16 +62,6 @@ namespace Gateway
                 string mobile = (string)Data["Customer"]["MobileTelephone"];
                 return mobile.Substring(mobile.Length - 6);
             }
-        }
-
-        private JToken WalletTradeAccount(string account)
-        {
-            return Data["TradeAccounts"].FirstOrDefault(a => (string)a["TransactionsAccount"] == account);
-        }
-
-        private JToken WalletBank(JToken tradeAccount)
-        {
-            return Data["Banks"].First(b => (string)b["PaySeatNo"] == (string)tradeAccount["PaySeatNo"] && (string)b["BankNo"] == (string)tradeAccount["BankNo"]);
         }
 
         private JArray WalletAccountDetails()
@@ -108,7 +75,7 @@ namespace Gateway
         /// </summary>
         private JObject CurrencyIncomeQuery(JObject input, string sessionKey)
         {
-            JObject refusal = WalletRefusal(input, sessionKey);
+            JObject refusal = TraderRefusal(input, sessionKey);
             if (refusal != null)
             {
                 return refusal;
@@ -116,12 +83,12 @@ namespace Gateway
             JToken lastIncome = Data["WalletIncomes"].LastOrDefault();
             string[] values =
             {
-                WalletMoney(WalletSum(null, "AvailableShareBalance")),
-                WalletMoney((double)Data["Wallet"]["TotalIncome"]),
-                WalletMoney(lastIncome == null ? 0 : (double)lastIncome["Amount"]),
-                WalletMoney(WalletSum(null, "UnPayIncome")),
-                WalletMoney((double)Data["Wallet"]["TotalIncome"]),
-                WalletMoney(WalletSum(null, "CurrentShareBalance")),
+                Money(WalletSum(null, "AvailableShareBalance")),
+                Money((double)Data["Wallet"]["TotalIncome"]),
+                Money(lastIncome == null ? 0 : (double)lastIncome["Amount"]),
+                Money(WalletSum(null, "UnPayIncome")),
+                Money((double)Data["Wallet"]["TotalIncome"]),
+                Money(WalletSum(null, "CurrentShareBalance")),
                 ((string)WalletFund["IncomeRatePerYear"]).TrimEnd('%')
             };
             JArray detail = new JArray();
@@ -152,7 +119,7 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioCurrencyAssetQuery(JObject input, string sessionKey)
         {
-            JObject refusal = WalletRefusal(input, sessionKey);
+            JObject refusal = TraderRefusal(input, sessionKey);
             if (refusal != null)
             {
                 return refusal;
@@ -169,7 +136,7 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioCurrencyQueryAccountAssets(JObject input, string sessionKey)
         {
-            JObject refusal = WalletRefusal(input, sessionKey);
+            JObject refusal = TraderRefusal(input, sessionKey);
             if (refusal != null)
             {
                 return refusal;
@@ -203,7 +170,7 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioTransactionsAccountCardQuery(JObject input, string sessionKey)
         {
-            JObject refusal = WalletRefusal(input, sessionKey);
+            JObject refusal = TraderRefusal(input, sessionKey);
             if (refusal != null)
             {
                 return refusal;
@@ -220,7 +187,7 @@ namespace Gateway
                 detail.Add(new JObject(
                     new JProperty("TransactionsAccount", tradeAccount["TransactionsAccount"]),
                     new JProperty("BankAccount", tradeAccount["BankAccount"]),
-                    new JProperty("BankName", WalletBank(tradeAccount)["BankName"]),
+                    new JProperty("BankName", BankOf(tradeAccount)["BankName"]),
                     new JProperty("BankAccountName", Data["Customer"]["CustomerName"]),
                     new JProperty("SupportQueryFromBank", (string)tradeAccount["SupportQueryFromBank"] ?? "0")));
             }
@@ -232,10 +199,9 @@ namespace Gateway
         /// </summary>
         private JObject WalletApplication(string account, string type, string name, double amount)
         {
-            JArray applications = (JArray)Data["Applications"];
             DateTime now = DateTime.Now;
             JObject application = new JObject(
-                new JProperty("ApplicationNo", now.ToString("yyyyMMdd") + (applications.Count + 1).ToString("000000")),
+                new JProperty("ApplicationNo", NewApplicationNo()),
                 new JProperty("TransactionDate", now.ToString("yyyyMMdd") + "000000"),
                 new JProperty("AcceptTime", now.ToString("yyyyMMddHHmmss")),
                 new JProperty("TransactionsAccount", account),
@@ -248,7 +214,7 @@ namespace Gateway
                 new JProperty("ApplicationState", "1"),
                 new JProperty("ConfirmCode", "1"),
                 new JProperty("ConfirmInfo", "确认成功"));
-            applications.Add(application);
+            ((JArray)Data["Applications"]).Add(application);
             return application;
         }
 
@@ -257,7 +223,7 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioCurrencyPurchase(JObject input, string sessionKey)
         {
-            JObject refusal = WalletRefusal(input, sessionKey);
+            JObject refusal = TraderRefusal(input, sessionKey);
             if (refusal != null)
             {
                 return refusal;
@@ -265,13 +231,13 @@ namespace Gateway
             string account = (string)input["TransactionsAccount"];
             double amount = (double)input["Amount"];
             double minAmount = double.Parse((string)WalletFund["MinAmount"], CultureInfo.InvariantCulture);
-            if (WalletTradeAccount(account) == null)
+            if (FindTradeAccount(account) == null)
             {
                 return Refuse(INPUT_PARAM_ERROR, "参数错误\n交易账号不存在");
             }
             if (amount < minAmount)
             {
-                return Refuse(INPUT_PARAM_ERROR, "存入金额错误\n存入金额不能低于" + WalletMoney(minAmount) + "元");
+                return Refuse(INPUT_PARAM_ERROR, "存入金额错误\n存入金额不能低于" + Money(minAmount) + "元");
             }
 
             JToken share = WalletShares(account).FirstOrDefault();
@@ -291,7 +257,7 @@ namespace Gateway
             JObject application = WalletApplication(account, "002", "存入", amount);
             JObject output = Pick(application, "ApplicationNo");
             output["Code"] = SUCCESS;
-            output["Msg"] = "存入成功，" + WalletMoney(amount) + "元已存入微钱宝";
+            output["Msg"] = "存入成功，" + Money(amount) + "元已存入微钱宝";
             output["TransactionsDate"] = application["TransactionDate"];
             output["EffectiveTime"] = application["AcceptTime"];
             output["AvailableTime"] = application["AcceptTime"];
@@ -304,14 +270,14 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioCurrencyRedemption(JObject input, string sessionKey)
         {
-            JObject refusal = WalletRefusal(input, sessionKey);
+            JObject refusal = TraderRefusal(input, sessionKey);
             if (refusal != null)
             {
                 return refusal;
             }
             string account = (string)input["TransactionsAccount"];
             double amount = (double)input["RedemptionAmount"];
-            if (WalletTradeAccount(account) == null)
+            if (FindTradeAccount(account) == null)
             {
                 return Refuse(INPUT_PARAM_ERROR, "参数错误\n交易账号不存在");
             }
@@ -323,7 +289,7 @@ namespace Gateway
             double available = share == null ? 0 : (double)share["AvailableShareBalance"];
             if (amount < 0.01 || amount > available)
             {
-                return Refuse(WALLET_BALANCE_NOT_ENOUGH, "可用余额不足\n该卡本次最多可取" + WalletMoney(available) + "元");
+                return Refuse(WALLET_BALANCE_NOT_ENOUGH, "可用余额不足\n该卡本次最多可取" + Money(available) + "元");
             }
             share["CurrentShareBalance"] = (double)share["CurrentShareBalance"] - amount;
             share["AvailableShareBalance"] = available - amount;
@@ -332,7 +298,7 @@ namespace Gateway
             JObject application = WalletApplication(account, "003", fast ? "快速取出" : "普通取出", amount);
             JObject output = Pick(application, "ApplicationNo");
             output["Code"] = SUCCESS;
-            output["Msg"] = "取出成功，" + WalletMoney(amount) + (fast ? "元预计1分钟内到账" : "元下个工作日到账");
+            output["Msg"] = "取出成功，" + Money(amount) + (fast ? "元预计1分钟内到账" : "元下个工作日到账");
             output["TransactionsDate"] = application["TransactionDate"];
             output["EffectiveTime"] = application["AcceptTime"];
             return output;
@@ -343,7 +309,7 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioQueryCurrencyPayState(JObject input, string sessionKey)
         {
-            JObject refusal = WalletRefusal(input, sessionKey);
+            JObject refusal = TraderRefusal(input, sessionKey);
             if (refusal != null)
             {
                 return refusal;
@@ -360,12 +326,12 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioCurrencyPayValidCodeSend(JObject input, string sessionKey)
         {
-            JObject refusal = WalletRefusal(input, sessionKey);
+            JObject refusal = TraderRefusal(input, sessionKey);
             if (refusal != null)
             {
                 return refusal;
             }
-            if (WalletTradeAccount((string)input["TransactionsAccount"]) == null)
+            if (FindTradeAccount((string)input["TransactionsAccount"]) == null)
             {
                 return Refuse(INPUT_PARAM_ERROR, "参数错误\n交易账号不存在");
             }
@@ -385,7 +351,7 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioCurrencyTransactionsList(JObject input, string sessionKey)
         {
-            JObject refusal = WalletRefusal(input, sessionKey);
+            JObject refusal = TraderRefusal(input, sessionKey);
             if (refusal != null)
             {
                 return refusal;
@@ -428,8 +394,8 @@ namespace Gateway
                 new JProperty("TransactionsAccount", account),
                 new JProperty("TxCode", txCode),
                 new JProperty("TxName", txName),
-                new JProperty("Subamt", WalletMoney(amount)),
-                new JProperty("Subquty", WalletMoney(amount)),
+                new JProperty("Subamt", Money(amount)),
+                new JProperty("Subquty", Money(amount)),
                 new JProperty("Retcode", SUCCESS),
                 new JProperty("Retmsg", "成功"),
                 new JProperty("CheckFlag", checkFlag),
@@ -443,7 +409,7 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioCurrencyFixedInvestmentQuery(JObject input, string sessionKey)
         {
-            JObject refusal = WalletRefusal(input, sessionKey);
+            JObject refusal = TraderRefusal(input, sessionKey);
             if (refusal != null)
             {
                 return refusal;
@@ -453,7 +419,7 @@ namespace Gateway
             foreach (JToken plan in Data["WalletPlans"])
             {
                 detail.Add(plan.DeepClone());
-                accounts.Add(Pick(WalletTradeAccount((string)plan["TransactionsAccount"]), "TransactionsAccount", "TransactionsName", "FinancialAccountName", "PaySeatNo", "BankNo"));
+                accounts.Add(Pick(FindTradeAccount((string)plan["TransactionsAccount"]), "TransactionsAccount", "TransactionsName", "FinancialAccountName", "PaySeatNo", "BankNo"));
             }
             return new JObject(new JProperty("Detail", detail), new JProperty("TransactionsAccountDetail", accounts));
         }
@@ -463,7 +429,7 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioCurrencyFixedInvestmentOpenInfoQuery(JObject input, string sessionKey)
         {
-            JObject refusal = WalletRefusal(input, sessionKey);
+            JObject refusal = TraderRefusal(input, sessionKey);
             if (refusal != null)
             {
                 return refusal;
@@ -471,7 +437,7 @@ namespace Gateway
             JArray detail = new JArray();
             foreach (JToken tradeAccount in Data["TradeAccounts"])
             {
-                JToken bank = WalletBank(tradeAccount);
+                JToken bank = BankOf(tradeAccount);
                 JObject item = Pick(tradeAccount, "TransactionsAccount", "BankAccount", "PaySeatNo", "BankNo");
                 item["TransactionsName"] = bank["BankName"];
                 item["BankLogo"] = bank["BankLogo"];
@@ -509,13 +475,13 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioCurrencyFixedInvestmentOpen(JObject input, string sessionKey)
         {
-            JObject refusal = WalletRefusal(input, sessionKey) ?? WalletPlanRefusal(input);
+            JObject refusal = TraderRefusal(input, sessionKey) ?? WalletPlanRefusal(input);
             if (refusal != null)
             {
                 return refusal;
             }
             string account = (string)input["TransactionsAccount"];
-            if (WalletTradeAccount(account) == null)
+            if (FindTradeAccount(account) == null)
             {
                 return Refuse(INPUT_PARAM_ERROR, "参数错误\n交易账号不存在");
             }
@@ -544,7 +510,7 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioCurrencyFixedInvestmentUpdate(JObject input, string sessionKey)
         {
-            JObject refusal = WalletRefusal(input, sessionKey) ?? WalletPlanRefusal(input);
+            JObject refusal = TraderRefusal(input, sessionKey) ?? WalletPlanRefusal(input);
             if (refusal != null)
             {
                 return refusal;
@@ -572,7 +538,7 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioCurrencyFixedInvestmentStateUpdate(JObject input, string sessionKey)
         {
-            JObject refusal = WalletRefusal(input, sessionKey);
+            JObject refusal = TraderRefusal(input, sessionKey);
             if (refusal != null)
             {
                 return refusal;
