@@ -182,6 +182,17 @@ namespace Fund.Tests
         }
 
         /// <summary>
+        /// Taps the left menu's row with that title.
+        /// </summary>
+        public void Menu(string title)
+        {
+            WaitFor(() => Find<ListView>("listView1") != null);
+            ListView menu = Find<ListView>("listView1");
+            int row = Enumerable.Range(0, menu.ChildCount).First(i => menu.GetChildAt(i).FindViewById<TextView>(weldavan.quarelio.fund.android.Resource.Id.item_title)?.Text == title);
+            menu.PerformItemClick(menu.GetChildAt(row), row, row);
+        }
+
+        /// <summary>
         /// Taps row N of a list, as a finger on that row does.
         /// </summary>
         public void Item(string id, int row)

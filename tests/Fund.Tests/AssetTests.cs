@@ -140,17 +140,6 @@ namespace Fund.Tests
         }
 
         /// <summary>
-        /// The left menu's row with that title, tapped.
-        /// </summary>
-        private void Menu(string title)
-        {
-            WaitFor(() => Find<ListView>("listView1") != null);
-            ListView menu = Find<ListView>("listView1");
-            int row = Enumerable.Range(0, menu.ChildCount).First(i => menu.GetChildAt(i).FindViewById<TextView>(weldavan.quarelio.fund.android.Resource.Id.item_title)?.Text == title);
-            menu.PerformItemClick(menu.GetChildAt(row), row, row);
-        }
-
-        /// <summary>
         /// The fund list's market button with that name, or null.
         /// </summary>
         private Button TypeButton(string name)

@@ -152,7 +152,7 @@ namespace Fund.Tests
             WaitFor(() => AndroidHost.Dialogs.Any());
             EditText email = (EditText)Descendants(AndroidHost.Dialogs.Last().Window.DecorView).First(v => v is EditText);
             email.Text = "li.ming@example.com";
-            ((AlertDialog)AndroidHost.Dialogs.Last()).GetButton((int)DialogButtonType.Positive).PerformClick();
+            Answer(DialogButtonType.Positive);
             WaitFor(() => Texts().Contains("li.ming@example.com"));
             Tap("saveBtn");
             EnterTradePassword();
@@ -210,15 +210,10 @@ namespace Fund.Tests
         public void CustomerServiceRowCallsTheHotlineAndTheWalletAppIsLookedFor()
         {
             LogIn();
-            // On a device MainController.Instance is first made after WelcomeActivity has registered the platform
-            // tools; the harness makes it before, so it is handed them here.
-            typeof(BaseController<IMainView>).GetProperty("PlatformTools").SetValue(MainController.Instance, weldavan.common.utils.ObjectService.Get<weldavan.common.utils.IPlatformTools>());
-            ListView menu = Find<ListView>("listView1");
-            int row = Enumerable.Range(0, menu.ChildCount).First(i => menu.GetChildAt(i).FindViewById<TextView>(weldavan.quarelio.fund.android.Resource.Id.item_title)?.Text == "客服电话");
-            menu.PerformItemClick(menu.GetChildAt(row), row, row);
+            Menu("客服电话");
             WaitFor(() => DialogMessage() != null);
             Assert.Equal("是否拨打示例基金客服电话:555 0100？", DialogMessage());
-            ((AlertDialog)AndroidHost.Dialogs.Last()).GetButton((int)DialogButtonType.Positive).PerformClick();
+            Answer(DialogButtonType.Positive);
             WaitFor(() => AndroidHost.StartedIntents.Any());
             Assert.Equal("tel://5550100", AndroidHost.StartedIntents.Last().Data.ToString());
 

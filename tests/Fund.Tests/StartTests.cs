@@ -40,7 +40,7 @@ namespace Fund.Tests
             Assert.Equal("网络无法连接，请检查网络连接后重试!", DialogMessage());
 
             Gateway.Start(Port);
-            ((AlertDialog)AndroidHost.Dialogs.Last()).GetButton((int)DialogButtonType.Positive).PerformClick();
+            Answer(DialogButtonType.Positive);
             WaitFor(() => Find<Button>("login_btn") != null && Find<Button>("login_btn").Enabled);
         }
 
@@ -58,9 +58,7 @@ namespace Fund.Tests
         public void LeftMenuRowOpensTheFundListWithTheGatewaysFunds()
         {
             LogIn();
-            ListView menu = Find<ListView>("listView1");
-            int row = Enumerable.Range(0, menu.ChildCount).First(i => menu.GetChildAt(i).FindViewById<TextView>(weldavan.quarelio.fund.android.Resource.Id.item_title)?.Text == "全部基金");
-            menu.PerformItemClick(menu.GetChildAt(row), row, row);
+            Menu("全部基金");
             WaitFor(() => Find<TextView>("fund_code") != null);
             Assert.Contains("鑫盛货币A", Texts());
             Assert.Contains("全部基金", Texts());

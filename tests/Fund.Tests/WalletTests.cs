@@ -24,7 +24,7 @@ namespace Fund.Tests
         private void OpenWallet()
         {
             LogIn();
-            Item("listView1", 7);
+            Menu("微钱宝");
             WaitFor(() => Find<TextView>("TodayIncome") != null && !string.IsNullOrEmpty(Find<TextView>("TodayIncome").Text));
         }
 
@@ -110,7 +110,7 @@ namespace Fund.Tests
             Tap("btn");
             WaitFor(() => DialogMessage() != null);
             Assert.Equal("取出金额不能高于上限5,000.00", DialogMessage());
-            ((AlertDialog)AndroidHost.Dialogs.Last()).GetButton((int)DialogButtonType.Positive).PerformClick();
+            Answer(DialogButtonType.Positive);
 
             Find<EditText>("input").RequestFocus();
             Type("input", "300");
