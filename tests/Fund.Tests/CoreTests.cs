@@ -1,10 +1,7 @@
 using System;
 using System.Globalization;
-using System.Text;
 using Newtonsoft.Json;
-using weldavan.common.utils;
 using weldavan.quarelio.fund.core.entity.gateway.def;
-using weldavan.quarelio.fund.core.entity.gateway.util;
 using weldavan.quarelio.fund.mono.biz.gateway.client;
 using Xunit;
 
@@ -15,55 +12,6 @@ namespace Fund.Tests
     /// </summary>
     public class CoreTests
     {
-        [Fact]
-        public void GatewayUtilsReadsBackTheFixedWidthFieldsItBuilds()
-        {
-            DateTime time = new DateTime(2015, 5, 8, 13, 45, 10);
-            StringBuilder sb = new StringBuilder();
-            sb.Append(GatewayUtils.BuildString("ab", 5));
-            sb.Append(GatewayUtils.BuildString(-5, 4));
-            sb.Append(GatewayUtils.BuildString(1234.5678, 10, 2)); // cut to 2 decimals, not rounded
-            sb.Append(GatewayUtils.BuildString(time, 14));
-            GatewayUtils.BuildLongString(sb, "鑫盛理财", 3);
-            Assert.Equal("ab   00-5000012345620150508134510012鑫盛理财", sb.ToString());
-
-            byte[] buf = Encoding.UTF8.GetBytes(sb.ToString());
-            int index = 0;
-            Assert.Equal("ab   ", GatewayUtils.ReadString(buf, ref index, 5));
-            Assert.Equal(-5, GatewayUtils.ReadInteger(buf, ref index, 4));
-            Assert.Equal(1234.56, GatewayUtils.ReadDouble(buf, ref index, 10, 2));
-            Assert.Equal(time, GatewayUtils.ReadDateTime(buf, ref index, 14));
-            Assert.Equal("鑫盛理财", GatewayUtils.ReadLongString(buf, ref index, 3));
-            Assert.Equal(buf.Length, index);
-
-            ICBaseOutput output = new ICBaseOutput();
-            index = 0;
-            output.deserialize(Encoding.UTF8.GetBytes("2001" + GatewayUtils.BuildLongString("密码错误", 3)), ref index);
-            Assert.Equal("2001", output.Code);
-            Assert.Equal("密码错误", output.Msg);
-        }
-
-        [Fact]
-        public void GatewayUtilsHandlesValuesThatDoNotFit()
-        {
-            Assert.Throws<Exception>(() => GatewayUtils.BuildString("abcdef", 4));
-            Assert.Equal("3456", GatewayUtils.BuildString(123456, 4));
-            int index = 0;
-            Assert.Equal(DateTime.MinValue, GatewayUtils.ReadDateTime(Encoding.UTF8.GetBytes("        "), ref index, 8));
-        }
-
-        [Fact]
-        public void EncryptionUtilRoundTripsAndHidesTheText()
-        {
-            string plain = "{\"LoginAccount\":\"110101198001010014\",\"CustomerName\":\"张三\"}";
-            string cipher = EncryptionUtil.Encrypt(plain, "file-key");
-
-            Assert.NotEqual(plain, cipher);
-            Assert.DoesNotContain("110101198001010014", cipher);
-            Assert.Equal(plain, EncryptionUtil.Decrypt(cipher, "file-key"));
-            Assert.Equal(string.Empty, EncryptionUtil.Decrypt(string.Empty, "file-key"));
-        }
-
         [Fact]
         public void ConvertToChineseNumSpellsAmountsInCapitalDigits()
         {

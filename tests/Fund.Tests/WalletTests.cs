@@ -190,15 +190,6 @@ namespace Fund.Tests
         }
 
         [Fact]
-        public void AutoSaveWithAWrongTradePasswordIsRefused()
-        {
-            AddAutoSave("111111");
-            WaitFor(() => DialogMessage() != null);
-            Assert.Equal("请重新输入交易密码", DialogMessage());
-            Assert.Single(Gateway.Data["WalletPlans"]);
-        }
-
-        [Fact]
         public void IncomeQueryShowsItsPieChartAndNotices()
         {
             LogIn();

@@ -8,7 +8,6 @@ using weldavan.quarelio.fund.core.entity.gateway.def;
 using weldavan.quarelio.fund.core.entity.gateway;
 using weldavan.quarelio.fund.core.entity;
 using weldavan.quarelio.fund.core.controller;
-using AndroidHUD;
 
 
 namespace weldavan.quarelio.fund.core.controller

@@ -3677,7 +3677,6 @@ namespace weldavan.quarelio.fund.android {
 			public const int switch_btn = 2131231597;
 			
 			// aapt resource value: 0x7f08036e
-			public const int switchbtn = 2131231598;
 			
 			// aapt resource value: 0x7f080002
 			public const int tag_first = 2131230722;

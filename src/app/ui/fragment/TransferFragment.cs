@@ -11,7 +11,6 @@ using weldavan.quarelio.fund.core.entity;
 using weldavan.android.common.entity;
 using Android.Text;
 using weldavan.quarelio.fund.android.ui;
-using HUD = AndroidHUD.AndHUD;
 
 namespace weldavan.quarelio.fund.android
 {

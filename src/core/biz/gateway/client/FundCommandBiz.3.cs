@@ -53,51 +53,5 @@ namespace weldavan.quarelio.fund.core.biz.gateway.client
 
             return GetQuarelioQueryTotalAssetsCommand(sender, callBack, input);
         }
-
-        /// <summary>
-        /// 异步调用电商交易命令，其结果值就是其执行过程中在命令发送者处理响应的回调方法CommandCallBack中所获得的结果值。
-        /// </summary>
-        /// <param name="sender">命令发送者</param>
-        /// <param name="callBack">命令发送者收命令响应的回调</param>
-        /// <param name="input">必录字段：
-        /// QueryAccountType 查询账号类型
-        /// QueryAccount 查询账号
-        /// IdType 证件类型
-        /// QueryType 查询类型</param>
-        public virtual void  AsynQuarelioQueryTotalAssets
-            (object sender, CommandCallBack callBack, ICQuarelioQueryTotalAssetsInput input)
-        {
-            ICQuarelioQueryTotalAssetsCommand command = new ICQuarelioQueryTotalAssetsCommand();
-            command.Receiver = sender;
-            command.CallBack = callBack;
-            command.Input = input;
-
-            BZCommandExecute.getInstance().AsynExecute(command);
-        }
-
-        /// <summary>
-        /// 异步调用电商交易命令，其结果值就是其执行过程中在命令发送者处理响应的回调方法CommandCallBack中所获得的结果值。
-        /// </summary>
-        /// <param name="sender">命令发送者</param>
-        /// <param name="callBack">命令发送者收命令响应的回调</param>
-        /// <param name="queryAccountType">必录字段：
-        /// 查询账号类型</param>
-        /// <param name="queryAccount">必录字段：
-        /// 查询账号</param>
-        /// <param name="idType">必录字段：
-        /// 证件类型</param>
-        /// <param name="queryType">必录字段：
-        /// 查询类型</param>
-        public virtual void  AsynQuarelioQueryTotalAssets
-            (object sender, CommandCallBack callBack, string queryAccountType, string queryAccount, string idType, string queryType)
-        {
-            ICQuarelioQueryTotalAssetsInput input = new ICQuarelioQueryTotalAssetsInput();
-            input.QueryAccountType = queryAccountType;
-            input.QueryAccount = queryAccount;
-            input.IdType = idType;
-            input.QueryType = queryType;
-
-            AsynQuarelioQueryTotalAssets(sender, callBack, input);
-        }
     }
 }
