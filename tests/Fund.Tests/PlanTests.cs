@@ -109,7 +109,13 @@ namespace Fund.Tests
         public void PurchasePlanIsPausedAndANewOneSigned()
         {
             LogIn();
-            Open("308", null);
+            WaitFor(() => Texts().Contains("认购"));
+            // the right menu's last tile, "+", lists the entries not yet chosen; 定投's new tile opens fixed investment
+            ((ViewGroup)Descendants(Find<View>("mainactivity_rightzone_contentview")).OfType<AbsoluteLayout>().Last()).GetChildAt(0).PerformClick();
+            Item("right_zone_listview", 3);
+            WaitFor(() => !Texts().Contains("申购")); // the list closed
+            ((ViewGroup)Cell("定投")).GetChildAt(0).PerformClick();
+            Assert.Contains("308", GlobalData.Instance.Options.CustomRightFuncList);
             WaitFor(() => Texts().Contains("定期申购"));
             Item("listview", 0);
             WaitFor(() => Texts().Contains("申购001(正常)"));

@@ -6,6 +6,6 @@ namespace weldavan.quarelio.fund.core.entity {
 
         public const int BEvent_ShowFunction = GlobalEventDefine.EVENT_NEED_SHOW_FUNCTION; // 显示 指定 function
 
-        public const int Notify_UserDataChanged = GlobalEventDefine.EVENT_BASE + 26; // 用户数据改变 (GlobalEventDefine 中无对应事件)
+        public const int Notify_UserDataChanged = GlobalEventDefine.EVENT_LOGOUT_SUCCESS; // 用户数据改变: 退出登录成功
     }
 }

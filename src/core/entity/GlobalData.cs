@@ -37,17 +37,18 @@ namespace weldavan.quarelio.fund.core.entity
             SolteTorShortTermFinancialMap = new Dictionary<string, ICQuarelioQueryFundListInfoOutputShortTermFinancialFundNetValueDetail>();
 
             RightMenuFixedList = new List<ClientFunction>();
-            RightMenuFixedList.Add(new ClientFunction(ClientFunction.SUBSCRIBE, "认购", "right_menu_subscribe", true));
+            RightMenuFixedList.Add(new ClientFunction(ClientFunction.SUBSCRIBE, "认购", "right_menu_subscrib", true));
             RightMenuFixedList.Add(new ClientFunction(ClientFunction.MY_ASSERT, "资产总览", "right_menu_myassert", true));
-            RightMenuFixedList.Add(new ClientFunction(ClientFunction.TRADE_RECORD, "交易记录", "right_menu_record", true));
+            RightMenuFixedList.Add(new ClientFunction(ClientFunction.TRADE_RECORD, "交易记录", "right_menu_historyrecord", true));
             RightMenuFixedList.Add(new ClientFunction(ClientFunction.MY_BANK_CARD, "银行卡管理", "right_menu_bankcard", true));
+            RightMenuFixedList.Add(new ClientFunction(ClientFunction.ADD, String.Empty, "right_menu_add", true));
             RightSupportMenuList = new List<ClientFunction>();
-            RightSupportMenuList.Add(new ClientFunction(ClientFunction.PURCHASE, "申购", "right_menu_purchase", true));
-            RightSupportMenuList.Add(new ClientFunction(ClientFunction.REDEEM, "赎回", "right_menu_redeem", true));
-            RightSupportMenuList.Add(new ClientFunction(ClientFunction.TRANSFER, "转换", "right_menu_transfer", true));
-            RightSupportMenuList.Add(new ClientFunction(ClientFunction.FIX_INVESTMENT, "定投", "right_menu_fixinvest", true));
+            RightSupportMenuList.Add(new ClientFunction(ClientFunction.PURCHASE, "申购", "right_menu_buy", true));
+            RightSupportMenuList.Add(new ClientFunction(ClientFunction.REDEEM, "赎回", "right_menu_sale", true));
+            RightSupportMenuList.Add(new ClientFunction(ClientFunction.TRANSFER, "转换", "right_menu_convert", true));
+            RightSupportMenuList.Add(new ClientFunction(ClientFunction.FIX_INVESTMENT, "定投", "right_menu_smartbuy", true));
+            RightSupportMenuList.Add(new ClientFunction(ClientFunction.APPOINT_INVESTMENT, "预约交易", "menu_right_appoint_transation", true));
             RightSupportMenuList.Add(new ClientFunction(ClientFunction.BONUS_MODE_CHANGE, "分红方式", "right_menu_bonus", true));
-            RightSupportMenuList.Add(new ClientFunction(ClientFunction.SETTING, "设置", "right_menu_setting", false));
             SupportFuncDict = new Dictionary<string, ClientFunction>();
             foreach (ClientFunction func in RightMenuFixedList)
             {

@@ -69,7 +69,14 @@ namespace Android.Views
         public virtual ViewStates Visibility
         {
             get { return visibility; }
-            set { visibility = value; }
+            set
+            {
+                if (visibility == ViewStates.Gone && value == ViewStates.Visible)
+                {
+                    Android.Widget.ListView.LayOutDeferred(this, true);
+                }
+                visibility = value;
+            }
         }
 
         public virtual bool Enabled

@@ -251,11 +251,12 @@ namespace Android.Widget
 
         private bool deferred;
 
-        // The lists under a view that has come into a window lay out the rows they were asked for while out of it.
-        internal static void LayOutDeferred(View view)
+        // The lists under a view that has come into a window lay out the rows they were asked for while out of it; under a
+        // view shown again after being gone (a layout pass on a device), every list lays out its adapter's rows anew.
+        internal static void LayOutDeferred(View view, bool all = false)
         {
             var list = view as ListView;
-            if (list != null && list.deferred)
+            if (list != null && (list.deferred || all))
             {
                 list.deferred = false;
                 list.RequestRows();
@@ -263,7 +264,7 @@ namespace Android.Widget
             var group = view as ViewGroup;
             for (int i = 0; group != null && i < group.ChildCount; i++)
             {
-                LayOutDeferred(group.GetChildAt(i));
+                LayOutDeferred(group.GetChildAt(i), all);
             }
         }
 

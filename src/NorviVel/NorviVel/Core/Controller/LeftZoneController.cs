@@ -44,7 +44,7 @@ namespace weldavan.quarelio.fund.core.controller
 					this.HomeView.RefreshUI();
 				}
 			}
-			else if (arg.EventType == (int)GlobalEventType.USER_LOGIN_SUCCESS)
+			else if (arg.EventType == (int)GlobalEventType.USER_LOGIN_SUCCESS || arg.EventType == (int)GlobalEventType.USER_LOGOUT)
 			{
 				this.PrepareUiData();
 				if (this.HomeView != null)

@@ -26,7 +26,7 @@ namespace weldavan.quarelio.fund.core.controller
 		{
 			if(arg.EventType == GlobalEventType.GLOBAL_EVENT_QUERY_MENU){
 				this.PrepareUiData();
-			}else if(arg.EventType==GlobalEventType.USER_LOGIN_SUCC){
+			}else if(arg.EventType==GlobalEventType.USER_LOGIN_SUCC || arg.EventType==GlobalEventType.GLOBALEVENT_SUPPORT_COMPLEX_FINISHED){
 				bool changed = false;
 				if(GlobalData.Instance.SupportSubscribe) {
 					bool hasSubscribe = false;
@@ -61,6 +61,7 @@ namespace weldavan.quarelio.fund.core.controller
 			}else if(arg.EventType==GlobalEventType.USER_LOGOUT){
 				IsLongpressed=false;
 				this.HomeView.HiddenDelete();
+				this.PrepareUiData();
 			}
 		}
 
