@@ -60,8 +60,8 @@ namespace Fund.Tests
             Assert.Equal("000004", Find<TextView>("fund_code").Text);
 
             Find<ImageView>("fund_isfocus").PerformClick();
-            WaitFor(() => Gateway.Data["SpecialFunds"].Any(s => (string)s["TransactionsCode"] == "912" && (string)s["FundCode"] == "000004"));
-            Assert.Contains("000004", GlobalData.Instance.FollowFundSet);
+            WaitFor(() => Gateway.Data["SpecialFunds"].Any(s => (string)s["TransactionsCode"] == "912" && (string)s["FundCode"] == "000004")
+                && GlobalData.Instance.FollowFundSet.Contains("000004"));
         }
 
         [Fact]
