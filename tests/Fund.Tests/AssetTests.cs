@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Android.App;
 using Android.Views;
@@ -47,6 +48,14 @@ namespace Fund.Tests
             Assert.Equal("收益明细", Find<TextView>("tvtitle").Text);
             Assert.Contains("520.00", Texts());
             Assert.Contains("-1332.00", Texts());
+
+            // A period: its start picked (the picker offers a month ago), then back to the income of that period.
+            Tap("dateLayout");
+            Item("contentListView", 0);
+            PopupView<Button>("btn_done").PerformClick();
+            Tap("title_left_button");
+            string period = DateTime.Now.AddMonths(-1).AddDays(-1).ToString("yyyy-MM-dd") + "~" + DateTime.Now.ToString("yyyy-MM-dd");
+            WaitFor(() => Find<TextView>("select_date") != null && Find<TextView>("select_date").Text == period);
         }
 
         [Fact]
@@ -137,6 +146,7 @@ namespace Fund.Tests
             WaitFor(() => Find<ListView>("listView_recommand_fund") != null && Find<ListView>("listView_recommand_fund").ChildCount == 2);
             Assert.Contains("鑫盛稳健债券", Texts());
             Assert.Contains("鑫盛价值股票", Texts());
+            Assert.Contains("全部基金", Texts());
         }
 
         /// <summary>

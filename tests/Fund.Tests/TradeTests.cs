@@ -67,13 +67,6 @@ namespace Fund.Tests
             WaitFor(() => Texts().Contains("工商银行(尾号1234)"));
             int applications = Gateway.Data["Applications"].Count();
 
-            Type("input", "1000");
-            Tap("btn");
-            EnterTradePassword("111111");
-            WaitFor(() => DialogMessage() != null);
-            Assert.Equal("请重新输入交易密码", DialogMessage());
-            CloseDialog();
-
             Type("input", "");
             Tap("btn");
             WaitFor(() => DialogMessage() != null);
@@ -85,7 +78,19 @@ namespace Fund.Tests
             EnterTradePassword();
             WaitFor(() => DialogMessage() != null);
             Assert.Equal("超过单笔限额50000.00元", DialogMessage());
+            CloseDialog();
+
+            Type("input", "1000");
+            Tap("btn");
+            EnterTradePassword("111111");
+            WaitFor(() => DialogMessage() != null);
+            Assert.Equal("请重新输入交易密码", DialogMessage());
+            CloseDialog();
             Assert.Equal(applications, Gateway.Data["Applications"].Count());
+
+            // the wrong trade password is not sent with the queries that follow
+            Menu("资产总览");
+            WaitFor(() => Find<TextView>("total_fund") != null && Find<TextView>("total_fund").Text == "21,022.00");
         }
 
         [Fact]
@@ -98,7 +103,7 @@ namespace Fund.Tests
 
             Row("listview", "鑫盛成长混合").FindViewById(weldavan.quarelio.fund.android.Resource.Id.btnLayout).PerformClick();
             Tap("reinvestment");
-            Tap("title_right_button");
+            Tap("savebtn");
             EnterTradePassword();
             WaitFor(() => DialogMessage() != null);
             Assert.Equal("分红设置修改成功", DialogMessage());
@@ -110,8 +115,7 @@ namespace Fund.Tests
         public void RedeemingBondSharesFreezesThemAndRecordsTheRedemption()
         {
             LogIn();
-            Open("305");
-            ChooseHeldFund();
+            SellFromAssetDetail();
             WaitFor(() => Texts().Contains("10,000.00 份") && Texts().Contains("工商银行[1234]"));
             Type("input", "1000");
             Tap("btn");
@@ -125,6 +129,9 @@ namespace Fund.Tests
             Assert.Equal("003", (string)application["TransactionsType"]);
             Assert.Equal("000002", (string)application["FundCode"]);
             Assert.Equal(1000d, (double)application["ApplyAmount"]);
+
+            SellFromAssetDetail();
+            WaitFor(() => Texts().Contains("9,000.00 份"));
         }
 
         [Fact]
@@ -179,6 +186,19 @@ namespace Fund.Tests
             // The trade screen asks for the chosen share's details twice (on the choice and on showing); each answer
             // clears the amount. A person types after both have come: so does the test.
             AndroidHost.RunFor(500);
+        }
+
+        /// <summary>
+        /// From the home screen: 资产明细, the bond fund's share in the 工商银行 account, 卖出.
+        /// </summary>
+        private void SellFromAssetDetail()
+        {
+            Menu("资产总览");
+            Tap("my_asset_middle_btn");
+            Item("detailListView", 0);
+            WaitFor(() => Texts().Contains("工商银行(尾号1234)"));
+            Item("detailListView", 1);
+            Tap("redeemBtn");
         }
 
         /// <summary>

@@ -187,6 +187,13 @@ namespace Fund.Tests
             JToken plan = Gateway.Data["WalletPlans"].Single(p => (string)p["TransactionsAccount"] == "0002");
             Assert.Equal("10", (string)plan["TransactionsDate"]);
             Assert.Equal(800.0, (double)plan["Amount"]);
+
+            // 我知道了, once the plans have been asked again: the list with both plans
+            WaitFor(() => !AndroidHUD.AndHUD.Shared.IsShowing);
+            Tap("btn_i_know");
+            WaitFor(() => Texts().Contains("招商银行[5678]") && Texts().Contains("每月10日"));
+            AndroidHost.RunPending();
+            Assert.Contains("800.00元", Texts());
         }
 
         [Fact]

@@ -7,7 +7,7 @@ namespace weldavan.quarelio.fund.core.controller
     {
         public const int OK = NOTIFY_CONFIRM;
         public const int NOTIFY_CLOSEVIEW_GESTURE = NOTIFY_BACK;
-        public const int NOTIFY_CLOSEVIEW_TITLEBACKBUTTON = NOTIFY_BACK;
+        public const int NOTIFY_CLOSEVIEW_TITLEBACKBUTTON = NOTIFY_CONFIRM;
 
         public enum Type
         {

@@ -5,6 +5,6 @@ namespace weldavan.quarelio.fund.core.controller
     /// </summary>
     public class ControllerNotifyCode
     {
-        public const int OnBackButtonClicked = ControllerNotifyArgs.NOTIFY_BACK;
+        public const int OnBackButtonClicked = ControllerNotifyArgs.NOTIFY_CONFIRM;
     }
 }

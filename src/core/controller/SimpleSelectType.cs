@@ -5,6 +5,6 @@ namespace weldavan.quarelio.fund.core.controller
     /// </summary>
     public class SimpleSelectType
     {
-        public const int TYPE_VOCATION = SimpleSelectController.VocationCode; // 职业
+        public const int TYPE_VOCATION = 0; // 职业: PersonalInfoController 以 identity 0 建立其数据源
     }
 }

@@ -93,6 +93,8 @@ namespace weldavan.quarelio.fund.core.controller
             {
                 OtherParams = otheParams as OtheParam;
                 WorkMode = OtherParams.WorkMode;
+                UiData.ThreeMonthList.Clear();
+                UiData.OneYearList.Clear();
             }
         }
 

@@ -87,7 +87,7 @@ namespace weldavan.quarelio.fund.core.controller
             if (this.Notify != null)
             {
                 this.SelectRow = int.Parse(this.UiData.CellList[row].Value);
-                this.Notify(this, new ControllerNotifyArgs(ControllerNotifyArgs.OK));
+                this.Notify(this, new ControllerNotifyArgs(ControllerNotifyArgs.NOTIFY_CLOSEVIEW_TITLEBACKBUTTON));
             }
 
            

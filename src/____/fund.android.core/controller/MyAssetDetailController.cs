@@ -410,6 +410,7 @@ namespace weldavan.quarelio.fund.core.controller
             base.Reset();
             UiData.segmentType = 0;
             UiData.SetionList.Clear();
+            UiData.QueryFundShareListOutput = null;
         }
 
         public void SwitchTitle(int titletype)

@@ -165,7 +165,7 @@ namespace weldavan.quarelio.fund.android.ui {
                 Controller.SwithOption(1);
             };
             this.lvSearch.ItemClick += (s, e1) => {
-				Controller.FundDetail(result[e1.Position].FundName);
+				Controller.FundDetail(result[e1.Position].FundCode);
 			};
             this.inflater = LayoutInflater.From(Activity);
 

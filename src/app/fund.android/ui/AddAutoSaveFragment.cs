@@ -56,6 +56,8 @@ namespace weldavan.quarelio.fund.android.ui
 			var obj = new MyTimerTask ();
 			obj.run += () => {
 				RunInMainThread(()=>{
+					if (!IsAdded)
+						return;
 					if(Controller.UiData.operateType == AutomaticSaveController.OperateType.edit)
 					{
 						if (Controller.UiData.UpdateInput != null) 

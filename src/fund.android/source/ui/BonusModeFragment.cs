@@ -61,6 +61,7 @@ namespace weldavan.quarelio.fund.android.ui
 			listviewAdapter = new ListViewAdapter(Activity, Controller);
 			listviewAdapter.ViewController = this; 
 			saveBtn.Text = "保存";
+			saveBtn.Click += this.OnTitleRightButtonClicked;
 			
 			List<BonusModeController.UIItem> bonusList = null;
 			allCashBtn.Click += (sender, e) => 

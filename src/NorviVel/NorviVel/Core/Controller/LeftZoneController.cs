@@ -142,6 +142,7 @@ namespace weldavan.quarelio.fund.core.controller
 					{
 						TradeRecordController.OtherParams param = new TradeRecordController.OtherParams();
 						param.EnterView = TrackView.VIEW_LEFT;
+						param.Functioncode = item.FuncCode;
 						this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs((int)GlobalEventType.SHOW_FUNCTION, item.FuncCode, param));
 					}
 					else
@@ -215,9 +216,9 @@ namespace weldavan.quarelio.fund.core.controller
 			//基础信息, 包括localCode，name等
 			this.UiData.Clear();
 			
+			this.UiData.MenuList.Add(new UiMenuItem(String.Empty, String.Empty, String.Empty, String.Empty, true));
 			if (GlobalData.Instance.HasLogin)
 			{
-				this.UiData.MenuList.Add(new UiMenuItem(String.Empty, String.Empty, String.Empty, String.Empty, true));
 				this.UiData.MenuList.Add(new UiMenuItem(ClientFunction.MY_ASSERT, "资产总览", "right_menu_myassert", String.Empty, true));
 				this.UiData.MenuList.Add(new UiMenuItem(String.Empty, String.Empty, String.Empty, String.Empty, (int)ICFunctionType.LINE, false));
 			}

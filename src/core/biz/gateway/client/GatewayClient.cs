@@ -13,7 +13,7 @@ namespace weldavan.quarelio.fund.core.biz.gateway.client
         private const string CONTENT_TYPE = "application/json; charset=utf-8";
 
         /// <summary>
-        /// 给没有会话 Key 和交易密码的请求加上当前会话 Key 和输入的交易密码, POST 到网关, 读取响应.
+        /// 给没有会话 Key 和交易密码的请求加上当前会话 Key 和刚输入的交易密码 (只随输入后的第一批请求发出, 此后的查询不带它), POST 到网关, 读取响应.
         /// 网络失败时抛出 WebException.
         /// </summary>
         /// <param name="multiInput">请求</param>
@@ -25,6 +25,7 @@ namespace weldavan.quarelio.fund.core.biz.gateway.client
             {
                 StampSession(input);
             }
+            GlobalData.Instance.Password = null;
             string request = JsonConvert.SerializeObject(multiInput, new DateTimeConverter());
             string response = HttpUtils.Post(GlobalData.Instance.GatewayServiceUrl, CONTENT_TYPE, request, timeOut);
             return JsonConvert.DeserializeObject<ICMultiOutput>(response, new ICBaseOutputConverter(), new DateTimeConverter());

@@ -365,7 +365,7 @@ namespace weldavan.quarelio.fund.core.controller
                 {
                     switch (e.NotifyType)
                     {
-                        case 3:
+                        case 1:
                             ComplexSelectController complexController = (ComplexSelectController)sender;
                             if (complexController.StartTime > complexController.EndTime)
                             {
@@ -417,7 +417,7 @@ namespace weldavan.quarelio.fund.core.controller
                 {
                     switch (e.NotifyType)
                     {
-                        case 3:
+                        case 1:
                             PassivityTradeController passivityController = (PassivityTradeController)sender;
                             if (passivityController.StartTime > passivityController.EndTime)
                             {
