@@ -1,17 +1,10 @@
 // Stand-in for the fund company's gateway server: the actions on the customer's passwords (gesture, trade, query).
-using System.Linq;
-using System.Text.RegularExpressions;
 using Newtonsoft.Json.Linq;
 
 namespace Gateway
 {
     public partial class GatewayServer
     {
-        /// <summary>
-        /// The CustomerPasswordType of u0u that sets the gesture password.
-        /// </summary>
-        private const string GESTURE_PASSWORD_TYPE = "1";
-
         partial void AddAccountActions()
         {
             handlers.Add("u00", TransactionsPasswordUpdate);
@@ -37,22 +30,15 @@ namespace Gateway
         /// </summary>
         private JObject CustomerPasswordSet(JObject input, string sessionKey)
         {
-            JObject customer = (JObject)Data["Customer"];
-            string account = (string)input["LoginAccount"];
+            JObject mine = CustomerOf((string)input["LoginAccount"]);
             string password = (string)input["Password"];
-            bool knownAccount = account == (string)customer["IdNo"]
-                || Data["FundAccounts"].Any(a => (string)a["FundAccount"] == account);
-            if (!knownAccount || string.IsNullOrEmpty(password)
-                || (password != (string)customer["LoginPassword"] && password != (string)customer["TradePassword"]))
+            if (mine == null || string.IsNullOrEmpty(password)
+                || (password != (string)mine["Customer"]["LoginPassword"] && password != (string)mine["Customer"]["TradePassword"]))
             {
                 return Refuse(CUSTOMER_LOGIN_ERROR, "密码验证失败\n登录账号或密码错误");
             }
-            if ((string)input["CustomerPasswordType"] != GESTURE_PASSWORD_TYPE || string.IsNullOrEmpty((string)input["CustomerPassword"]))
-            {
-                return Refuse(INPUT_PARAM_ERROR, "参数错误\n不支持的密码类型");
-            }
 
-            customer["GesturePassword"] = (string)input["CustomerPassword"];
+            mine["Customer"]["GesturePassword"] = (string)input["CustomerPassword"];
             return new JObject();
         }
 
@@ -72,36 +58,23 @@ namespace Gateway
             JObject output = PasswordUpdate(input, sessionKey, "QueryPassword", "3005", "查询密码");
             if (output["Code"] == null)
             {
-                Data["Customer"]["LoginPassword"] = (string)input["TheNewPassword"];
+                Mine["Customer"]["LoginPassword"] = (string)input["TheNewPassword"];
             }
             return output;
         }
 
         /// <summary>
-        /// Checks the old password (refused with invalidCode) and the new one (six digits), then keeps the new one.
+        /// Checks the old password (refused with invalidCode), then keeps the new one.
         /// </summary>
         private JObject PasswordUpdate(JObject input, string sessionKey, string field, string invalidCode, string name)
         {
-            if (Sessions[sessionKey].Length == 0)
-            {
-                return Refuse(SESSION_TIMEOUT, "尚未登录\n请先登录");
-            }
-            if ((string)input["CustomerNo"] != Sessions[sessionKey])
-            {
-                return Refuse(INPUT_PARAM_ERROR, "参数错误\n客户号不是登录的客户");
-            }
-            JObject customer = (JObject)Data["Customer"];
+            JToken customer = Mine["Customer"];
             if ((string)input["TheOldPassword"] != (string)customer[field])
             {
                 return Refuse(invalidCode, "修改失败\n原" + name + "错误");
             }
-            string newPassword = (string)input["TheNewPassword"] ?? string.Empty;
-            if (!Regex.IsMatch(newPassword, "^[0-9]{6}$"))
-            {
-                return Refuse(INPUT_PARAM_ERROR, "修改失败\n新" + name + "必须为6位数字");
-            }
 
-            customer[field] = newPassword;
+            customer[field] = (string)input["TheNewPassword"];
             return new JObject();
         }
     }

@@ -32,13 +32,7 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioQueryTotalAssets(JObject input, string sessionKey)
         {
-            JObject refusal = CustomerRefusal(input, sessionKey, "QueryAccount");
-            if (refusal != null)
-            {
-                return refusal;
-            }
-            string walletFundCode = Data["Wallet"] == null ? null : (string)Data["Wallet"]["FundCode"];
-            JToken[] shares = Data["Shares"].Where(s => (string)s["FundCode"] != walletFundCode).ToArray();
+            JToken[] shares = Mine["Shares"].Where(s => (string)s["FundCode"] != (string)Mine["Wallet"]["FundCode"]).ToArray();
             return new JObject(
                 new JProperty("TotalCNYAssets", Math.Round(shares.Sum(s => AssetShareValue(s)), 2)),
                 new JProperty("TotalUSDAssets", 0),
@@ -52,20 +46,15 @@ namespace Gateway
         /// </summary>
         private JObject AppHomeIncomeChangeList(JObject input, string sessionKey)
         {
-            JObject refusal = CustomerRefusal(input, sessionKey, null);
-            if (refusal != null)
-            {
-                return refusal;
-            }
-            string end = AssetDay((string)input["EndDate"]);
-            List<JToken> days = Data["AssetHistory"].Where(h => AssetDay(AssetHistoryDate(h)).CompareTo(end) <= 0).ToList();
+            string end = Day((string)input["EndDate"]);
+            List<JToken> days = Mine["AssetHistory"].Where(h => Day((string)h["Date"]).CompareTo(end) <= 0).ToList();
             int rows = (int)input["RowsOfPage"];
             JArray detail = new JArray();
             for (int i = Math.Max(0, days.Count - rows); i < days.Count; i++)
             {
                 double income = (double)days[i]["IncomeValue"];
                 detail.Add(new JObject(
-                    new JProperty("IncomeDate", AssetHistoryDate(days[i])),
+                    new JProperty("IncomeDate", days[i]["Date"]),
                     new JProperty("IncomeValue", income),
                     new JProperty("DayIncomeValue", i == 0 ? 0 : Math.Round(income - (double)days[i - 1]["IncomeValue"], 2))));
             }
@@ -96,14 +85,9 @@ namespace Gateway
         /// </summary>
         private JObject QueryFundShareList(JObject input, string sessionKey)
         {
-            JObject refusal = CustomerRefusal(input, sessionKey, "QueryAccount");
-            if (refusal != null)
-            {
-                return refusal;
-            }
             bool availableOnly = (string)input["QueryType"] == "1";
             JArray detail = new JArray();
-            foreach (JToken share in Data["Shares"].Where(s => !availableOnly || (double)s["AvailableShareBalance"] > 0))
+            foreach (JToken share in Mine["Shares"].Where(s => !availableOnly || (double)s["AvailableShareBalance"] > 0))
             {
                 JObject item = (JObject)share.DeepClone();
                 item["TransactionsAccountName"] = AccountName((string)share["TransactionAccount"]);
@@ -111,7 +95,7 @@ namespace Gateway
             }
             return new JObject(
                 new JProperty("Detail", detail),
-                new JProperty("TransactionsAccountDetail", Data["TradeAccounts"].DeepClone()));
+                new JProperty("TransactionsAccountDetail", Mine["TradeAccounts"].DeepClone()));
         }
 
         /// <summary>
@@ -119,13 +103,8 @@ namespace Gateway
         /// </summary>
         private JObject QueryAssetsChangeList(JObject input, string sessionKey)
         {
-            JObject refusal = CustomerRefusal(input, sessionKey, "CustomerNo");
-            if (refusal != null)
-            {
-                return refusal;
-            }
-            JArray detail = new JArray(AssetHistoryIn(input).Select(h => new JObject(
-                new JProperty("AssetsDate", AssetHistoryDate(h)),
+            JArray detail = new JArray(Mine["AssetHistory"].Where(h => InDates(input, (string)h["Date"])).Select(h => new JObject(
+                new JProperty("AssetsDate", h["Date"]),
                 new JProperty("AssetsValue", h["AssetsValue"]))));
             return new JObject(new JProperty("TotalRowsCount", detail.Count), new JProperty("Detail", detail));
         }
@@ -135,13 +114,8 @@ namespace Gateway
         /// </summary>
         private JObject QueryIncomeChangeList(JObject input, string sessionKey)
         {
-            JObject refusal = CustomerRefusal(input, sessionKey, "CustomerNo");
-            if (refusal != null)
-            {
-                return refusal;
-            }
-            JArray detail = new JArray(AssetHistoryIn(input).Select(h => new JObject(
-                new JProperty("IncomeDate", AssetHistoryDate(h)),
+            JArray detail = new JArray(Mine["AssetHistory"].Where(h => InDates(input, (string)h["Date"])).Select(h => new JObject(
+                new JProperty("IncomeDate", h["Date"]),
                 new JProperty("IncomeValue", h["IncomeValue"]))));
             return new JObject(new JProperty("TotalRowsCount", detail.Count), new JProperty("Detail", detail));
         }
@@ -153,20 +127,11 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioQueryInvestIncomeCash(JObject input, string sessionKey)
         {
-            JObject refusal = CustomerRefusal(input, sessionKey, "CustomerNo");
-            if (refusal != null)
-            {
-                return refusal;
-            }
-            if (string.CompareOrdinal((string)input["BeginDate"], (string)input["EndDate"]) > 0)
-            {
-                return Refuse(INPUT_PARAM_ERROR, "参数错误\n开始日期不能晚于结束日期");
-            }
             List<double[]> sums = new List<double[]>();
             JArray detail = new JArray();
-            foreach (JToken share in Data["Shares"])
+            foreach (JToken share in Mine["Shares"])
             {
-                JToken known = Data["InvestIncomes"].FirstOrDefault(i => (string)i["TransactionsAccount"] == (string)share["TransactionAccount"]
+                JToken known = Mine["InvestIncomes"].FirstOrDefault(i => (string)i["TransactionsAccount"] == (string)share["TransactionAccount"]
                     && (string)i["FundCode"] == (string)share["FundCode"]);
                 double end = AssetShareValue(share);
                 double[] sum = known == null
@@ -197,7 +162,7 @@ namespace Gateway
             output["Detail"] = detail;
             output["FundCodeStatDetail"] = byFund;
             output["TransactionsAccountStatDetail"] = byAccount;
-            output["TransactionsAccountDetail"] = Data["TradeAccounts"].DeepClone();
+            output["TransactionsAccountDetail"] = Mine["TradeAccounts"].DeepClone();
             return output;
         }
 
@@ -207,11 +172,7 @@ namespace Gateway
         private JObject QueryFundInfo(JObject input, string sessionKey)
         {
             JToken fund = FindFund((string)input["Fundcode"]);
-            JToken info = Data["FundInfos"].FirstOrDefault(i => (string)i["Fundcode"] == (string)input["Fundcode"]);
-            if (fund == null || info == null)
-            {
-                return Refuse(INVALID_FUND_CODE, "无效的基金代码\n" + (string)input["Fundcode"]);
-            }
+            JToken info = Data["FundInfos"].First(i => (string)i["Fundcode"] == (string)input["Fundcode"]);
             JObject output = (JObject)info.DeepClone();
             output.Remove("ManagerPage");
             output["Shortname"] = fund["FundName"].DeepClone();
@@ -228,12 +189,7 @@ namespace Gateway
         /// </summary>
         private JObject QueryFundHisNetValue(JObject input, string sessionKey)
         {
-            string fundCode = (string)input["FundCode"];
-            if (FindFund(fundCode) == null)
-            {
-                return Refuse(INVALID_FUND_CODE, "无效的基金代码\n" + fundCode);
-            }
-            IEnumerable<JToken> values = AssetNavIn(fundCode, input);
+            IEnumerable<JToken> values = NavIn((string)input["FundCode"], input);
             if ((string)input["Order"] == "1")
             {
                 values = values.Reverse();
@@ -248,11 +204,7 @@ namespace Gateway
         private JObject QueryFundPerformanceList(JObject input, string sessionKey)
         {
             string fundCode = (string)input["FundCode"];
-            if (FindFund(fundCode) == null)
-            {
-                return Refuse(INVALID_FUND_CODE, "无效的基金代码\n" + fundCode);
-            }
-            JToken[] values = AssetNavIn(fundCode, input).ToArray();
+            JToken[] values = NavIn(fundCode, input).ToArray();
             JArray detail = new JArray();
             JArray end = new JArray();
             if (values.Length > 0)
@@ -281,11 +233,7 @@ namespace Gateway
         /// </summary>
         private JObject QueryFundManagePage(JObject input, string sessionKey)
         {
-            JToken info = Data["FundInfos"].FirstOrDefault(i => (string)i["Fundcode"] == (string)input["FundCode"]);
-            if (info == null)
-            {
-                return Refuse(INVALID_FUND_CODE, "无效的基金代码\n" + (string)input["FundCode"]);
-            }
+            JToken info = Data["FundInfos"].First(i => (string)i["Fundcode"] == (string)input["FundCode"]);
             return new JObject(new JProperty("PageContent", info["ManagerPage"].DeepClone()));
         }
 
@@ -315,34 +263,11 @@ namespace Gateway
         }
 
         /// <summary>
-        /// The day (yyyyMMdd) of a date of the protocol (yyyyMMddHHmmss).
+        /// A fund's net values of the input's dates, oldest first.
         /// </summary>
-        private static string AssetDay(string date)
+        private IEnumerable<JToken> NavIn(string fundCode, JObject input)
         {
-            return (date ?? string.Empty).PadRight(8, '0').Substring(0, 8);
-        }
-
-        private IEnumerable<JToken> AssetHistoryIn(JObject input)
-        {
-            string begin = AssetDay((string)input["BeginDate"]);
-            string end = AssetDay((string)input["EndDate"]);
-            return Data["AssetHistory"].Where(h => AssetDay(AssetHistoryDate(h)).CompareTo(begin) >= 0 && AssetDay(AssetHistoryDate(h)).CompareTo(end) <= 0);
-        }
-
-        /// <summary>
-        /// The date of a day of the customer's history: the data keeps the customer's daily figures by days before today.
-        /// </summary>
-        private static string AssetHistoryDate(JToken day)
-        {
-            return DateTime.Today.AddDays(-(int)day["DaysAgo"]).ToString("yyyyMMddHHmmss");
-        }
-
-        private IEnumerable<JToken> AssetNavIn(string fundCode, JObject input)
-        {
-            string begin = AssetDay((string)input["BeginDate"]);
-            string end = AssetDay((string)input["EndDate"]);
-            return Data["NavHistory"].Where(v => (string)v["FundCode"] == fundCode
-                && AssetDay((string)v["PriceDate"]).CompareTo(begin) >= 0 && AssetDay((string)v["PriceDate"]).CompareTo(end) <= 0);
+            return Data["NavHistory"].Where(v => (string)v["FundCode"] == fundCode && InDates(input, (string)v["PriceDate"]));
         }
 
         /// <summary>
@@ -384,10 +309,6 @@ namespace Gateway
 
         private JObject AssetPortfolio(string fundCode, string part)
         {
-            if (FindFund(fundCode) == null)
-            {
-                return Refuse(INVALID_FUND_CODE, "无效的基金代码\n" + fundCode);
-            }
             JToken portfolio = Data["Portfolios"].FirstOrDefault(p => (string)p["Fundcode"] == fundCode);
             if (portfolio == null)
             {

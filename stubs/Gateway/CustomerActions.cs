@@ -10,23 +10,16 @@ namespace Gateway
         public const string INVALID_FUND_CODE = "3003";
 
         /// <summary>
-        /// The TransactionsCode of the followed funds in u06, and the SpecialFundType that c2s follows them with.
+        /// The TransactionsCode of the followed funds in u06.
         /// </summary>
         private const string FOLLOW_TRANSACTIONS_CODE = "912";
-        private const string FOLLOW_SPECIAL_FUND_TYPE = "1";
 
         /// <summary>
         /// c00: the logged-in customer's info.
         /// </summary>
         private JObject QuarelioQueryCustomerInfo(JObject input, string sessionKey)
         {
-            JObject refused = CustomerRefusal(input, sessionKey, "CustomerNo");
-            if (refused != null)
-            {
-                return refused;
-            }
-
-            JObject customer = (JObject)Data["Customer"];
+            JToken customer = Mine["Customer"];
             JObject detail = Pick(customer, "CustomerNo", "IdType", "IdNo", "Address", "MobileTelephone", "Email",
                 "VocationCode", "BonusMode", "ValidityDate", "Obligateinfo");
             detail["Name"] = customer["CustomerName"].DeepClone();
@@ -39,10 +32,6 @@ namespace Gateway
         /// </summary>
         private JObject QuerySpecialFundList(JObject input, string sessionKey)
         {
-            if (Sessions[sessionKey].Length == 0)
-            {
-                return Refuse(SESSION_TIMEOUT, "尚未登录\n请先登录");
-            }
             string transactionsCode = (string)input["TransactionsCode"];
             JArray detail = new JArray();
             foreach (JToken special in Data["SpecialFunds"].Where(s => (string)s["TransactionsCode"] == transactionsCode))
@@ -60,24 +49,8 @@ namespace Gateway
         /// </summary>
         private JObject SpecialFundOperate(JObject input, string sessionKey)
         {
-            if (Sessions[sessionKey].Length == 0)
-            {
-                return Refuse(SESSION_TIMEOUT, "尚未登录\n请先登录");
-            }
             string operateType = (string)input["OperateType"];
-            if ((string)input["SpecialFundType"] != FOLLOW_SPECIAL_FUND_TYPE || (operateType != "1" && operateType != "2"))
-            {
-                return Refuse(INPUT_PARAM_ERROR, "参数错误\n不支持的基金操作");
-            }
             string[] fundCodes = ((string)input["FundCodeList"] ?? string.Empty).Split(',');
-            foreach (string fundCode in fundCodes)
-            {
-                if (!Data["Funds"].Any(f => (string)f["FundCode"] == fundCode))
-                {
-                    return Refuse(INVALID_FUND_CODE, "无效的基金代码\n" + fundCode);
-                }
-            }
-
             JArray specialFunds = (JArray)Data["SpecialFunds"];
             foreach (string fundCode in fundCodes)
             {

@@ -27,8 +27,14 @@ namespace Gateway
         private delegate JObject Handler(JObject input, string sessionKey);
 
         private readonly IDictionary<string, Handler> handlers = new Dictionary<string, Handler>();
+        private readonly Random smsRandom = new Random();
         private HttpListener listener;
         private Thread serveThread;
+
+        /// <summary>
+        /// The session of the input being answered (one at a time).
+        /// </summary>
+        private string answering;
 
         public GatewayServer()
             : this(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "gateway-data.json"))
@@ -38,6 +44,7 @@ namespace Gateway
         public GatewayServer(string dataFile)
         {
             Data = JObject.Parse(File.ReadAllText(dataFile, Encoding.UTF8));
+            MoveDates();
             Sessions = new Dictionary<string, string>();
 
             handlers.Add("b02", CheckVersion);
@@ -78,6 +85,40 @@ namespace Gateway
         /// The back end's data: the data file, as the actions have changed it.
         /// </summary>
         public JObject Data { get; private set; }
+
+        /// <summary>
+        /// The customers: the data file's own (its top level) and each account opened since (OpenedAccounts), each with
+        /// its Customer, FundAccounts, TradeAccounts, Shares, Applications, plans, wallet and history.
+        /// </summary>
+        private IEnumerable<JObject> Customers
+        {
+            get { return new[] { Data }.Concat(Data["OpenedAccounts"].Cast<JObject>()); }
+        }
+
+        /// <summary>
+        /// The customer known by a login account (id number or fund account), or null.
+        /// </summary>
+        private JObject CustomerOf(string account)
+        {
+            return Customers.FirstOrDefault(c => (string)c["Customer"]["IdNo"] == account
+                || c["FundAccounts"].Any(a => (string)a["FundAccount"] == account));
+        }
+
+        /// <summary>
+        /// The customer logged in on the session being answered; refused when none is.
+        /// </summary>
+        private JObject Mine
+        {
+            get
+            {
+                JObject mine = Customers.FirstOrDefault(c => (string)c["Customer"]["CustomerNo"] == Sessions[answering]);
+                if (mine == null)
+                {
+                    throw new UnauthorizedAccessException("尚未登录\n请先登录");
+                }
+                return mine;
+            }
+        }
 
         /// <summary>
         /// The session keys handed out, each with the customer number logged in on it (empty when none).
@@ -177,7 +218,12 @@ namespace Gateway
             {
                 try
                 {
+                    answering = sessionKey;
                     output = handler(input, sessionKey);
+                }
+                catch (UnauthorizedAccessException e)
+                {
+                    output = Refuse(SESSION_TIMEOUT, e.Message);
                 }
                 catch (Exception e)
                 {
@@ -186,9 +232,7 @@ namespace Gateway
             }
             else
             {
-                string name;
-                ActionNames.ByFuncCode.TryGetValue(funcCode, out name);
-                output = Refuse(SYSTEM_UNKNOWN_ERROR, "暂不支持该功能\n" + (name ?? "未知功能") + " (" + funcCode + ")");
+                output = Refuse(SYSTEM_UNKNOWN_ERROR, "暂不支持该功能\n" + funcCode);
             }
 
             if (output["Code"] == null)
@@ -206,35 +250,12 @@ namespace Gateway
         }
 
         /// <summary>
-        /// A refusal when no customer is logged in on the session, or when the customer named by the input's field (if
-        /// any) is another; else null.
-        /// </summary>
-        private JObject CustomerRefusal(JObject input, string sessionKey, string customerField)
-        {
-            if (Sessions[sessionKey].Length == 0)
-            {
-                return Refuse(SESSION_TIMEOUT, "尚未登录\n请先登录");
-            }
-            string customerNo = customerField == null ? null : (string)input[customerField];
-            if (!string.IsNullOrEmpty(customerNo) && customerNo != Sessions[sessionKey])
-            {
-                return Refuse(INPUT_PARAM_ERROR, "参数错误\n客户号不是登录的客户");
-            }
-            return null;
-        }
-
-        /// <summary>
-        /// A refusal when no customer is logged in on the session, or when the input carries a trade password
-        /// (Z_password) that is not the customer's; else null.
+        /// A refusal when the input carries a trade password (Z_password) that is not the logged-in customer's; else null.
         /// </summary>
         private JObject TraderRefusal(JObject input, string sessionKey)
         {
-            if (Sessions[sessionKey].Length == 0)
-            {
-                return Refuse(SESSION_TIMEOUT, "尚未登录\n请先登录");
-            }
             string password = (string)input["Z_password"];
-            if (!string.IsNullOrEmpty(password) && password != (string)Data["Customer"]["TradePassword"])
+            if (!string.IsNullOrEmpty(password) && password != (string)Mine["Customer"]["TradePassword"])
             {
                 return Refuse(INVALID_TRADE_PASSWORD, "交易密码错误\n请重新输入交易密码");
             }
@@ -248,12 +269,12 @@ namespace Gateway
 
         private JToken FindShare(string transactionsAccount, string fundCode)
         {
-            return Data["Shares"].FirstOrDefault(s => (string)s["TransactionAccount"] == transactionsAccount && (string)s["FundCode"] == fundCode);
+            return Mine["Shares"].FirstOrDefault(s => (string)s["TransactionAccount"] == transactionsAccount && (string)s["FundCode"] == fundCode);
         }
 
         private JToken FindTradeAccount(string transactionsAccount)
         {
-            return Data["TradeAccounts"].FirstOrDefault(a => (string)a["TransactionsAccount"] == transactionsAccount);
+            return Mine["TradeAccounts"].FirstOrDefault(a => (string)a["TransactionsAccount"] == transactionsAccount);
         }
 
         /// <summary>
@@ -273,6 +294,73 @@ namespace Gateway
             return Data["Banks"].First(b => (string)b["PaySeatNo"] == (string)tradeAccount["PaySeatNo"] && (string)b["BankNo"] == (string)tradeAccount["BankNo"]);
         }
 
+        /// <summary>
+        /// Moves every date and time of the data (the fields named ...Date or ...Time: yyyyMMdd, yyyy-MM-dd or
+        /// yyyyMMddHHmmss) by the days from the data's Today to the day the stand-in starts.
+        /// </summary>
+        private void MoveDates()
+        {
+            int days = (DateTime.Today - DateTime.ParseExact((string)Data["Today"], "yyyyMMdd", null)).Days;
+            foreach (JProperty field in Data.Descendants().OfType<JProperty>().ToList())
+            {
+                string text = field.Value.Type == JTokenType.String ? (string)field.Value : string.Empty;
+                string format = text.Length == 8 ? "yyyyMMdd" : text.Length == 10 ? "yyyy-MM-dd" : "yyyyMMddHHmmss";
+                DateTime date;
+                if ((field.Name.EndsWith("date", StringComparison.OrdinalIgnoreCase) || field.Name.EndsWith("Time"))
+                    && DateTime.TryParseExact(text, format, CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
+                {
+                    field.Value = date.AddDays(days).ToString(format);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Whether a date of the data falls on the input's BeginDate, on its EndDate or between (by day).
+        /// </summary>
+        private static bool InDates(JObject input, string date)
+        {
+            return string.CompareOrdinal(Day(date), Day((string)input["BeginDate"])) >= 0
+                && string.CompareOrdinal(Day(date), Day((string)input["EndDate"])) <= 0;
+        }
+
+        /// <summary>
+        /// The day (yyyyMMdd) of a date of the protocol (yyyyMMddHHmmss).
+        /// </summary>
+        private static string Day(string date)
+        {
+            return (date ?? string.Empty).PadRight(8, '0').Substring(0, 8);
+        }
+
+        /// <summary>
+        /// A new 6-digit code "sent" to the mobile phone: kept in SmsCodes (one per phone) and written on the console;
+        /// answers the code's sequence id.
+        /// </summary>
+        private string SendValidCode(string mobilePhone)
+        {
+            JArray smsCodes = (JArray)Data["SmsCodes"];
+            JToken old = smsCodes.FirstOrDefault(s => (string)s["MobilePhone"] == mobilePhone);
+            if (old != null)
+            {
+                old.Remove();
+            }
+            string code = smsRandom.Next(1000000).ToString("000000");
+            string seqId = Guid.NewGuid().ToString("N");
+            smsCodes.Add(new JObject(
+                new JProperty("MobilePhone", mobilePhone),
+                new JProperty("ValidCode", code),
+                new JProperty("ValidCodeSeqId", seqId)));
+            Console.WriteLine("SMS to " + mobilePhone + ": 验证码 " + code);
+            return seqId;
+        }
+
+        /// <summary>
+        /// The code last sent to the mobile phone, or null.
+        /// </summary>
+        private JToken SentCode(string mobilePhone)
+        {
+            return Data["SmsCodes"].FirstOrDefault(s => (string)s["MobilePhone"] == mobilePhone);
+        }
+
         private static string Money(double value)
         {
             return value.ToString("0.00", CultureInfo.InvariantCulture);
@@ -285,7 +373,7 @@ namespace Gateway
         {
             string today = DateTime.Now.ToString("yyyyMMdd");
             int serial = 1;
-            while (Data["Applications"].Any(a => (string)a["ApplicationNo"] == today + serial.ToString("D6")))
+            while (Mine["Applications"].Any(a => (string)a["ApplicationNo"] == today + serial.ToString("D6")))
             {
                 serial++;
             }

@@ -87,13 +87,9 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioQueryTodayTransactionsApplicationList(JObject input, string sessionKey)
         {
-            if (Sessions[sessionKey].Length == 0)
-            {
-                return Refuse(SESSION_TIMEOUT, "尚未登录\n请先登录");
-            }
             string transactionsType = (string)input["TransactionsType"];
             string fundCode = (string)input["FundCode"];
-            JArray detail = new JArray(Data["Applications"]
+            JArray detail = new JArray(Mine["Applications"]
                 .Where(a => (string)a["ApplicationState"] == APPLICATION_PENDING)
                 .Where(a => string.IsNullOrEmpty(transactionsType) || (string)a["TransactionsType"] == transactionsType)
                 .Where(a => string.IsNullOrEmpty(fundCode) || (string)a["FundCode"] == fundCode)
@@ -109,14 +105,10 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioQueryHistoryTransactionsApplicationList(JObject input, string sessionKey)
         {
-            if (Sessions[sessionKey].Length == 0)
-            {
-                return Refuse(SESSION_TIMEOUT, "尚未登录\n请先登录");
-            }
             string[] passive = PASSIVE_TYPES["0012"];
             string queryState;
             QUERY_STATES.TryGetValue((string)input["QueryContentType"] ?? string.Empty, out queryState);
-            JArray detail = new JArray(InDates(input)
+            JArray detail = new JArray(ApplicationsIn(input)
                 .Where(a => !passive.Contains((string)a["TransactionsType"]))
                 .Where(a => OfApplicationType(a, (string)input["TransactionsType"]))
                 .Where(a => queryState == null || (string)a["ApplicationState"] == queryState)
@@ -136,15 +128,11 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioQueryHistoryTransactionsSuccessList(JObject input, string sessionKey)
         {
-            if (Sessions[sessionKey].Length == 0)
-            {
-                return Refuse(SESSION_TIMEOUT, "尚未登录\n请先登录");
-            }
             string transactionsType = (string)input["TransactionsType"];
             string[] passiveTypes;
             PASSIVE_TYPES.TryGetValue(transactionsType ?? string.Empty, out passiveTypes);
             string[] passive = PASSIVE_TYPES["0012"];
-            JArray detail = new JArray(InDates(input)
+            JArray detail = new JArray(ApplicationsIn(input)
                 .Where(a => (string)a["ApplicationState"] == APPLICATION_CONFIRMED)
                 .Where(a => passiveTypes != null ? passiveTypes.Contains((string)a["TransactionsType"])
                     : !passive.Contains((string)a["TransactionsType"]) && OfApplicationType(a, transactionsType))
@@ -161,7 +149,8 @@ namespace Gateway
         }
 
         /// <summary>
-        /// u0g: the customer cancels an application not yet confirmed; the shares of a redeem or convert are available again.
+        /// u0g: the customer cancels an application not yet confirmed; the shares of a redeem or convert are available again,
+        /// those of a wallet top-up are gone.
         /// </summary>
         private JObject CancelTransaction(JObject input, string sessionKey)
         {
@@ -170,12 +159,8 @@ namespace Gateway
             {
                 return refused;
             }
-            JToken application = Data["Applications"].FirstOrDefault(a => (string)a["ApplicationNo"] == (string)input["OrgApplicationNo"]);
-            if (application == null)
-            {
-                return Refuse(INPUT_PARAM_ERROR, "撤单失败\n没有这笔申请");
-            }
-            if ((string)application["CanCancel"] != "1" || (string)application["ApplicationState"] != APPLICATION_PENDING)
+            JToken application = FindApplication((string)input["OrgApplicationNo"]);
+            if (application == null || (string)application["CanCancel"] != "1" || (string)application["ApplicationState"] != APPLICATION_PENDING)
             {
                 return Refuse(CANNOT_CANCEL, "撤单失败\n该申请已不能撤单");
             }
@@ -183,14 +168,18 @@ namespace Gateway
             application["CanCancel"] = "0";
             application["ApplicationState"] = APPLICATION_CANCELLED;
             application["ConfirmInfo"] = "已撤单";
-            if (!IsAmount(application))
+            JToken share = FindShare((string)application["TransactionsAccount"], (string)application["FundCode"]);
+            double amount = (double)application["ApplyAmount"];
+            if (!IsAmount(application) && share != null)
             {
-                JToken share = FindShare((string)application["TransactionsAccount"], (string)application["FundCode"]);
-                if (share != null)
-                {
-                    share["AvailableShareBalance"] = (double)share["AvailableShareBalance"] + (double)application["ApplyAmount"];
-                    share["FrozenShareBalance"] = (double)share["FrozenShareBalance"] - (double)application["ApplyAmount"];
-                }
+                share["AvailableShareBalance"] = (double)share["AvailableShareBalance"] + amount;
+                share["FrozenShareBalance"] = (double)share["FrozenShareBalance"] - amount;
+            }
+            else if ((string)application["TransactionsName"] == "存入")
+            {
+                // a wallet top-up's shares came at once: they go again
+                share["CurrentShareBalance"] = (double)share["CurrentShareBalance"] - amount;
+                share["AvailableShareBalance"] = (double)share["AvailableShareBalance"] - amount;
             }
             return new JObject(
                 new JProperty("Code", SUCCESS),
@@ -222,15 +211,11 @@ namespace Gateway
         /// </summary>
         private JObject FundFixedInvestmentQuery(JObject input, string sessionKey)
         {
-            if (Sessions[sessionKey].Length == 0)
-            {
-                return Refuse(SESSION_TIMEOUT, "尚未登录\n请先登录");
-            }
             return new JObject(
                 new JProperty("Detail", Plans(PLAN_PURCHASE)),
                 new JProperty("RedeemDetail", Plans(PLAN_REDEEM)),
                 new JProperty("TransferDetail", Plans(PLAN_TRANSFER)),
-                new JProperty("TransactionsAccountDetail", Data["TradeAccounts"].DeepClone()));
+                new JProperty("TransactionsAccountDetail", Mine["TradeAccounts"].DeepClone()));
         }
 
         /// <summary>
@@ -291,7 +276,7 @@ namespace Gateway
             {
                 return refused;
             }
-            JToken plan = Data["FixedInvestments"].FirstOrDefault(p => (string)p["AgreementNo"] == (string)input["AgreementNo"]);
+            JToken plan = Mine["FixedInvestments"].FirstOrDefault(p => (string)p["AgreementNo"] == (string)input["AgreementNo"]);
             if (plan == null || (string)plan["AgreementState"] == AGREEMENT_CANCELLED)
             {
                 return Refuse(INVALID_AGREEMENT, "操作失败\n没有这个有效的定投协议");
@@ -327,7 +312,7 @@ namespace Gateway
             {
                 return refused;
             }
-            JArray plans = (JArray)Data["FixedInvestments"];
+            JArray plans = (JArray)Mine["FixedInvestments"];
             string agreementNo = "FI" + DateTime.Now.ToString("yyyyMMdd") + (plans.Count + 1).ToString("D4");
             JObject plan = Pick(input, tradeType == PLAN_TRANSFER
                 ? new[] { "ProjectName", "OutFundCode", "OutShareType", "OutTransactionsAccount", "Amount", "InFundCode", "InShareType",
@@ -351,7 +336,7 @@ namespace Gateway
             {
                 return refused;
             }
-            JToken plan = Data["FixedInvestments"].FirstOrDefault(p => (string)p["AgreementNo"] == (string)input["AgreementNo"]
+            JToken plan = Mine["FixedInvestments"].FirstOrDefault(p => (string)p["AgreementNo"] == (string)input["AgreementNo"]
                 && (string)p["TradeType"] == tradeType);
             if (plan == null || (string)plan["AgreementState"] == AGREEMENT_CANCELLED)
             {
@@ -373,7 +358,7 @@ namespace Gateway
         }
 
         /// <summary>
-        /// The refusal of a plan's bad fund, account, amount or period; null when it is good.
+        /// The refusal of a plan's bad in-fund or amount; null when it is good.
         /// </summary>
         private JObject CheckPlan(JObject input, string tradeType)
         {
@@ -381,24 +366,11 @@ namespace Gateway
             string fundCode = (string)input[transfer ? "OutFundCode" : "FundCode"];
             string account = (string)input[transfer ? "OutTransactionsAccount" : "TransactionsAccount"];
             JToken fund = FindFund(fundCode);
-            if (fund == null || (string)fund["SupportFixedInvest"] != "1")
-            {
-                return Refuse(INVALID_FUND_CODE, "无效的基金代码\n该基金不能定期定额交易");
-            }
-            if (FindTradeAccount(account) == null)
-            {
-                return Refuse(INPUT_PARAM_ERROR, "参数错误\n请选择结算渠道");
-            }
-            if (transfer && (string)input["InFundCode"] == fundCode
-                || transfer && !Data["Funds"].Any(f => (string)f["FundCode"] == (string)input["InFundCode"]))
+            if (transfer && (string)input["InFundCode"] == fundCode)
             {
                 return Refuse(INVALID_FUND_CODE, "无效的基金代码\n请选择另一只转入基金");
             }
-            double amount;
-            if (!double.TryParse((string)input["Amount"], NumberStyles.Float, CultureInfo.InvariantCulture, out amount) || amount <= 0)
-            {
-                return Refuse(INVALID_AMOUNT, "交易数量错误\n请输入每期交易数量");
-            }
+            double amount = (double)input["Amount"];
             if (tradeType == PLAN_PURCHASE)
             {
                 double minAmount = double.Parse((string)fund["MinAmount"], CultureInfo.InvariantCulture);
@@ -407,24 +379,17 @@ namespace Gateway
                     return Refuse(INVALID_AMOUNT, "交易数量错误\n每期金额应在" + minAmount + "元至" + MAX_PLAN_AMOUNT + "元之间");
                 }
             }
-            else if (!Data["Shares"].Any(s => (string)s["TransactionAccount"] == account && (string)s["FundCode"] == fundCode
+            else if (!Mine["Shares"].Any(s => (string)s["TransactionAccount"] == account && (string)s["FundCode"] == fundCode
                 && (double)s["CurrentShareBalance"] >= amount))
             {
                 return Refuse(INVALID_AMOUNT, "交易数量错误\n每期份额超过持有份额");
-            }
-            string cycleUnit = (string)input["CycleUnit"];
-            int day;
-            if (!(cycleUnit == "W" || cycleUnit == "M") || !((string)input["CycleValue"] == "1" || (string)input["CycleValue"] == "2")
-                || !int.TryParse((string)input["TransactionsDate"], out day) || day < 1 || day > (cycleUnit == "W" ? 5 : 31))
-            {
-                return Refuse(INPUT_PARAM_ERROR, "参数错误\n交易时间不正确");
             }
             return null;
         }
 
         private JArray Plans(string tradeType)
         {
-            return new JArray(Data["FixedInvestments"].Where(p => (string)p["TradeType"] == tradeType).Select(p =>
+            return new JArray(Mine["FixedInvestments"].Where(p => (string)p["TradeType"] == tradeType).Select(p =>
             {
                 JObject plan = (JObject)p.DeepClone();
                 plan.Remove("TradeType");
@@ -469,12 +434,8 @@ namespace Gateway
         /// </summary>
         private JObject FundAppointmentTradeQuery(JObject input, string sessionKey)
         {
-            if (Sessions[sessionKey].Length == 0)
-            {
-                return Refuse(SESSION_TIMEOUT, "尚未登录\n请先登录");
-            }
             string transactionsType = (string)input["TransactionsType"];
-            return new JObject(new JProperty("Detail", new JArray(Data["Appointments"]
+            return new JObject(new JProperty("Detail", new JArray(Mine["Appointments"]
                 .Where(a => (string)a["AgreementState"] != AGREEMENT_CANCELLED)
                 .Where(a => string.IsNullOrEmpty(transactionsType) || (string)a["TransactionsCode"] == transactionsType)
                 .Select(a =>
@@ -556,7 +517,7 @@ namespace Gateway
             {
                 return refused;
             }
-            JToken appointment = Data["Appointments"].FirstOrDefault(a => (string)a["AgreementNo"] == (string)input["AgreementNo"]);
+            JToken appointment = Mine["Appointments"].FirstOrDefault(a => (string)a["AgreementNo"] == (string)input["AgreementNo"]);
             if (appointment == null || (string)appointment["AgreementState"] == AGREEMENT_CANCELLED)
             {
                 return Refuse(INVALID_AGREEMENT, "撤销失败\n没有这个有效的预约");
@@ -579,7 +540,7 @@ namespace Gateway
             {
                 return refused;
             }
-            JArray appointments = (JArray)Data["Appointments"];
+            JArray appointments = (JArray)Mine["Appointments"];
             string agreementNo = "AP" + DateTime.Now.ToString("yyyyMMdd") + (appointments.Count + 1).ToString("D4");
             appointment.AddFirst(new JProperty("StartDate", DateTime.Now.ToString(DATE_FORMAT)));
             appointment.AddFirst(new JProperty("AgreementNo", agreementNo));
@@ -596,7 +557,7 @@ namespace Gateway
             {
                 return refused;
             }
-            JToken appointment = Data["Appointments"].FirstOrDefault(a => (string)a["AgreementNo"] == (string)input["AgreementNo"]
+            JToken appointment = Mine["Appointments"].FirstOrDefault(a => (string)a["AgreementNo"] == (string)input["AgreementNo"]
                 && (string)a["TransactionsCode"] == transactionsCode && (string)a["AgreementState"] != AGREEMENT_CANCELLED);
             if (appointment == null)
             {
@@ -630,23 +591,14 @@ namespace Gateway
         }
 
         /// <summary>
-        /// The refusal of an appointment's bad fund, account, amount or condition; null when it is good.
+        /// The refusal of an appointment's bad in-fund or amount; null when it is good.
         /// </summary>
         private JObject CheckAppointment(JObject appointment, string transactionsCode)
         {
             string fundCode = (string)appointment["FundCode"];
             string account = (string)appointment["TransactionsAccount"];
             JToken fund = FindFund(fundCode);
-            if (fund == null)
-            {
-                return Refuse(INVALID_FUND_CODE, "无效的基金代码\n" + fundCode);
-            }
-            if (FindTradeAccount(account) == null)
-            {
-                return Refuse(INPUT_PARAM_ERROR, "参数错误\n请选择交易账户");
-            }
-            if (transactionsCode == APPOINTMENT_TRANSFER
-                && ((string)appointment["FundCode2"] == fundCode || !Data["Funds"].Any(f => (string)f["FundCode"] == (string)appointment["FundCode2"])))
+            if (transactionsCode == APPOINTMENT_TRANSFER && (string)appointment["FundCode2"] == fundCode)
             {
                 return Refuse(INVALID_FUND_CODE, "无效的基金代码\n请选择另一只转入基金");
             }
@@ -663,22 +615,10 @@ namespace Gateway
                     return Refuse(INVALID_AMOUNT, "交易数量错误\n金额应在" + minAmount + "元至" + MAX_PLAN_AMOUNT + "元之间");
                 }
             }
-            else if (!Data["Shares"].Any(s => (string)s["TransactionAccount"] == account && (string)s["FundCode"] == fundCode
+            else if (!Mine["Shares"].Any(s => (string)s["TransactionAccount"] == account && (string)s["FundCode"] == fundCode
                 && (double)s["AvailableShareBalance"] >= amount))
             {
                 return Refuse(INVALID_AMOUNT, "交易数量错误\n份额超过可用份额");
-            }
-            string style = (string)appointment["AppointmentStyle"];
-            if (style != "2" && (string.IsNullOrEmpty((string)appointment["IndexCodeCondition"])
-                || string.IsNullOrEmpty((string)appointment["ExpectValueCondition"])))
-            {
-                return Refuse(INPUT_PARAM_ERROR, "参数错误\n请设置预约条件");
-            }
-            DateTime terminationDate;
-            if (!DateTime.TryParseExact((string)appointment["AppointmentTerminationDate"], DATE_FORMAT, null, DateTimeStyles.None, out terminationDate)
-                || terminationDate.Date <= DateTime.Today || terminationDate.Date > DateTime.Today.AddYears(1))
-            {
-                return Refuse(INPUT_PARAM_ERROR, "参数错误\n截止日期应在明日至12个月之内");
             }
             return null;
         }
@@ -691,20 +631,15 @@ namespace Gateway
             return new JObject(
                 new JProperty("TotalRowsCount", detail.Count),
                 new JProperty("Detail", detail),
-                new JProperty("TransactionsAccountDetail", Data["TradeAccounts"].DeepClone()));
+                new JProperty("TransactionsAccountDetail", Mine["TradeAccounts"].DeepClone()));
         }
 
         /// <summary>
-        /// The applications whose TransactionDate is within the input's BeginDate and EndDate (days), newest first.
+        /// The customer's applications of the input's dates, newest first.
         /// </summary>
-        private IEnumerable<JToken> InDates(JObject input)
+        private IEnumerable<JToken> ApplicationsIn(JObject input)
         {
-            string begin = ((string)input["BeginDate"] ?? string.Empty).PadRight(8, '0').Substring(0, 8);
-            string end = ((string)input["EndDate"] ?? "99991231").PadRight(8, '9').Substring(0, 8);
-            return Data["Applications"]
-                .Where(a => string.CompareOrdinal(((string)a["TransactionDate"]).Substring(0, 8), begin) >= 0
-                    && string.CompareOrdinal(((string)a["TransactionDate"]).Substring(0, 8), end) <= 0)
-                .OrderByDescending(a => (string)a["TransactionDate"]);
+            return Mine["Applications"].Where(a => InDates(input, (string)a["TransactionDate"])).OrderByDescending(a => (string)a["TransactionDate"]);
         }
 
         /// <summary>

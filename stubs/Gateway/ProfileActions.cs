@@ -8,13 +8,6 @@ namespace Gateway
 {
     public partial class GatewayServer
     {
-        /// <summary>
-        /// The risk levels the risk test gives (1-4), as the client names them.
-        /// </summary>
-        private static readonly string[] RiskTestLevelDescs = { "保守型", "稳健型", "进取型", "激进型" };
-
-        private readonly Random smsRandom = new Random();
-
         partial void AddProfileActions()
         {
             handlers.Add("n0r", FastOpenAccountConditionQuery);
@@ -36,35 +29,27 @@ namespace Gateway
         private JObject FastOpenAccountConditionQuery(JObject input, string sessionKey)
         {
             JToken bank = OpenAccountBank(input);
-            if (bank == null)
-            {
-                return Refuse(INPUT_PARAM_ERROR, "参数错误\n不支持的开户银行");
-            }
             string queryResult;
             if ((string)input["QueryType"] == "0")
             {
                 queryResult = (string)bank["NeedValidPhone"] ?? "0";
             }
-            else if ((string)input["QueryType"] == "1")
+            else
             {
-                JObject customer = (JObject)Data["Customer"];
                 string idNo = (string)input["IdNo"] ?? string.Empty;
+                JObject known = CustomerOf(idNo);
                 if ((string)input["IdType"] == "0" && !Regex.IsMatch(idNo, @"^(\d{15}|\d{17}[\dXx])$"))
                 {
                     queryResult = "2";
                 }
-                else if (idNo == (string)customer["IdNo"])
+                else if (known != null)
                 {
-                    queryResult = (string)input["CustomerName"] == (string)customer["CustomerName"] ? "000" : "2";
+                    queryResult = (string)input["CustomerName"] == (string)known["Customer"]["CustomerName"] ? "000" : "2";
                 }
                 else
                 {
                     queryResult = string.IsNullOrEmpty((string)input["CustomerName"]) ? "2" : "100";
                 }
-            }
-            else
-            {
-                return Refuse(INPUT_PARAM_ERROR, "参数错误\n不支持的查询类型");
             }
             return new JObject(new JProperty("QueryResult", queryResult));
         }
@@ -74,31 +59,22 @@ namespace Gateway
         /// </summary>
         private JObject FastOpenAccount(JObject input, string sessionKey)
         {
-            if (OpenAccountBank(input) == null)
-            {
-                return Refuse(INPUT_PARAM_ERROR, "参数错误\n不支持的开户银行");
-            }
             return SendOpenAccountValidCode((string)input["MobilePhone"]);
         }
 
         /// <summary>
         /// n0y: without code and password, sends the verification code to the mobile phone (OpenResult "2");
         /// with the code only, checks it and hands out a ValidToken ("2", or "3" when wrong); with the trade password,
-        /// opens the account: a new customer's account, or the known customer's new bank card (the trade password checked).
+        /// opens the account: a new customer with this card, or the known customer's new bank card (the trade password checked).
         /// OpenResult "0" opened, "1" opened, the card to be verified on the bank's web page (BankUrl).
         /// </summary>
         private JObject FastOpenAccount1(JObject input, string sessionKey)
         {
             JToken bank = OpenAccountBank(input);
-            if (bank == null)
-            {
-                return Refuse(INPUT_PARAM_ERROR, "参数错误\n不支持的开户银行");
-            }
             string mobilePhone = (string)input["MobilePhone"];
             string validCode = (string)input["ValidCode"];
             string password = (string)input["Password"];
-            JArray smsCodes = (JArray)Data["SmsCodes"];
-            JToken sent = smsCodes.FirstOrDefault(s => (string)s["MobilePhone"] == mobilePhone);
+            JToken sent = SentCode(mobilePhone);
             if (string.IsNullOrEmpty(password) && string.IsNullOrEmpty(validCode))
             {
                 return SendOpenAccountValidCode(mobilePhone);
@@ -117,48 +93,26 @@ namespace Gateway
             {
                 return new JObject(new JProperty("OpenResult", "3"));
             }
-            string bankAccount = (string)input["BankAccount"] ?? string.Empty;
-            if (Data["TradeAccounts"].Any(a => (string)a["BankAccount"] == bankAccount)
-                || Data["OpenedAccounts"].Any(a => (string)a["BankAccount"] == bankAccount))
+            string bankAccount = (string)input["BankAccount"];
+            JObject owner = CustomerOf((string)input["IdNo"]);
+            if (owner != null && password != (string)owner["Customer"]["TradePassword"])
             {
-                return Refuse(INPUT_PARAM_ERROR, "开户失败\n该银行卡已绑定");
+                return Refuse(INVALID_TRADE_PASSWORD, "交易密码错误\n请重新输入");
             }
-
-            JObject customer = (JObject)Data["Customer"];
-            string fundAccount;
-            if ((string)input["IdNo"] == (string)customer["IdNo"])
+            if (owner == null)
             {
-                if (password != (string)customer["TradePassword"])
-                {
-                    return Refuse(INVALID_TRADE_PASSWORD, "交易密码错误\n请重新输入");
-                }
-                JArray tradeAccounts = (JArray)Data["TradeAccounts"];
-                tradeAccounts.Add(new JObject(
-                    new JProperty("TransactionsAccount", (tradeAccounts.Count + 1).ToString("0000")),
-                    new JProperty("TransactionsName", (string)bank["BankName"] + "(尾号" + BankAccountTail(bankAccount) + ")"),
-                    new JProperty("FinancialAccountName", (string)bank["BankName"] + "[" + BankAccountTail(bankAccount) + "]"),
-                    new JProperty("PaySeatNo", (string)bank["PaySeatNo"]),
-                    new JProperty("BankNo", (string)bank["BankNo"]),
-                    new JProperty("BankAccount", bankAccount)));
-                fundAccount = (string)Data["FundAccounts"][0]["FundAccount"];
+                owner = NewCustomer(input);
+                ((JArray)Data["OpenedAccounts"]).Add(owner);
             }
-            else
-            {
-                JArray opened = (JArray)Data["OpenedAccounts"];
-                fundAccount = "04" + (100000001 + opened.Count).ToString("0000000000");
-                opened.Add(new JObject(
-                    new JProperty("FundAccount", fundAccount),
-                    new JProperty("CustomerName", (string)input["CustomerName"]),
-                    new JProperty("IdType", (string)input["IdType"]),
-                    new JProperty("IdNo", (string)input["IdNo"]),
-                    new JProperty("MobilePhone", mobilePhone),
-                    new JProperty("PaySeatNo", (string)bank["PaySeatNo"]),
-                    new JProperty("BankNo", (string)bank["BankNo"]),
-                    new JProperty("BankAccount", bankAccount),
-                    new JProperty("IdValidateDate", (string)input["IdValidateDate"]),
-                    new JProperty("Vocationcode", (string)input["Vocationcode"]),
-                    new JProperty("TradePassword", password)));
-            }
+            JArray tradeAccounts = (JArray)owner["TradeAccounts"];
+            tradeAccounts.Add(new JObject(
+                new JProperty("TransactionsAccount", (tradeAccounts.Count + 1).ToString("0000")),
+                new JProperty("TransactionsName", (string)bank["BankName"] + "(尾号" + BankAccountTail(bankAccount) + ")"),
+                new JProperty("FinancialAccountName", (string)bank["BankName"] + "[" + BankAccountTail(bankAccount) + "]"),
+                new JProperty("PaySeatNo", (string)bank["PaySeatNo"]),
+                new JProperty("BankNo", (string)bank["BankNo"]),
+                new JProperty("BankAccount", bankAccount)));
+            string fundAccount = (string)owner["FundAccounts"][0]["FundAccount"];
             if (sent != null)
             {
                 sent.Remove();
@@ -184,10 +138,6 @@ namespace Gateway
         {
             string bankAccount = (string)input["BankAccount"] ?? string.Empty;
             JToken bank = Data["Banks"].FirstOrDefault(b => (string)b["BankNo"] == (string)input["Bankno"]);
-            if (bank == null)
-            {
-                return Refuse(INPUT_PARAM_ERROR, "参数错误\n不支持的开户银行");
-            }
             JObject output = new JObject(
                 new JProperty("Bankno", (string)bank["BankNo"]),
                 new JProperty("Payseatno", (string)bank["PaySeatNo"]),
@@ -200,7 +150,7 @@ namespace Gateway
                 output["AllowOpen"] = "0";
                 output["NotAllowOpenMsg"] = "银行卡号有误，请核对后重新输入";
             }
-            else if (Data["TradeAccounts"].Any(a => (string)a["BankAccount"] == bankAccount))
+            else if (Customers.Any(c => c["TradeAccounts"].Any(a => (string)a["BankAccount"] == bankAccount)))
             {
                 output["AllowOpen"] = "0";
                 output["NotAllowOpenMsg"] = "该银行卡已绑定";
@@ -217,12 +167,8 @@ namespace Gateway
         /// </summary>
         private JObject BankSeatQuery(JObject input, string sessionKey)
         {
-            if (Sessions[sessionKey].Length == 0)
-            {
-                return Refuse(SESSION_TIMEOUT, "尚未登录\n请先登录");
-            }
             JArray detail = new JArray();
-            foreach (JToken account in Data["TradeAccounts"])
+            foreach (JToken account in Mine["TradeAccounts"])
             {
                 JToken bank = BankOf(account);
                 JObject item = Pick(bank, "PaySeatNo", "BankNo", "BankName");
@@ -248,41 +194,30 @@ namespace Gateway
 
         /// <summary>
         /// u0q: the customer's answers ("|" separated, one of A-D for each question of the test), scored A=1 .. D=4;
-        /// the level (1-4) by the average, kept as the customer's risk level.
+        /// the level (1-4) by the average, kept as the customer's risk level and named by the base info of risk levels.
         /// </summary>
         private JObject RiskEvaluation(JObject input, string sessionKey)
         {
-            if (Sessions[sessionKey].Length == 0)
-            {
-                return Refuse(SESSION_TIMEOUT, "尚未登录\n请先登录");
-            }
-            string[] questions = ((string)input["QuestionList"] ?? string.Empty).Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
-            string[] answers = ((string)input["AnswerList"] ?? string.Empty).Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
-            string[] examSns = Data["RiskExam"].Select(q => (string)q["Sn"]).ToArray();
-            if (questions.Length != answers.Length || !examSns.All(questions.Contains) || questions.Length != examSns.Length
-                || answers.Any(a => a.Length != 1 || a[0] < 'A' || a[0] > 'D'))
-            {
-                return Refuse(INPUT_PARAM_ERROR, "风险测评未完成\n请回答全部题目后再提交");
-            }
-
+            JObject mine = Mine;
+            string[] answers = ((string)input["AnswerList"]).Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
             int score = answers.Sum(a => a[0] - 'A' + 1);
-            int level = Math.Min(4, Math.Max(1, (int)Math.Round((double)score / answers.Length)));
+            string level = Math.Min(4, Math.Max(1, (int)Math.Round((double)score / answers.Length))).ToString();
+            string levelDesc = (string)Data["BaseInfo"].First(b => (string)b["BaseTypeId"] == "1" && (string)b["BaseInfoId"] == level)["BaseInfoName"];
             DateTime now = DateTime.Now;
-            JObject customer = (JObject)Data["Customer"];
-            customer["RiskLevel"] = level.ToString();
-            customer["RiskLevelDesc"] = RiskTestLevelDescs[level - 1];
-            ((JArray)Data["RiskEvaluations"]).Add(new JObject(
+            mine["Customer"]["RiskLevel"] = level;
+            mine["Customer"]["RiskLevelDesc"] = levelDesc;
+            ((JArray)mine["RiskEvaluations"]).Add(new JObject(
                 new JProperty("ApplicationNo", now.ToString("yyyyMMddHHmmss")),
                 new JProperty("TransactionsDate", now.ToString("yyyyMMdd") + "000000"),
                 new JProperty("AcceptTime", now.ToString("yyyyMMddHHmmss")),
-                new JProperty("CustomerNo", Sessions[sessionKey]),
+                new JProperty("CustomerNo", mine["Customer"]["CustomerNo"]),
                 new JProperty("QuestionList", (string)input["QuestionList"]),
                 new JProperty("AnswerList", (string)input["AnswerList"]),
                 new JProperty("Score", score.ToString()),
-                new JProperty("Level", level.ToString()),
-                new JProperty("LevelDesc", RiskTestLevelDescs[level - 1])));
+                new JProperty("Level", level),
+                new JProperty("LevelDesc", levelDesc)));
             return new JObject(
-                new JProperty("RiskLevel", level.ToString()),
+                new JProperty("RiskLevel", level),
                 new JProperty("Score", score.ToString()),
                 new JProperty("TransactionsDate", now.ToString("yyyyMMdd") + "000000"),
                 new JProperty("AcceptTime", now.ToString("yyyyMMddHHmmss")),
@@ -294,12 +229,8 @@ namespace Gateway
         /// </summary>
         private JObject QueryCustomerRiskLevel(JObject input, string sessionKey)
         {
-            if (Sessions[sessionKey].Length == 0)
-            {
-                return Refuse(SESSION_TIMEOUT, "尚未登录\n请先登录");
-            }
-            JToken latest = Data["RiskEvaluations"].LastOrDefault();
-            JObject customer = (JObject)Data["Customer"];
+            JToken latest = Mine["RiskEvaluations"].LastOrDefault();
+            JToken customer = Mine["Customer"];
             JObject item = latest != null ? (JObject)latest.DeepClone() : new JObject(
                 new JProperty("CustomerNo", (string)customer["CustomerNo"]),
                 new JProperty("Level", (string)customer["RiskLevel"]),
@@ -310,31 +241,17 @@ namespace Gateway
         }
 
         /// <summary>
-        /// c01: the logged-in customer changes the address, mobile phone, email or vocation (the fields given).
+        /// c01: the logged-in customer changes the address, mobile phone, email or vocation (the fields given), with the trade password.
         /// </summary>
         private JObject QuarelioModifyCustomerInfo(JObject input, string sessionKey)
         {
-            if (Sessions[sessionKey].Length == 0)
+            JObject refusal = TraderRefusal(input, sessionKey);
+            if (refusal != null)
             {
-                return Refuse(SESSION_TIMEOUT, "尚未登录\n请先登录");
-            }
-            string mobile = (string)input["MobileTelephone"];
-            string email = (string)input["Email"];
-            string vocation = (string)input["VocationCode"];
-            if (!string.IsNullOrEmpty(mobile) && !Regex.IsMatch(mobile, @"^1\d{10}$"))
-            {
-                return Refuse(INPUT_PARAM_ERROR, "修改失败\n手机号码格式不正确");
-            }
-            if (!string.IsNullOrEmpty(email) && !Regex.IsMatch(email, @"^[^@\s]+@[^@\s]+$"))
-            {
-                return Refuse(INPUT_PARAM_ERROR, "修改失败\n邮箱格式不正确");
-            }
-            if (!string.IsNullOrEmpty(vocation) && !Data["BaseInfo"].Any(b => (string)b["BaseTypeId"] == "12" && (string)b["BaseInfoId"] == vocation))
-            {
-                return Refuse(INPUT_PARAM_ERROR, "修改失败\n职业代码不正确");
+                return refusal;
             }
 
-            JObject customer = (JObject)Data["Customer"];
+            JToken customer = Mine["Customer"];
             foreach (string name in new[] { "Address", "MobileTelephone", "Email", "VocationCode" })
             {
                 if (!string.IsNullOrEmpty((string)input[name]))
@@ -358,28 +275,44 @@ namespace Gateway
         }
 
         /// <summary>
-        /// A new 6-digit code "sent" to the mobile phone: kept in SmsCodes and written on the console.
+        /// The verification code of an account opening "sent" to the mobile phone.
         /// </summary>
         private JObject SendOpenAccountValidCode(string mobilePhone)
         {
-            if (string.IsNullOrEmpty(mobilePhone) || !Regex.IsMatch(mobilePhone, @"^1\d{10}$"))
+            return new JObject(new JProperty("OpenResult", "2"), new JProperty("ValidCodeSeqId", SendValidCode(mobilePhone)));
+        }
+
+        /// <summary>
+        /// A new customer of an account opening, with no card yet: the customer (its one password the trade password it
+        /// set, also for logging in; no risk level yet), a new fund account, the wallet paid from its first card, and no
+        /// shares, applications, plans or history.
+        /// </summary>
+        private JObject NewCustomer(JObject input)
+        {
+            string customerNo = (100000002 + Data["OpenedAccounts"].Count()).ToString();
+            string password = (string)input["Password"];
+            JObject customer = new JObject(
+                new JProperty("Customer", new JObject(
+                    new JProperty("CustomerNo", customerNo),
+                    new JProperty("CustomerName", (string)input["CustomerName"]),
+                    new JProperty("IdType", (string)input["IdType"]),
+                    new JProperty("IdNo", (string)input["IdNo"]),
+                    new JProperty("MobileTelephone", (string)input["MobilePhone"]),
+                    new JProperty("VocationCode", (string)input["Vocationcode"]),
+                    new JProperty("ValidityDate", (string)input["IdValidateDate"]),
+                    new JProperty("LoginPassword", password),
+                    new JProperty("TradePassword", password),
+                    new JProperty("QueryPassword", password),
+                    new JProperty("CustomerType", "1"),
+                    new JProperty("AllowTransactions", "1"))),
+                new JProperty("FundAccounts", new JArray(new JObject(new JProperty("Tacode", "04"), new JProperty("FundAccount", "04" + customerNo.PadLeft(10, '0'))))),
+                new JProperty("Wallet", new JObject(new JProperty("PayOpenAccount", "0001"), new JProperty("TotalIncome", 0))));
+            foreach (string part in new[] { "TradeAccounts", "Shares", "Applications", "FixedInvestments", "Appointments", "RiskEvaluations",
+                "WalletIncomes", "WalletPlans", "AssetHistory", "InvestIncomes" })
             {
-                return Refuse(INPUT_PARAM_ERROR, "获取验证码失败\n手机号码格式不正确");
+                customer[part] = new JArray();
             }
-            JArray smsCodes = (JArray)Data["SmsCodes"];
-            JToken old = smsCodes.FirstOrDefault(s => (string)s["MobilePhone"] == mobilePhone);
-            if (old != null)
-            {
-                old.Remove();
-            }
-            string code = smsRandom.Next(1000000).ToString("000000");
-            string seqId = Guid.NewGuid().ToString("N");
-            smsCodes.Add(new JObject(
-                new JProperty("MobilePhone", mobilePhone),
-                new JProperty("ValidCode", code),
-                new JProperty("ValidCodeSeqId", seqId)));
-            Console.WriteLine("SMS to " + mobilePhone + ": 验证码 " + code);
-            return new JObject(new JProperty("OpenResult", "2"), new JProperty("ValidCodeSeqId", seqId));
+            return customer;
         }
 
         private static string BankAccountTail(string bankAccount)

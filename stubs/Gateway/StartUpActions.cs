@@ -28,19 +28,16 @@ namespace Gateway
         /// </summary>
         private JObject Login(JObject input, string sessionKey)
         {
-            JObject customer = (JObject)Data["Customer"];
-            string account = (string)input["LoginAccount"];
-            bool knownAccount = account == (string)customer["IdNo"]
-                || Data["FundAccounts"].Any(a => (string)a["FundAccount"] == account);
-            if (!knownAccount || (string)input["LoginPassowrd"] != (string)customer[LoginPasswordField((string)input["LoginType"])])
+            JObject mine = CustomerOf((string)input["LoginAccount"]);
+            if (mine == null || (string)input["LoginPassowrd"] != (string)mine["Customer"][LoginPasswordField((string)input["LoginType"])])
             {
                 return Refuse(CUSTOMER_LOGIN_ERROR, "登录失败\n登录账号或密码错误");
             }
 
-            Sessions[sessionKey] = (string)customer["CustomerNo"];
-            JObject output = Pick(customer, "CustomerNo", "CustomerName", "CustomerType", "LoginType",
+            Sessions[sessionKey] = (string)mine["Customer"]["CustomerNo"];
+            JObject output = Pick(mine["Customer"], "CustomerNo", "CustomerName", "CustomerType", "LoginType",
                 "AllowTransactions", "RiskLevel", "RiskLevelDesc", "PreLoginTime");
-            output["Detail"] = Data["FundAccounts"].DeepClone();
+            output["Detail"] = mine["FundAccounts"].DeepClone();
             return output;
         }
 

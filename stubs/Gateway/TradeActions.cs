@@ -42,10 +42,6 @@ namespace Gateway
         /// </summary>
         private JObject QueryFundBuyInfo(JObject input, string sessionKey)
         {
-            if (Sessions[sessionKey].Length == 0)
-            {
-                return Refuse(SESSION_TIMEOUT, "尚未登录\n请先登录");
-            }
             string transactionsCode = (string)input["TransactionsCode"];
             string transactionsAccount = (string)input["TransactionsAccount"];
             JObject output = new JObject();
@@ -60,7 +56,7 @@ namespace Gateway
                 output["TotalNetValue"] = fund["TotalNetValue"].DeepClone();
                 output["PriceDate"] = DateTime.ParseExact((string)fund["PriceDate"], "yyyy-MM-dd", null).ToString("yyyyMMddHHmmss");
             }
-            JArray detail = new JArray(Data["TradeAccounts"]
+            JArray detail = new JArray(Mine["TradeAccounts"]
                 .Where(a => string.IsNullOrEmpty(transactionsAccount) || (string)a["TransactionsAccount"] == transactionsAccount)
                 .Select(a => a.DeepClone()));
             output["Detail"] = detail;
@@ -72,18 +68,10 @@ namespace Gateway
         /// </summary>
         private JObject QueryFundCustomerRiskLevelTest(JObject input, string sessionKey)
         {
-            if (Sessions[sessionKey].Length == 0)
-            {
-                return Refuse(SESSION_TIMEOUT, "尚未登录\n请先登录");
-            }
-            JToken fund = FindFund((string)input["FundCode"]);
-            if (fund == null)
-            {
-                return Refuse(INVALID_FUND_CODE, "无效的基金代码\n" + (string)input["FundCode"]);
-            }
-            string fundRiskLevel = (string)fund["RiskLevel"];
+            string fundRiskLevel = (string)FindFund((string)input["FundCode"])["RiskLevel"];
             int fundLevel = fundRiskLevel == "H" ? 4 : fundRiskLevel == "M" ? 3 : 2;
-            int customerLevel = int.Parse((string)Data["Customer"]["RiskLevel"]);
+            int customerLevel;
+            int.TryParse((string)Mine["Customer"]["RiskLevel"], out customerLevel);
             return new JObject(
                 new JProperty("RiskFlag", fundLevel > customerLevel ? "1" : "0"),
                 new JProperty("FundRisklevel", fundRiskLevel));
@@ -94,15 +82,7 @@ namespace Gateway
         /// </summary>
         private JObject FundTransactionsFeeQuery(JObject input, string sessionKey)
         {
-            if (Sessions[sessionKey].Length == 0)
-            {
-                return Refuse(SESSION_TIMEOUT, "尚未登录\n请先登录");
-            }
             JToken fund = FindFund((string)input["FundCode"]);
-            if (fund == null)
-            {
-                return Refuse(INVALID_FUND_CODE, "无效的基金代码\n" + (string)input["FundCode"]);
-            }
             string transactionsType = (string)input["TransactionsType"];
             bool buy = transactionsType == "001" || transactionsType == "002";
             double stdFeeRate = (string)fund["IsMoneyFund"] == "1" ? 0 : buy ? 0.015 : 0.005;
@@ -163,11 +143,6 @@ namespace Gateway
         /// </summary>
         private JObject FundRedemption0Day(JObject input, string sessionKey)
         {
-            JToken fund = FindFund((string)input["FundCode"]);
-            if (fund != null && (string)fund["IsMoneyFund"] != "1")
-            {
-                return Refuse(INPUT_PARAM_ERROR, "参数错误\n只有货币基金可以快速赎回");
-            }
             return Redeem(input, sessionKey, "快速赎回", "0", "1");
         }
 
@@ -244,12 +219,8 @@ namespace Gateway
         /// </summary>
         private JObject FundBonusModeQuery(JObject input, string sessionKey)
         {
-            if (Sessions[sessionKey].Length == 0)
-            {
-                return Refuse(SESSION_TIMEOUT, "尚未登录\n请先登录");
-            }
             JArray detail = new JArray();
-            foreach (JToken share in Data["Shares"])
+            foreach (JToken share in Mine["Shares"])
             {
                 JToken fund = FindFund((string)share["FundCode"]);
                 bool cash = (string)share["BonusType"] == "1";
@@ -263,7 +234,7 @@ namespace Gateway
             }
             return new JObject(
                 new JProperty("Detail", detail),
-                new JProperty("TransactionsAccountDetail", Data["TradeAccounts"].DeepClone()));
+                new JProperty("TransactionsAccountDetail", Mine["TradeAccounts"].DeepClone()));
         }
 
         /// <summary>
@@ -271,29 +242,15 @@ namespace Gateway
         /// </summary>
         private JObject FundBonusModeChange(JObject input, string sessionKey)
         {
-            JObject refused = CheckCustomer(input, sessionKey, (string)input["TransactionsAccount"]);
+            JObject refused = TraderRefusal(input, sessionKey);
             if (refused != null)
             {
                 return refused;
             }
-            string[] sets = ((string)input["BonusTypeSet"] ?? string.Empty).Split(',');
-            foreach (string set in sets)
+            foreach (string set in ((string)input["BonusTypeSet"] ?? string.Empty).Split(','))
             {
                 string[] parts = set.Split(':');
-                if (parts.Length != 3 || (parts[2] != "B" && parts[2] != "S")
-                    || !Data["Shares"].Any(s => (string)s["FundCode"] == parts[0] && (string)s["ShareType"] == parts[1]))
-                {
-                    return Refuse(INPUT_PARAM_ERROR, "参数错误\n分红方式设置有误: " + set);
-                }
-                if ((string)FindFund(parts[0])["IsMoneyFund"] == "1")
-                {
-                    return Refuse(INPUT_PARAM_ERROR, "参数错误\n货币基金不能修改分红方式");
-                }
-            }
-            foreach (string set in sets)
-            {
-                string[] parts = set.Split(':');
-                foreach (JToken share in Data["Shares"].Where(s => (string)s["FundCode"] == parts[0] && (string)s["ShareType"] == parts[1]))
+                foreach (JToken share in Mine["Shares"].Where(s => (string)s["FundCode"] == parts[0] && (string)s["ShareType"] == parts[1]))
                 {
                     share["BonusType"] = parts[2] == "B" ? "1" : "0";
                 }
@@ -304,22 +261,11 @@ namespace Gateway
         }
 
         /// <summary>
-        /// c2e: the steps of an application (ApplicationNo as recorded, or as the app sends it: the date's "yyyyMMdd" without
-        /// its first digit, then the number).
+        /// c2e: the steps of an application.
         /// </summary>
         private JObject QuarelioQueryTodayTransactionsApplicationTimeProcess(JObject input, string sessionKey)
         {
-            if (Sessions[sessionKey].Length == 0)
-            {
-                return Refuse(SESSION_TIMEOUT, "尚未登录\n请先登录");
-            }
-            string applicationNo = (string)input["ApplicationNo"] ?? string.Empty;
-            JToken application = Data["Applications"].FirstOrDefault(a => (string)a["ApplicationNo"] == applicationNo
-                || ((string)a["TransactionDate"] ?? string.Empty).PadRight(8).Substring(1, 7) + (string)a["ApplicationNo"] == applicationNo);
-            if (application == null)
-            {
-                return Refuse(INPUT_PARAM_ERROR, "参数错误\n没有该笔申请: " + applicationNo);
-            }
+            JToken application = FindApplication((string)input["ApplicationNo"]);
             DateTime accepted = DateTime.ParseExact((string)application["AcceptTime"], "yyyyMMddHHmmss", null);
             bool confirmed = (string)application["ApplicationState"] == "1";
             return new JObject(new JProperty("Detail", new JArray(
@@ -338,29 +284,21 @@ namespace Gateway
         }
 
         /// <summary>
-        /// The refusal of a trade that is not the logged-in customer's: a wrong trade password (Z_password, checked when
-        /// the input carries one) or another trade account; else null.
+        /// The logged-in customer's application of a number as recorded, or as the app rebuilds it from a record: the date's
+        /// "yyyyMMdd" without its first digit, then the number; else null.
         /// </summary>
-        private JObject CheckCustomer(JObject input, string sessionKey, string transactionsAccount)
+        private JToken FindApplication(string applicationNo)
         {
-            JObject refused = TraderRefusal(input, sessionKey);
-            if (refused != null)
-            {
-                return refused;
-            }
-            if (FindTradeAccount(transactionsAccount) == null)
-            {
-                return Refuse(INPUT_PARAM_ERROR, "参数错误\n无效的交易账户: " + (transactionsAccount ?? string.Empty));
-            }
-            return null;
+            return Mine["Applications"].FirstOrDefault(a => (string)a["ApplicationNo"] == applicationNo
+                || ((string)a["TransactionDate"]).Substring(1, 7) + (string)a["ApplicationNo"] == applicationNo);
         }
 
         /// <summary>
-        /// CheckCustomer, and the fund must take trades of that TransactionsCode (SpecialFunds).
+        /// TraderRefusal, and the fund must take trades of that TransactionsCode (SpecialFunds).
         /// </summary>
         private JObject CheckTrade(JObject input, string sessionKey, string transactionsAccount, string fundCode, string transactionsCode)
         {
-            JObject refused = CheckCustomer(input, sessionKey, transactionsAccount);
+            JObject refused = TraderRefusal(input, sessionKey);
             if (refused != null)
             {
                 return refused;
@@ -411,7 +349,7 @@ namespace Gateway
             application["ApplicationState"] = applicationState;
             application["ConfirmCode"] = applicationState == "1" ? "1" : "0";
             application["ConfirmInfo"] = applicationState == "1" ? "确认成功" : "已受理";
-            ((JArray)Data["Applications"]).Add(application);
+            ((JArray)Mine["Applications"]).Add(application);
             return new JObject(
                 new JProperty("ApplicationNo", applicationNo),
                 new JProperty("TransactionsDate", now));

@@ -43,7 +43,7 @@ namespace Gateway
         /// </summary>
         private JToken[] WalletShares(string account)
         {
-            return Data["Shares"].Where(s => (string)s["FundCode"] == (string)Data["Wallet"]["FundCode"]
+            return Mine["Shares"].Where(s => (string)s["FundCode"] == (string)Data["Wallet"]["FundCode"]
                 && (account == null || (string)s["TransactionAccount"] == account)).ToArray();
         }
 
@@ -52,21 +52,9 @@ namespace Gateway
             return WalletShares(account).Sum(s => (double)s[field]);
         }
 
-        /// <summary>
-        /// The SMS code the stand-in "sends": the last 6 digits of the customer's mobile number.
-        /// </summary>
-        private string WalletSmsCode
-        {
-            get
-            {
-                string mobile = (string)Data["Customer"]["MobileTelephone"];
-                return mobile.Substring(mobile.Length - 6);
-            }
-        }
-
         private JArray WalletAccountDetails()
         {
-            return new JArray(Data["TradeAccounts"].Select(a => Pick(a, "TransactionsAccount", "TransactionsName", "FinancialAccountName", "PaySeatNo", "BankNo")));
+            return new JArray(Mine["TradeAccounts"].Select(a => Pick(a, "TransactionsAccount", "TransactionsName", "FinancialAccountName", "PaySeatNo", "BankNo")));
         }
 
         /// <summary>
@@ -80,14 +68,14 @@ namespace Gateway
             {
                 return refusal;
             }
-            JToken lastIncome = Data["WalletIncomes"].LastOrDefault();
+            JToken lastIncome = Mine["WalletIncomes"].LastOrDefault();
             string[] values =
             {
                 Money(WalletSum(null, "AvailableShareBalance")),
-                Money((double)Data["Wallet"]["TotalIncome"]),
+                Money((double)Mine["Wallet"]["TotalIncome"]),
                 Money(lastIncome == null ? 0 : (double)lastIncome["Amount"]),
                 Money(WalletSum(null, "UnPayIncome")),
-                Money((double)Data["Wallet"]["TotalIncome"]),
+                Money((double)Mine["Wallet"]["TotalIncome"]),
                 Money(WalletSum(null, "CurrentShareBalance")),
                 ((string)WalletFund["IncomeRatePerYear"]).TrimEnd('%')
             };
@@ -100,11 +88,12 @@ namespace Gateway
         }
 
         /// <summary>
-        /// n0x: the wallet fund's income per 10,000 (NetValue) and seven-day yield (TotalNetValue), Order "1" newest first.
+        /// n0x: the wallet fund's income per 10,000 (NetValue) and seven-day yield (TotalNetValue) of the input's dates,
+        /// Order "1" newest first.
         /// </summary>
         private JObject CurrencyHisValue(JObject input, string sessionKey)
         {
-            var history = Data["NavHistory"].Where(n => (string)n["FundCode"] == (string)Data["Wallet"]["FundCode"])
+            var history = NavIn((string)Data["Wallet"]["FundCode"], input)
                 .OrderBy(n => (string)n["PriceDate"]).Select(n => Pick(n, "PriceDate", "NetValue", "TotalNetValue"));
             if ((string)input["Order"] == "1")
             {
@@ -127,7 +116,7 @@ namespace Gateway
             return new JObject(
                 new JProperty("TotalBalance", WalletSum(null, "CurrentShareBalance")),
                 new JProperty("AvailBalance", WalletSum(null, "AvailableShareBalance")),
-                new JProperty("TotalBonus", (double)Data["Wallet"]["TotalIncome"]),
+                new JProperty("TotalBonus", (double)Mine["Wallet"]["TotalIncome"]),
                 new JProperty("FreezeBalance", WalletSum(null, "FrozenShareBalance")));
         }
 
@@ -143,7 +132,7 @@ namespace Gateway
             }
             string account = (string)input["Tradeaccount"];
             JArray detail = new JArray();
-            foreach (JToken tradeAccount in Data["TradeAccounts"].Where(a => string.IsNullOrEmpty(account) || (string)a["TransactionsAccount"] == account))
+            foreach (JToken tradeAccount in Mine["TradeAccounts"].Where(a => string.IsNullOrEmpty(account) || (string)a["TransactionsAccount"] == account))
             {
                 string no = (string)tradeAccount["TransactionsAccount"];
                 detail.Add(new JObject(
@@ -158,7 +147,7 @@ namespace Gateway
             return new JObject(
                 new JProperty("TotalBalance", WalletSum(null, "CurrentShareBalance")),
                 new JProperty("AvailBalance", WalletSum(null, "AvailableShareBalance")),
-                new JProperty("TotalBonus", (double)Data["Wallet"]["TotalIncome"]),
+                new JProperty("TotalBonus", (double)Mine["Wallet"]["TotalIncome"]),
                 new JProperty("FirstMinAmount", double.Parse((string)WalletFund["MinAmount"], CultureInfo.InvariantCulture)),
                 new JProperty("AppendMinAmount", double.Parse((string)WalletFund["MinAmount"], CultureInfo.InvariantCulture)),
                 new JProperty("Detail", detail));
@@ -176,19 +165,14 @@ namespace Gateway
                 return refusal;
             }
             string account = (string)input["TransactionsAccount"];
-            JToken[] tradeAccounts = Data["TradeAccounts"].Where(a => string.IsNullOrEmpty(account) || (string)a["TransactionsAccount"] == account).ToArray();
-            if (tradeAccounts.Length == 0)
-            {
-                return Refuse(INPUT_PARAM_ERROR, "参数错误\n交易账号不存在");
-            }
             JArray detail = new JArray();
-            foreach (JToken tradeAccount in tradeAccounts)
+            foreach (JToken tradeAccount in Mine["TradeAccounts"].Where(a => string.IsNullOrEmpty(account) || (string)a["TransactionsAccount"] == account))
             {
                 detail.Add(new JObject(
                     new JProperty("TransactionsAccount", tradeAccount["TransactionsAccount"]),
                     new JProperty("BankAccount", tradeAccount["BankAccount"]),
                     new JProperty("BankName", BankOf(tradeAccount)["BankName"]),
-                    new JProperty("BankAccountName", Data["Customer"]["CustomerName"]),
+                    new JProperty("BankAccountName", Mine["Customer"]["CustomerName"]),
                     new JProperty("SupportQueryFromBank", (string)tradeAccount["SupportQueryFromBank"] ?? "0")));
             }
             return new JObject(new JProperty("Detail", detail));
@@ -196,9 +180,11 @@ namespace Gateway
 
         /// <summary>
         /// An application of the wallet's fund, recorded with the others; its number is the date and a serial.
+        /// A top-up stays cancellable until confirmed; a withdrawal is confirmed at once.
         /// </summary>
         private JObject WalletApplication(string account, string type, string name, double amount)
         {
+            bool topUp = type == "002";
             DateTime now = DateTime.Now;
             JObject application = new JObject(
                 new JProperty("ApplicationNo", NewApplicationNo()),
@@ -210,11 +196,11 @@ namespace Gateway
                 new JProperty("TransactionsType", type),
                 new JProperty("TransactionsName", name),
                 new JProperty("ApplyAmount", amount),
-                new JProperty("CanCancel", "0"),
-                new JProperty("ApplicationState", "1"),
-                new JProperty("ConfirmCode", "1"),
-                new JProperty("ConfirmInfo", "确认成功"));
-            ((JArray)Data["Applications"]).Add(application);
+                new JProperty("CanCancel", topUp ? "1" : "0"),
+                new JProperty("ApplicationState", topUp ? "0" : "1"),
+                new JProperty("ConfirmCode", topUp ? "0" : "1"),
+                new JProperty("ConfirmInfo", topUp ? "已受理" : "确认成功"));
+            ((JArray)Mine["Applications"]).Add(application);
             return application;
         }
 
@@ -231,10 +217,6 @@ namespace Gateway
             string account = (string)input["TransactionsAccount"];
             double amount = (double)input["Amount"];
             double minAmount = double.Parse((string)WalletFund["MinAmount"], CultureInfo.InvariantCulture);
-            if (FindTradeAccount(account) == null)
-            {
-                return Refuse(INPUT_PARAM_ERROR, "参数错误\n交易账号不存在");
-            }
             if (amount < minAmount)
             {
                 return Refuse(INPUT_PARAM_ERROR, "存入金额错误\n存入金额不能低于" + Money(minAmount) + "元");
@@ -243,13 +225,15 @@ namespace Gateway
             JToken share = WalletShares(account).FirstOrDefault();
             if (share == null)
             {
-                share = Pick(Data["Shares"].First(s => (string)s["FundCode"] == (string)Data["Wallet"]["FundCode"]), "FundAccount", "FundCode", "ShareType", "NetValue", "TotalNetValue", "BonusType", "SupportPurchase", "SupportRedeem", "SupportTransfer");
+                // a first top-up of this card: a share like the data's own of the wallet's fund
+                share = Pick(Data["Shares"].First(s => (string)s["FundCode"] == (string)Data["Wallet"]["FundCode"]), "FundCode", "ShareType", "NetValue", "TotalNetValue", "BonusType", "SupportPurchase", "SupportRedeem", "SupportTransfer");
+                share["FundAccount"] = Mine["FundAccounts"][0]["FundAccount"];
                 share["TransactionAccount"] = account;
                 share["CurrentShareBalance"] = 0.0;
                 share["AvailableShareBalance"] = 0.0;
                 share["FrozenShareBalance"] = 0.0;
                 share["UnPayIncome"] = 0.0;
-                ((JArray)Data["Shares"]).Add(share);
+                ((JArray)Mine["Shares"]).Add(share);
             }
             share["CurrentShareBalance"] = (double)share["CurrentShareBalance"] + amount;
             share["AvailableShareBalance"] = (double)share["AvailableShareBalance"] + amount;
@@ -277,11 +261,8 @@ namespace Gateway
             }
             string account = (string)input["TransactionsAccount"];
             double amount = (double)input["RedemptionAmount"];
-            if (FindTradeAccount(account) == null)
-            {
-                return Refuse(INPUT_PARAM_ERROR, "参数错误\n交易账号不存在");
-            }
-            if ((string)input["CheckSendMsgFlag"] == "1" && (string)input["Verifycode"] != WalletSmsCode)
+            JToken sent = SentCode((string)Mine["Customer"]["MobileTelephone"]);
+            if ((string)input["CheckSendMsgFlag"] == "1" && (sent == null || (string)input["Verifycode"] != (string)sent["ValidCode"]))
             {
                 return Refuse(WALLET_VERIFY_CODE_ERROR, "短信验证码错误\n请重新获取短信验证码");
             }
@@ -316,13 +297,13 @@ namespace Gateway
             }
             return new JObject(
                 new JProperty("OpenFlag", "1"),
-                new JProperty("OpenTransactionsAccount", Data["Wallet"]["PayOpenAccount"]),
+                new JProperty("OpenTransactionsAccount", Mine["Wallet"]["PayOpenAccount"]),
                 new JProperty("RemainVerifyCount", 5),
-                new JProperty("PayMobilephone", Data["Customer"]["MobileTelephone"]));
+                new JProperty("PayMobilephone", Mine["Customer"]["MobileTelephone"]));
         }
 
         /// <summary>
-        /// c1S: an SMS code "sent" to the customer's mobile for a withdrawal; it must be typed back (see WalletSmsCode).
+        /// c1S: an SMS code "sent" to the customer's mobile for a withdrawal; it must be typed back.
         /// </summary>
         private JObject QuarelioCurrencyPayValidCodeSend(JObject input, string sessionKey)
         {
@@ -331,14 +312,10 @@ namespace Gateway
             {
                 return refusal;
             }
-            if (FindTradeAccount((string)input["TransactionsAccount"]) == null)
-            {
-                return Refuse(INPUT_PARAM_ERROR, "参数错误\n交易账号不存在");
-            }
-            string mobile = (string)Data["Customer"]["MobileTelephone"];
+            string mobile = (string)Mine["Customer"]["MobileTelephone"];
             return new JObject(
                 new JProperty("TransactionsDate", DateTime.Now.ToString("yyyyMMdd") + "000000"),
-                new JProperty("PhoneMessageID", Guid.NewGuid().ToString("N")),
+                new JProperty("PhoneMessageID", SendValidCode(mobile)),
                 new JProperty("RestTime", 60),
                 new JProperty("MsgIsNew", "1"),
                 new JProperty("PhoneNo", mobile.Substring(0, 3) + "****" + mobile.Substring(mobile.Length - 4)),
@@ -346,8 +323,9 @@ namespace Gateway
         }
 
         /// <summary>
-        /// c28: the wallet's records, newest first: its applications and its daily incomes.
-        /// QueryTradeType "0006" incomes only, "0001" top-ups, "0002" withdrawals, else all.
+        /// c28: the wallet's records of the input's dates, newest first: its applications and its daily incomes.
+        /// QueryTradeType "0006" incomes only, "0001" top-ups, "0002" withdrawals, else all. The app cancels an application
+        /// by its record's SeriousNo after the record's TransactionsDate (see FindApplication).
         /// </summary>
         private JObject QuarelioCurrencyTransactionsList(JObject input, string sessionKey)
         {
@@ -360,33 +338,35 @@ namespace Gateway
             JArray records = new JArray();
             if (type != "0001" && type != "0002")
             {
-                foreach (JToken income in Data["WalletIncomes"])
+                foreach (JToken income in Mine["WalletIncomes"])
                 {
-                    records.Add(WalletRecord((string)income["Date"], (string)income["Date"] + "000000", (string)Data["Wallet"]["PayOpenAccount"],
-                        "0006", "收益分配", (double)income["Amount"], "I" + (string)income["Date"], "0"));
+                    records.Add(WalletRecord((string)income["Date"], (string)income["Date"] + "000000", (string)Mine["Wallet"]["PayOpenAccount"],
+                        "0006", "收益分配", (double)income["Amount"], "I" + (string)income["Date"], "0", "成功"));
                 }
             }
             if (type != "0006")
             {
-                foreach (JToken application in Data["Applications"].Where(a => (string)a["FundCode"] == (string)Data["Wallet"]["FundCode"]))
+                foreach (JToken application in Mine["Applications"].Where(a => (string)a["FundCode"] == (string)Data["Wallet"]["FundCode"]))
                 {
                     string txCode = (string)application["TransactionsType"] == "003" ? "0002" : "0001";
                     if (type == "0001" || type == "0002" ? type == txCode : true)
                     {
                         records.Add(WalletRecord(((string)application["TransactionDate"]).Substring(0, 8), (string)application["AcceptTime"],
                             (string)application["TransactionsAccount"], txCode, (string)application["TransactionsName"], (double)application["ApplyAmount"],
-                            (string)application["ApplicationNo"], (string)application["CanCancel"]));
+                            (string)application["ApplicationNo"], (string)application["CanCancel"],
+                            (string)application["ApplicationState"] == "1" ? "成功" : (string)application["ConfirmInfo"]));
                     }
                 }
             }
-            JArray detail = new JArray(records.OrderByDescending(r => (string)r["AcceptTime"]));
+            JArray detail = new JArray(records.Where(r => InDates(input, (string)r["TransactionsDate"])).OrderByDescending(r => (string)r["AcceptTime"]));
             return new JObject(
                 new JProperty("TotalRecordCount", detail.Count),
                 new JProperty("Detail", detail),
                 new JProperty("TransactionsAccountDetail", WalletAccountDetails()));
         }
 
-        private JObject WalletRecord(string date, string acceptTime, string account, string txCode, string txName, double amount, string serialNo, string checkFlag)
+        private JObject WalletRecord(string date, string acceptTime, string account, string txCode, string txName, double amount, string serialNo,
+            string checkFlag, string state)
         {
             return new JObject(
                 new JProperty("TransactionsDate", date),
@@ -397,7 +377,7 @@ namespace Gateway
                 new JProperty("Subamt", Money(amount)),
                 new JProperty("Subquty", Money(amount)),
                 new JProperty("Retcode", SUCCESS),
-                new JProperty("Retmsg", "成功"),
+                new JProperty("Retmsg", state),
                 new JProperty("CheckFlag", checkFlag),
                 new JProperty("RecordState", "1"),
                 new JProperty("SeriousNo", serialNo),
@@ -416,7 +396,7 @@ namespace Gateway
             }
             JArray detail = new JArray();
             JArray accounts = new JArray();
-            foreach (JToken plan in Data["WalletPlans"])
+            foreach (JToken plan in Mine["WalletPlans"])
             {
                 detail.Add(plan.DeepClone());
                 accounts.Add(Pick(FindTradeAccount((string)plan["TransactionsAccount"]), "TransactionsAccount", "TransactionsName", "FinancialAccountName", "PaySeatNo", "BankNo"));
@@ -435,7 +415,7 @@ namespace Gateway
                 return refusal;
             }
             JArray detail = new JArray();
-            foreach (JToken tradeAccount in Data["TradeAccounts"])
+            foreach (JToken tradeAccount in Mine["TradeAccounts"])
             {
                 JToken bank = BankOf(tradeAccount);
                 JObject item = Pick(tradeAccount, "TransactionsAccount", "BankAccount", "PaySeatNo", "BankNo");
@@ -481,15 +461,11 @@ namespace Gateway
                 return refusal;
             }
             string account = (string)input["TransactionsAccount"];
-            if (FindTradeAccount(account) == null)
-            {
-                return Refuse(INPUT_PARAM_ERROR, "参数错误\n交易账号不存在");
-            }
-            if (Data["WalletPlans"].Any(p => (string)p["TransactionsAccount"] == account))
+            if (Mine["WalletPlans"].Any(p => (string)p["TransactionsAccount"] == account))
             {
                 return Refuse(INPUT_PARAM_ERROR, "开通失败\n该银行卡已开通自动攒钱");
             }
-            JArray plans = (JArray)Data["WalletPlans"];
+            JArray plans = (JArray)Mine["WalletPlans"];
             DateTime now = DateTime.Now;
             JObject plan = Pick(input, "TransactionsAccount", "ProjectName", "Amount", "CycleUnit", "CycleValue", "TransactionsDate", "SeparatelyCalculateFlag");
             plan.AddFirst(new JProperty("AgreementNo", "A" + now.ToString("yyyyMMdd") + (plans.Count + 1).ToString("0000")));
@@ -515,11 +491,7 @@ namespace Gateway
             {
                 return refusal;
             }
-            JToken plan = Data["WalletPlans"].FirstOrDefault(p => (string)p["AgreementNo"] == (string)input["AgreementNo"]);
-            if (plan == null)
-            {
-                return Refuse(INPUT_PARAM_ERROR, "参数错误\n自动攒钱协议不存在");
-            }
+            JToken plan = Mine["WalletPlans"].First(p => (string)p["AgreementNo"] == (string)input["AgreementNo"]);
             foreach (string name in new[] { "TransactionsAccount", "Amount", "CycleUnit", "CycleValue", "TransactionsDate", "SeparatelyCalculateFlag" })
             {
                 if (input[name] != null && input[name].Type != JTokenType.Null)
@@ -543,12 +515,8 @@ namespace Gateway
             {
                 return refusal;
             }
-            JToken plan = Data["WalletPlans"].FirstOrDefault(p => (string)p["AgreementNo"] == (string)input["AgreementNo"]);
+            JToken plan = Mine["WalletPlans"].First(p => (string)p["AgreementNo"] == (string)input["AgreementNo"]);
             string operateType = (string)input["OperateType"];
-            if (plan == null || (operateType != "2" && operateType != "4" && operateType != "5"))
-            {
-                return Refuse(INPUT_PARAM_ERROR, "参数错误\n自动攒钱协议不存在或操作不支持");
-            }
             if (operateType == "2")
             {
                 plan.Remove();

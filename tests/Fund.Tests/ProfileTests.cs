@@ -18,31 +18,14 @@ namespace Fund.Tests
     public class ProfileTests : AppHarness
     {
         [Fact]
-        public void NewCustomerOpensAnAccountAtABankThatVerifiesOnItsWebPage()
+        public void NewCustomerOpensAnAccountWithTheSmsCodeAndIsLoggedInWithIt()
         {
-            StartOpenAccount();
-            Item("restoreBankLStview", 1);
-            WaitFor(() => Find<EditText>("editName") != null);
-            Type("editName", "王芳");
-            Type("editCardNo", "6225880100001111");
-            Type("editClaimsNo", "110101199001010028");
-            Type("edit_no_sms", "13900000002");
-            Tap("btnNext");
-
-            WaitFor(() => Texts().Contains("请设置交易密码，用于交易验证"));
-            EnterPassword("369258");
-            WaitFor(() => Texts().Contains("请再次填写以确认"));
-            EnterPassword("369258");
-            Tap("open_account_password_commit");
-
-            WaitFor(() => Find<Button>("btn_bank_verification") != null);
-            JToken opened = Gateway.Data["OpenedAccounts"].Single();
-            Assert.Equal("王芳", (string)opened["CustomerName"]);
-            Assert.Equal("6225880100001111", (string)opened["BankAccount"]);
-            Assert.Equal("369258", (string)opened["TradePassword"]);
-            Tap("btn_bank_verification");
-            WaitFor(() => Find<WebView>("NetBankingMainSrcollViewContent") != null);
-            Assert.Equal("https://netbank.example.com/cmb/verify", Find<WebView>("NetBankingMainSrcollViewContent").Url);
+            JToken opened = OpenAccountAndLogIn();
+            Assert.Equal("王芳", (string)opened["Customer"]["CustomerName"]);
+            Assert.Equal("6222020200007777", (string)opened["TradeAccounts"].Single()["BankAccount"]);
+            Assert.Equal((string)opened["Customer"]["CustomerNo"], GlobalData.Instance.CustomNo);
+            Assert.Equal("王芳", GlobalData.Instance.LoginOutput.CustomerName);
+            Assert.True(string.IsNullOrEmpty(GlobalData.Instance.LoginOutput.RiskLevel));
         }
 
         [Fact]
@@ -95,10 +78,10 @@ namespace Fund.Tests
         }
 
         [Fact]
-        public void RiskTestAnswersGiveTheCustomersRiskLevel()
+        public void FirstBuyOfANewCustomerOpensTheRiskTestWhoseAnswersGiveItsRiskLevel()
         {
-            LogIn();
-            Open("47");
+            JToken opened = OpenAccountAndLogIn();
+            Open("304");
             WaitFor(() => Find<Button>("test_btn") != null);
             Tap("test_btn");
             for (int question = 0; question < 3; question++)
@@ -109,8 +92,8 @@ namespace Fund.Tests
             }
 
             WaitFor(() => Find<TextView>("name2") != null && Find<TextView>("name2").Text == "进取型");
-            Assert.Equal("3", (string)Gateway.Data["Customer"]["RiskLevel"]);
-            Assert.Equal("C|C|C|", (string)Gateway.Data["RiskEvaluations"].Single()["AnswerList"]);
+            Assert.Equal("3", (string)opened["Customer"]["RiskLevel"]);
+            Assert.Equal("C|C|C|", (string)opened["RiskEvaluations"].Single()["AnswerList"]);
             Assert.Equal("进取型", GlobalData.Instance.LoginOutput.RiskLevelDesc);
         }
 
@@ -220,6 +203,33 @@ namespace Fund.Tests
             Open("0101");
             WaitFor(() => AndroidHost.StartedIntents.Count == 2);
             Assert.StartsWith("itms-apps://", AndroidHost.StartedIntents.Last().Data.ToString());
+        }
+
+        /// <summary>
+        /// Job 8 as a new customer does it: "开户" at 工商银行, the details and the SMS code the gateway printed, the trade
+        /// password twice, "完成"; the app then logs in with the new account, on to the gesture set-up. The opened account.
+        /// </summary>
+        private JToken OpenAccountAndLogIn()
+        {
+            StartOpenAccount();
+            Item("restoreBankLStview", 0);
+            Type("editName", "王芳");
+            Type("editCardNo", "6222020200007777");
+            Type("editClaimsNo", "110101199001010028");
+            Type("editMobileNo", "13900000002");
+            Tap("sms_btn");
+            WaitFor(() => Find<Button>("sms_btn").Text.EndsWith("秒"));
+            Type("edit_sms", (string)Gateway.Data["SmsCodes"].Single()["ValidCode"]);
+            Tap("btnNext");
+
+            WaitFor(() => Texts().Contains("请设置交易密码，用于交易验证"));
+            EnterPassword("369258");
+            WaitFor(() => Texts().Contains("请再次填写以确认"));
+            EnterPassword("369258");
+            Tap("open_account_password_commit");
+            Tap("btn_next");
+            WaitFor(() => GlobalData.Instance.HasLogin && Find<TextView>("gesture_message") != null);
+            return Gateway.Data["OpenedAccounts"].Single();
         }
 
         /// <summary>

@@ -46,7 +46,7 @@ namespace Fund.Tests
             Type("input", "2000");
             Tap("btn");
             WaitFor(() => DialogMessage() != null);
-            Assert.StartsWith("您属于稳健型投资者，但您认购的基金鑫盛价值股票风险级别为高", DialogMessage());
+            Assert.StartsWith("您属于进取型投资者，但您认购的基金鑫盛价值股票风险级别为高", DialogMessage());
             Answer(DialogButtonType.Positive);
             EnterTradePassword();
             WaitFor(() => Texts().Contains("基金认购") && Texts().Contains("委托成功"));

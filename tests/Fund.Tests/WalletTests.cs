@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Android.App;
 using Android.Content;
@@ -14,9 +15,12 @@ namespace Fund.Tests
     public class WalletTests : AppHarness
     {
         /// <summary>
-        /// The stand-in's SMS code: the last 6 digits of the customer's mobile number 13800000001.
+        /// A day before today (the stand-in's data is dated from the day it starts), as the screens show it.
         /// </summary>
-        private const string SmsCode = "000001";
+        private static string DaysAgo(int days, string format = "yyyy-MM-dd")
+        {
+            return DateTime.Today.AddDays(-days).ToString(format);
+        }
 
         /// <summary>
         /// Log in, then "微钱宝" in the left menu; waits until the wallet shows its balance.
@@ -91,7 +95,7 @@ namespace Fund.Tests
             Type("input", "300");
             Tap("btn");
             WaitFor(() => Find<EditText>("inputText") != null);
-            Type("inputText", SmsCode);
+            Type("inputText", (string)Gateway.Data["SmsCodes"].Single()["ValidCode"]);
             Tap("btn");
             EnterTradePassword();
             WaitFor(() => DialogMessage() != null);
@@ -127,17 +131,18 @@ namespace Fund.Tests
         [Fact]
         public void TradeRecordsListTheWalletsRecordsAndOpenTheirDetail()
         {
-            ((JArray)Gateway.Data["Applications"]).Add(JObject.Parse("{ 'ApplicationNo': '20240511000009', 'TransactionDate': '20240511000000', 'AcceptTime': '20240511100000', 'TransactionsAccount': '0001', 'FundCode': '000001', 'ShareType': '1', 'TransactionsType': '002', 'TransactionsName': '存入', 'ApplyAmount': 250.0, 'CanCancel': '0', 'ApplicationState': '1', 'ConfirmCode': '1', 'ConfirmInfo': '确认成功' }"));
+            string today = DaysAgo(0, "yyyyMMdd");
+            ((JArray)Gateway.Data["Applications"]).Add(JObject.Parse("{ 'ApplicationNo': '" + today + "000009', 'TransactionDate': '" + today + "000000', 'AcceptTime': '" + today + "100000', 'TransactionsAccount': '0001', 'FundCode': '000001', 'ShareType': '1', 'TransactionsType': '002', 'TransactionsName': '存入', 'ApplyAmount': 250.0, 'CanCancel': '0', 'ApplicationState': '1', 'ConfirmCode': '1', 'ConfirmInfo': '确认成功' }"));
             OpenWallet();
             Tap("MoneyTradeLayout");
             WaitFor(() => Find<ListView>("contentListView") != null && Find<ListView>("contentListView").ChildCount == 4);
-            Assert.Equal(new[] { "存入", "250.00", "24-05-11", "成功" }, Texts().SkipWhile(t => t != "存入").Take(4));
+            Assert.Equal(new[] { "存入", "250.00", DaysAgo(0, "yy-MM-dd"), "成功" }, Texts().SkipWhile(t => t != "存入").Take(4));
 
             ListView records = Find<ListView>("contentListView");
             records.PerformItemClick(records.GetChildAt(0), 0, 0);
             WaitFor(() => Texts().Contains("交易详情") && Texts().Contains("流水号"));
             Assert.Equal(new[] { "工商银行(尾号1234)", "金额", "250.00", "交易类型", "存入" }, Texts().SkipWhile(t => t != "交易详情").Skip(1).Take(5));
-            Assert.Contains("20240511000009", Texts());
+            Assert.Contains(today + "000009", Texts());
         }
 
         [Fact]
@@ -147,7 +152,7 @@ namespace Fund.Tests
             Tap("AccumlatedIncomeDetailBtn");
             WaitFor(() => Find<TextView>("dateText") != null);
             Assert.Equal("86.40", Find<TextView>("txt_total_money").Text);
-            Assert.Equal(new[] { "2024-05-10", "0.33", "2024-05-09", "0.33", "2024-05-08", "0.32" }, Texts().SkipWhile(t => t != "2024-05-10").Take(6));
+            Assert.Equal(new[] { DaysAgo(0), "0.33", DaysAgo(1), "0.33", DaysAgo(2), "0.32" }, Texts().SkipWhile(t => t != DaysAgo(0)).Take(6));
         }
 
         [Fact]
@@ -156,7 +161,7 @@ namespace Fund.Tests
             OpenWallet();
             Tap("OneTenThousandIncomeBtn");
             WaitFor(() => Texts().Contains("万份收益") && Find<TextView>("money") != null);
-            Assert.Equal(new[] { "2024-05-10", "0.6512元", "2024-05-09", "0.6510元" }, Texts().SkipWhile(t => t != "2024-05-10").Take(4));
+            Assert.Equal(new[] { DaysAgo(0), "0.6512元", DaysAgo(1), "0.6510元" }, Texts().SkipWhile(t => t != DaysAgo(0)).Take(4));
         }
 
         /// <summary>
