@@ -3,23 +3,37 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Android.App;
+using Android.Content;
+using Android.Graphics;
 using Android.OS;
 using Android.Views;
+using Android.Webkit;
 using Android.Widget;
 using AndroidHUD;
+using weldavan.quarelio.fund.android.ui;
 
 namespace weldavan.quarelio.fund.launcher
 {
     public static class Program
     {
-        private const string Usage = "commands: tap ID | type ID TEXT | item ID N | draw ID PANEL N... | dialog N | back | quit";
+        private const string Usage = "commands: tap NAME [X Y] | press NAME | drag NAME X1 Y1 X2 Y2 | draw NAME PANEL N... | type NAME TEXT"
+            + " | keys TEXT | item NAME N | date NAME YYYY-MM-DD | dialog N | picture [FILE] | back | home | return | restart | quit;"
+            + " NAME: an id name, a text, @N (a view marked so), NAME:ROW (the one in list row ROW)";
+
+        // The exit code that asks launcher/start to start the app again with the same data folder and gateway.
+        private const int RestartCode = 3;
 
         private static volatile bool quit;
+        private static bool restart;
+        private static readonly List<View> Marked = new List<View>();
         private static volatile bool printDue;
         private static int toastsPrinted;
         private static readonly SemaphoreSlim Printed = new SemaphoreSlim(0);
@@ -27,6 +41,10 @@ namespace weldavan.quarelio.fund.launcher
         public static int Main(string[] args)
         {
             Console.OutputEncoding = new UTF8Encoding(false);
+            if (args.Length == 1)
+            {
+                AndroidHost.AppDataDir = args[0];
+            }
             var app = Assembly.Load("weldavan.quarelio.fund");
             var main = app.GetTypes().FirstOrDefault(t => t.GetCustomAttributes(typeof(ActivityAttribute), false)
                 .Cast<ActivityAttribute>().Any(a => a.MainLauncher));
@@ -71,24 +89,31 @@ namespace weldavan.quarelio.fund.launcher
                 }
                 quit = quit || AndroidHost.CurrentActivity == null;
             }
-            return 0;
+            return restart ? RestartCode : 0;
         }
 
         private static void Execute(string command)
         {
             printDue = true;
-            if (!Run(command.Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries)))
+            if (!Run(command))
             {
                 Console.WriteLine("? " + command + "    (" + Usage + ")");
             }
         }
 
         // Each command through the Android API; false when the command or its view is unknown.
-        private static bool Run(string[] parts)
+        private static bool Run(string command)
         {
+            var parts = command.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
             var view = parts.Length >= 2 ? Find(parts[1]) : null;
             int n = parts.Length == 3 && int.TryParse(parts[2], out n) ? n : -1;
-            switch (parts[0] + "/" + parts.Length)
+            var at = parts.Skip(2).Select(p => float.TryParse(p, NumberStyles.Float, CultureInfo.InvariantCulture, out float f) ? f : float.NaN).ToArray();
+            if (AndroidHost.Outside != null && !new[] { "back", "home", "return", "restart", "picture", "quit" }.Contains(parts[0]))
+            {
+                Console.WriteLine("(outside the app: `return` first)");
+                return true;
+            }
+            switch (parts[0] + "/" + Math.Min(parts.Length, 3))
             {
                 case "quit/1":
                     quit = true;
@@ -96,32 +121,101 @@ namespace weldavan.quarelio.fund.launcher
                 case "back/1":
                     Back();
                     return true;
+                case "home/1":
+                    AndroidHost.Home();
+                    return true;
+                case "return/1":
+                    AndroidHost.Return(Result.Canceled, null);
+                    return true;
+                case "restart/1":
+                    // the app is left and its process ends; launcher/start starts it again with its data folder and gateway
+                    AndroidHost.Home();
+                    AndroidHost.RunPending();
+                    Console.WriteLine("-- the app's process ends; launcher/start starts it again with the same data folder and gateway");
+                    restart = quit = true;
+                    return true;
+                case "picture/1":
+                case "picture/2":
+                case "picture/3":
+                    return Picture(Rest(command, 1));
+                case "keys/2":
+                case "keys/3":
+                    // the soft keyboard: each key's character goes into the focused field
+                    var focused = AndroidHost.CurrentActivity.CurrentFocus as TextView;
+                    foreach (char c in focused == null ? "" : Rest(command, 1))
+                    {
+                        focused.Text += c;
+                        AndroidHost.RunPending();
+                    }
+                    return focused != null;
                 case "dialog/2":
                     var buttons = AndroidHost.Dialogs.Count == 0 ? new List<View>() : All(AndroidHost.Dialogs.Last().Window.DecorView, v => v is Button && v.IsShown);
                     if (!int.TryParse(parts[1], out n) || n < 1 || n > buttons.Count)
                     {
                         return false;
                     }
-                    Tap(buttons[n - 1]);
+                    Tap(buttons[n - 1], float.NaN, float.NaN);
                     return true;
                 case "tap/2":
+                case "tap/3":
+                    if (view == null || parts.Length != 2 && (parts.Length != 4 || at.Contains(float.NaN)))
+                    {
+                        return false;
+                    }
+                    if (Usable(view))
+                    {
+                        Tap(view, parts.Length == 4 ? at[0] : float.NaN, parts.Length == 4 ? at[1] : float.NaN);
+                    }
+                    return true;
+                case "press/2":
+                    // a touch held past the long-press timeout, then lifted
                     if (view != null && Usable(view))
                     {
-                        Tap(view);
+                        AndroidHost.Touch(view, MotionEventActions.Down, view.Width / 2, view.Height / 2);
+                        AndroidHost.RunFor(ViewConfiguration.LongPressTimeout + 100);
+                        AndroidHost.Touch(view, MotionEventActions.Up, view.Width / 2, view.Height / 2);
                     }
                     return view != null;
+                case "drag/3":
+                    // a finger put down at X1,Y1, moved in ten steps to X2,Y2 and lifted there
+                    if (view == null || at.Length != 4 || at.Contains(float.NaN))
+                    {
+                        return false;
+                    }
+                    if (Usable(view))
+                    {
+                        AndroidHost.Touch(view, MotionEventActions.Down, at[0], at[1]);
+                        for (int step = 1; step <= 10; step++)
+                        {
+                            AndroidHost.RunPending();
+                            AndroidHost.Touch(view, MotionEventActions.Move, at[0] + (at[2] - at[0]) * step / 10, at[1] + (at[3] - at[1]) * step / 10);
+                        }
+                        AndroidHost.Touch(view, MotionEventActions.Up, at[2], at[3]);
+                    }
+                    return true;
+                case "date/3":
+                    var picker = view as DatePicker;
+                    if (picker == null || !DateTime.TryParseExact(parts[2], "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime day))
+                    {
+                        return false;
+                    }
+                    if (Usable(picker))
+                    {
+                        picker.DateTime = day;
+                    }
+                    return true;
                 case "type/2":
                 case "type/3":
                     var text = view as TextView;
                     if (text != null && Usable(text))
                     {
                         text.RequestFocus();
-                        text.Text = parts.Length == 3 ? parts[2] : "";
+                        text.Text = Rest(command, 2);
                     }
                     return text != null;
                 case "draw/3":
                     // a finger dragged on view ID over the centres of a panel's points (its children, from 1): a gesture
-                    var points = parts[2].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                    var points = parts.Skip(2).ToArray();
                     var panel = Find(points[0]) as ViewGroup;
                     var touches = points.Skip(1).Select(p => int.TryParse(p, out n) && n >= 1 && panel != null && n <= panel.ChildCount
                         ? panel.GetChildAt(n - 1).LayoutParameters as AbsoluteLayout.LayoutParams : null).ToList();
@@ -130,12 +224,12 @@ namespace weldavan.quarelio.fund.launcher
                         return false;
                     }
                     var action = MotionEventActions.Down;
-                    foreach (var at in touches)
+                    foreach (var point in touches)
                     {
-                        view.DispatchTouchEvent(MotionEvent.Obtain(0, 0, action, at.X + at.Width / 2, at.Y + at.Height / 2, MetaKeyStates.None));
+                        AndroidHost.Touch(view, action, point.X + point.Width / 2, point.Y + point.Height / 2);
                         action = MotionEventActions.Move;
                     }
-                    view.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Up, 0, 0, MetaKeyStates.None));
+                    AndroidHost.Touch(view, MotionEventActions.Up, touches.Last().X + touches.Last().Width / 2, touches.Last().Y + touches.Last().Height / 2);
                     return true;
                 case "item/3":
                     var list = view as AdapterView;
@@ -153,11 +247,51 @@ namespace weldavan.quarelio.fund.launcher
             }
         }
 
-        // The back key: it cancels a dialog, dismisses a popup, else goes to the activity.
+        // The command after its first words.
+        private static string Rest(string command, int words)
+        {
+            var start = Regex.Match(command, @"^\s*(\S+(\s+|$)){" + words + "}");
+            return start.Success ? command.Substring(start.Length).Trim() : "";
+        }
+
+        // A picture handed back to the outside request: FILE as the gallery picks it (its Uri), or as the camera takes
+        // it or a crop returns it (the picture itself, "data"); without FILE a crop is confirmed on the picture it got.
+        private static bool Picture(string file)
+        {
+            var request = AndroidHost.Outside;
+            file = file.Length > 0 ? file : request != null && request.Data != null ? request.Data.ToString().Replace("file://", "") : "";
+            if (request == null || !File.Exists(file))
+            {
+                return false;
+            }
+            var data = new Intent();
+            if (request.Action == Intent.ActionPick)
+            {
+                data.SetData(Android.Net.Uri.FromFile(new Java.IO.File(file)));
+            }
+            else
+            {
+                using (var stream = File.OpenRead(file))
+                {
+                    data.PutExtra("data", BitmapFactory.DecodeStream(stream, null, null));
+                }
+            }
+            AndroidHost.Return(Result.Ok, data);
+            return true;
+        }
+
+        // The back key: it closes the other app the user is in, cancels a dialog, dismisses a popup, else goes to the activity.
         private static void Back()
         {
             var activity = AndroidHost.CurrentActivity;
-            if (AndroidHost.Dialogs.Count > 0)
+            if (AndroidHost.Outside != null)
+            {
+                if (!AndroidHost.Outside.Categories.Contains(Intent.CategoryHome))
+                {
+                    AndroidHost.Return(Result.Canceled, null);
+                }
+            }
+            else if (AndroidHost.Dialogs.Count > 0)
             {
                 AndroidHost.Dialogs.Last().Cancel();
             }
@@ -182,28 +316,31 @@ namespace weldavan.quarelio.fund.launcher
             return true;
         }
 
-        // A finger's tap: down and up go to the view, or to the nearest parent that takes the touch.
-        private static void Tap(View view)
+        // A finger's tap at x,y of the view (NaN: its middle): down and up through the window's view tree.
+        private static void Tap(View view, float x, float y)
         {
-            long now = System.Environment.TickCount;
-            for (var target = view; target != null; target = target.Parent as View)
-            {
-                if (target.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Down, 0, 0, MetaKeyStates.None)))
-                {
-                    target.DispatchTouchEvent(MotionEvent.Obtain(now, now + 50, MotionEventActions.Up, 0, 0, MetaKeyStates.None));
-                    return;
-                }
-            }
+            x = float.IsNaN(x) ? view.Width / 2 : x;
+            y = float.IsNaN(y) ? view.Height / 2 : y;
+            AndroidHost.Touch(view, MotionEventActions.Down, x, y);
+            AndroidHost.Touch(view, MotionEventActions.Up, x, y);
         }
 
         // The shown view with that id name (or, for a view without one, that text) on the top window (dialog, popup,
-        // then the activity); the last one in the tree is the one on top.
+        // then the activity); the last one in the tree is the one on top. "@N": the view marked so on the printed
+        // screen; "NAME:ROW": the one inside row ROW of its list.
         private static View Find(string name)
         {
             var activity = AndroidHost.CurrentActivity;
-            if (activity == null)
+            int row = -1;
+            var split = name.LastIndexOf(':');
+            if (split > 0 && int.TryParse(name.Substring(split + 1), out row))
             {
-                return null;
+                name = name.Substring(0, split);
+            }
+            if (activity == null || name.StartsWith("@"))
+            {
+                int n = activity == null || !int.TryParse(name.Substring(1), out n) ? 0 : n;
+                return n >= 1 && n <= Marked.Count ? Marked[n - 1] : null;
             }
             int id = activity.Resources.GetIdentifier(name, "id", activity.PackageName);
             if (id == 0)
@@ -214,7 +351,8 @@ namespace weldavan.quarelio.fund.launcher
                 .Reverse().Concat(new[] { activity.Window.DecorView });
             foreach (var root in roots)
             {
-                var found = All(root, id != 0 ? (Func<View, bool>)(v => v.Id == id) : v => v is TextView && ((TextView)v).Text == name);
+                var found = All(root, id != 0 ? (Func<View, bool>)(v => v.Id == id) : v => v is TextView && ((TextView)v).Text == name)
+                    .Where(v => row < 0 || Row(v) == row).ToList();
                 if (found.Count > 0)
                 {
                     var view = found.LastOrDefault(v => v.IsShown) ?? found.Last();
@@ -225,6 +363,23 @@ namespace weldavan.quarelio.fund.launcher
                 }
             }
             return null;
+        }
+
+        // The position of the list row that holds the view, or -1.
+        private static int Row(View view)
+        {
+            for (; view.Parent is View; view = (View)view.Parent)
+            {
+                var list = view.Parent as AdapterView;
+                for (int i = 0; list != null && i < list.ChildCount; i++)
+                {
+                    if (list.GetChildAt(i) == view)
+                    {
+                        return i;
+                    }
+                }
+            }
+            return -1;
         }
 
         private static List<View> All(View root, Func<View, bool> match)
@@ -248,18 +403,20 @@ namespace weldavan.quarelio.fund.launcher
             return found;
         }
 
-        // Pumps the UI queue until the screen has not changed for a second and the HUD is gone (at most 30 s).
+        // Pumps the UI queue until the app waits for nothing (at most 30 s): no answer outstanding (no busy pool thread,
+        // where its gateway calls run), no UI message due within half a second (a countdown's next tick may be later),
+        // the HUD gone, for a quarter of a second.
         private static void Settle()
         {
             var clock = Stopwatch.StartNew();
-            string last = null;
-            int stable = 0;
-            while (stable < 10 && clock.ElapsedMilliseconds < 30000 && !quit)
+            int idle = 0;
+            while (idle < 5 && clock.ElapsedMilliseconds < 30000 && !quit)
             {
-                Guard(() => AndroidHost.RunFor(100));
-                var now = Screen();
-                stable = now == last && !AndHUD.Shared.IsShowing ? stable + 1 : 0;
-                last = now;
+                Guard(() => AndroidHost.RunFor(50));
+                ThreadPool.GetMaxThreads(out int workers, out int ports);
+                ThreadPool.GetAvailableThreads(out int freeWorkers, out int freePorts);
+                bool waiting = freeWorkers < workers || freePorts < ports || !AndroidHost.NothingDueWithin(500) || AndHUD.Shared.IsShowing;
+                idle = waiting ? 0 : idle + 1;
             }
         }
 
@@ -278,6 +435,15 @@ namespace weldavan.quarelio.fund.launcher
         {
             var sb = new StringBuilder();
             var activity = AndroidHost.CurrentActivity;
+            var outside = AndroidHost.Outside;
+            Marked.Clear();
+            if (outside != null)
+            {
+                // the app is stopped behind the home screen or another app
+                sb.AppendLine("== outside the app: " + (outside.Categories.Contains(Intent.CategoryHome) ? "the home screen" : outside.ToString())
+                    + " (`return` goes back to the app) ==");
+                return sb.ToString();
+            }
             sb.AppendLine("== " + (activity == null ? "(no activity)" : activity.GetType().Name) + " ==");
             if (activity != null)
             {
@@ -300,7 +466,8 @@ namespace weldavan.quarelio.fund.launcher
             return sb.ToString();
         }
 
-        // Shown views with an id or a text, indented under the shown views above them; list rows by position.
+        // Shown views with an id or a text, or taking touches (marked @N), indented under the shown views above them;
+        // list rows by position; what a web page, a date picker, a switch or a segment bar shows.
         private static void Walk(View view, int depth, string position, StringBuilder sb)
         {
             if (view.Visibility != ViewStates.Visible)
@@ -310,13 +477,20 @@ namespace weldavan.quarelio.fund.launcher
             var name = IdName(view);
             var textView = view as TextView;
             var text = textView == null ? null : textView.Text;
-            if (name != null || !string.IsNullOrEmpty(text) || position != null)
+            bool mark = name == null && string.IsNullOrEmpty(text) && position == null && (view.Clickable || view.LongClickable);
+            if (name != null || !string.IsNullOrEmpty(text) || position != null || mark)
             {
                 sb.Append(' ', depth * 2).Append(position).Append(view.GetType().Name);
                 if (name != null)
                 {
                     sb.Append(' ').Append(name);
                 }
+                if (mark)
+                {
+                    Marked.Add(view);
+                    sb.Append(" @").Append(Marked.Count);
+                }
+                Shows(view, sb);
                 if (!string.IsNullOrEmpty(text))
                 {
                     sb.Append(" \"").Append(text.Replace("\n", "\\n")).Append('"');
@@ -341,6 +515,42 @@ namespace weldavan.quarelio.fund.launcher
             for (int i = 0; group != null && i < group.ChildCount; i++)
             {
                 Walk(group.GetChildAt(i), depth, group is AdapterView ? "[" + i + "] " : null, sb);
+            }
+        }
+
+        // What a view shows besides a text: a web page's address or its HTML's text, a date picker's day, a switch as it
+        // is drawn (its on or off image), a segment bar's labels and picked part; and an app's own drawn view's size,
+        // for a tap at a point of it.
+        private static void Shows(View view, StringBuilder sb)
+        {
+            var web = view as WebView;
+            var picker = view as DatePicker;
+            var segment = view as Segment;
+            if (web != null)
+            {
+                sb.Append(web.Html == null ? " <" + web.Url + ">" : " \"" + Regex.Replace(System.Net.WebUtility.HtmlDecode(Regex.Replace(web.Html, "<[^>]*>", " ")), @"\s+", " ").Trim() + "\"");
+            }
+            else if (picker != null)
+            {
+                sb.Append(" [").Append(picker.DateTime.ToString("yyyy-MM-dd")).Append(']');
+            }
+            else if (view is SwitchButton)
+            {
+                view.Draw(new Canvas());
+                sb.Append(AndroidHost.Background(view) == "detail_switch_1" ? " [on]" : " [off]");
+            }
+            else if ((AndroidHost.Background(view) ?? "").StartsWith("picture"))
+            {
+                sb.Append(" [").Append(AndroidHost.Background(view)).Append(']');
+            }
+            else if (segment != null)
+            {
+                sb.Append(" \"").Append(segment.LeftText).Append(segment.IsThree ? "|" + segment.MiddleText : "").Append('|').Append(segment.RightText)
+                    .Append("\" [").Append(segment.SelectedSegment).Append(']');
+            }
+            if (view.GetType().Assembly != typeof(View).Assembly && !(view is ViewGroup) && !(view is TextView))
+            {
+                sb.Append(" (").Append(view.Width).Append('x').Append(view.Height).Append(')');
             }
         }
 

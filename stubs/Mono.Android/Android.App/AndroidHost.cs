@@ -18,6 +18,7 @@ namespace Android.App
         private static readonly List<Activity> Stack = new List<Activity>();
         private static string appDataDir;
         private static ManifestInfo manifest;
+        private static Action<Result, Intent> answer;
 
         static AndroidHost()
         {
@@ -36,6 +37,10 @@ namespace Android.App
         public static IList<string> Toasts { get; private set; }
 
         public static IList<Intent> StartedIntents { get; private set; }
+
+        // The intent that took the user out of the app (Home, a call, a browser, a gallery...) while the app is stopped
+        // behind it; null while the app is in front.
+        public static Intent Outside { get; private set; }
 
         // The top started, not finished activity.
         public static Activity CurrentActivity
@@ -65,6 +70,71 @@ namespace Android.App
             var intent = new Intent(Intent.ActionMain);
             intent.AddCategory("android.intent.category.LAUNCHER");
             return Launch(activityType, intent, null, -1, null);
+        }
+
+        // A finger at x,y on the view under it: the event goes to the window's root and down the tree as ViewGroup sends
+        // it. Nothing is laid out (every view is at 0,0 of its window), so the host names the view under the finger.
+        public static bool Touch(View under, MotionEventActions action, float x, float y)
+        {
+            ViewGroup.Touched = under;
+            try
+            {
+                return under.RootView.DispatchTouchEvent(MotionEvent.Obtain(0, 0, action, x, y, MetaKeyStates.None));
+            }
+            finally
+            {
+                ViewGroup.Touched = null;
+            }
+        }
+
+        // The Home key: the app is left (OnUserLeaveHint, OnPause) and stopped behind the home screen.
+        public static void Home()
+        {
+            Leave(new Intent(Intent.ActionMain).AddCategory(Intent.CategoryHome), null);
+        }
+
+        // Back to the app from outside (its icon, or the other app closed): OnRestart and OnStart, then the answer to a
+        // StartActivityForResult that went out (OnActivityResult with result and data), then OnResume.
+        public static void Return(Result result, Intent data)
+        {
+            var activity = CurrentActivity;
+            var answered = answer;
+            Outside = null;
+            answer = null;
+            if (activity == null)
+            {
+                return;
+            }
+            if (activity.IsStopped)
+            {
+                activity.PerformRestart();
+            }
+            if (answered != null)
+            {
+                answered(result, data);
+            }
+            if (!activity.IsResumed)
+            {
+                activity.PerformResume();
+            }
+        }
+
+        // What a view shows as its background (set by the app or by the view's own drawing): a drawable resource's name,
+        // "picture WxH" for a bitmap, or null.
+        public static string Background(View view)
+        {
+            var picture = view.BackgroundDrawable as Android.Graphics.Drawables.BitmapDrawable;
+            if (picture != null && picture.Bitmap != null)
+            {
+                return "picture " + picture.Bitmap.Width + "x" + picture.Bitmap.Height;
+            }
+            return view.BackgroundResource == 0 ? null : view.Resources.GetResourceEntryName(view.BackgroundResource);
+        }
+
+        // True when no message of the UI queue is due within ms (a countdown's next tick may be later).
+        public static bool NothingDueWithin(int ms)
+        {
+            return Looper.MainLooper.NextDueIn > ms;
         }
 
         // Runs every message of the UI queue that is due now.
@@ -106,6 +176,8 @@ namespace Android.App
             Popups.Clear();
             Toasts.Clear();
             StartedIntents.Clear();
+            Outside = null;
+            answer = null;
             WindowManager.Views.Clear();
             var focused = View.FocusedView;
             if (focused != null)
@@ -127,15 +199,27 @@ namespace Android.App
             }
         }
 
-        // Context.StartActivity: an intent naming an activity class launches it (posted, as on Android); others are kept.
+        // Context.StartActivity: an intent naming an activity class launches it (posted, as on Android); others are kept
+        // and leave the app (another app, or the home screen, comes to the front), to be answered on Return.
         internal static void StartActivity(Context from, Intent intent, int requestCode, Fragment fragment = null)
         {
+            var caller = from as Activity;
             if (intent.ComponentType == null)
             {
                 StartedIntents.Add(intent);
+                Looper.PostToMain(() => Leave(intent, requestCode < 0 ? null : (Action<Result, Intent>)((result, data) =>
+                {
+                    if (fragment != null)
+                    {
+                        fragment.OnActivityResult(requestCode, result, data);
+                    }
+                    else if (caller != null)
+                    {
+                        caller.PerformActivityResult(requestCode, result, data);
+                    }
+                })), 0);
                 return;
             }
-            var caller = from as Activity;
             Looper.PostToMain(() => Launch(intent.ComponentType, intent, caller, requestCode, fragment), 0);
         }
 
@@ -158,6 +242,21 @@ namespace Android.App
                     return new WindowManager();
                 default:
                     return null;
+            }
+        }
+
+        private static void Leave(Intent intent, Action<Result, Intent> answerTo)
+        {
+            var activity = CurrentActivity;
+            Outside = intent;
+            answer = answerTo;
+            if (activity != null && activity.IsResumed)
+            {
+                activity.PerformPause(true);
+            }
+            if (activity != null && !activity.IsStopped)
+            {
+                activity.PerformStop();
             }
         }
 

@@ -115,6 +115,23 @@ namespace Android.OS
             }
         }
 
+        // Milliseconds until the next message is due (0 if one is due now), long.MaxValue when the queue is empty.
+        internal long NextDueIn
+        {
+            get
+            {
+                lock (sync)
+                {
+                    long next = long.MaxValue;
+                    foreach (var m in queue)
+                    {
+                        next = Math.Min(next, Math.Max(0, m.When - clock.ElapsedMilliseconds));
+                    }
+                    return next;
+                }
+            }
+        }
+
         internal int PendingCount
         {
             get

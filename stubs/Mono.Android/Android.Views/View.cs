@@ -21,6 +21,9 @@ namespace Android.Views
         private int measuredWidth = -1;
         private int measuredHeight = -1;
         private IOnClickListener clickListener;
+        private bool pressed;
+        private bool longPressed;
+        private Action checkForLongPress;
 
         public View(Context context)
         {
@@ -79,6 +82,8 @@ namespace Android.Views
         }
 
         public bool Clickable { get; set; }
+
+        public bool LongClickable { get; set; }
 
         public bool Focusable { get; set; }
 
@@ -226,7 +231,13 @@ namespace Android.Views
 
         public event EventHandler<KeyEventArgs> KeyPress;
 
-        public event EventHandler<LongClickEventArgs> LongClick;
+        public event EventHandler<LongClickEventArgs> LongClick
+        {
+            add { LongClickHandlers += value; LongClickable = true; }
+            remove { LongClickHandlers -= value; }
+        }
+
+        private event EventHandler<LongClickEventArgs> LongClickHandlers;
 
         public event EventHandler<TouchEventArgs> Touch;
 
@@ -306,7 +317,7 @@ namespace Android.Views
 
         public virtual bool PerformLongClick()
         {
-            var handlers = LongClick;
+            var handlers = LongClickHandlers;
             if (handlers == null)
             {
                 return false;
@@ -331,15 +342,37 @@ namespace Android.Views
             return OnTouchEvent(e);
         }
 
+        // As Android's View: a press held for the long-press timeout raises LongClick, and a press that did not end in
+        // one, lifted inside the view, is a click.
         public virtual bool OnTouchEvent(MotionEvent e)
         {
-            if (!Clickable)
+            if (!Clickable && !LongClickable)
             {
                 return false;
             }
-            if (Enabled && e.Action == MotionEventActions.Up)
+            switch (Enabled ? e.Action & MotionEventActions.Mask : MotionEventActions.Mask)
             {
-                PerformClick();
+                case MotionEventActions.Down:
+                    pressed = true;
+                    longPressed = false;
+                    if (LongClickable)
+                    {
+                        checkForLongPress = () => longPressed = pressed && PerformLongClick();
+                        Looper.PostToMain(checkForLongPress, ViewConfiguration.LongPressTimeout);
+                    }
+                    break;
+                case MotionEventActions.Move:
+                    pressed = pressed && e.GetX() >= 0 && e.GetY() >= 0 && e.GetX() < Width && e.GetY() < Height;
+                    break;
+                case MotionEventActions.Up:
+                case MotionEventActions.Cancel:
+                    if (pressed && !longPressed && e.Action == MotionEventActions.Up)
+                    {
+                        PerformClick();
+                    }
+                    pressed = false;
+                    Looper.MainLooper.RemoveAll(a => a == checkForLongPress);
+                    break;
             }
             return true;
         }
@@ -441,11 +474,13 @@ namespace Android.Views
         public void SetBackgroundDrawable(Drawable d)
         {
             BackgroundDrawable = d;
+            BackgroundResource = 0;
         }
 
         public void SetBackgroundResource(int resid)
         {
             BackgroundResource = resid;
+            BackgroundDrawable = null;
         }
 
         public void SetLayerType(LayerType layerType, Paint paint)

@@ -17,6 +17,8 @@ namespace Android.Views
     public abstract class ViewGroup : View, IViewParent
     {
         private readonly List<View> children = new List<View>();
+        private View touchTarget;
+        private bool disallowIntercept;
 
         protected ViewGroup(Context context) : base(context)
         {
@@ -34,6 +36,10 @@ namespace Android.Views
 #pragma warning disable 67
         public event EventHandler<Android.Views.Animations.Animation.AnimationEndEventArgs> AnimationEnd;
 #pragma warning restore 67
+
+        // The view under the finger while the host delivers a touch (AndroidHost.Touch): nothing is laid out, so the
+        // host names it, and a down goes to the child on the way to it.
+        internal static View Touched { get; set; }
 
         public int ChildCount
         {
@@ -123,6 +129,47 @@ namespace Android.Views
             }
         }
 
+        // As Android's ViewGroup: a down asks OnInterceptTouchEvent, then goes to the child under the finger; the child
+        // that takes it gets the rest of the gesture until this group intercepts one (the child then gets Cancel).
+        public override bool DispatchTouchEvent(MotionEvent e)
+        {
+            var action = e.Action & MotionEventActions.Mask;
+            if (action == MotionEventActions.Down)
+            {
+                touchTarget = null;
+                disallowIntercept = false;
+            }
+            bool intercepted = action != MotionEventActions.Down && touchTarget == null || !disallowIntercept && OnInterceptTouchEvent(e);
+            bool handled;
+            if (action == MotionEventActions.Down && !intercepted)
+            {
+                for (int i = children.Count - 1; i >= 0 && touchTarget == null; i--)
+                {
+                    var child = children[i];
+                    if (child.Visibility == ViewStates.Visible && Touched != null && (child == Touched || IsAncestor(child, Touched)) && child.DispatchTouchEvent(e))
+                    {
+                        touchTarget = child;
+                    }
+                }
+                handled = touchTarget != null || base.DispatchTouchEvent(e);
+            }
+            else if (touchTarget == null)
+            {
+                handled = base.DispatchTouchEvent(e);
+            }
+            else
+            {
+                var target = touchTarget;
+                touchTarget = intercepted ? null : target;
+                handled = target.DispatchTouchEvent(intercepted ? MotionEvent.Obtain(0, 0, MotionEventActions.Cancel, e.GetX(), e.GetY(), MetaKeyStates.None) : e);
+            }
+            if (action == MotionEventActions.Up || action == MotionEventActions.Cancel)
+            {
+                touchTarget = null;
+            }
+            return handled;
+        }
+
         public virtual bool OnInterceptTouchEvent(MotionEvent ev)
         {
             return false;
@@ -130,6 +177,11 @@ namespace Android.Views
 
         public virtual void RequestDisallowInterceptTouchEvent(bool disallowIntercept)
         {
+            this.disallowIntercept = disallowIntercept;
+            if (Parent != null)
+            {
+                Parent.RequestDisallowInterceptTouchEvent(disallowIntercept);
+            }
         }
 
         public static int GetChildMeasureSpec(int spec, int padding, int childDimension)

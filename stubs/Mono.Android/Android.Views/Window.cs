@@ -84,6 +84,11 @@ namespace Android.Views
             this.context = context;
         }
 
+        public static int LongPressTimeout
+        {
+            get { return 500; }
+        }
+
         public int ScaledEdgeSlop
         {
             get { return (int)(12 * context.Resources.DisplayMetrics.Density); }
