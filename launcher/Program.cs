@@ -147,7 +147,8 @@ namespace weldavan.quarelio.fund.launcher
                         focused.Text += c;
                         AndroidHost.RunPending();
                     }
-                    return focused != null;
+                    Console.Write(focused == null ? "(no field has the focus)\n" : "");
+                    return true;
                 case "dialog/2":
                     var buttons = AndroidHost.Dialogs.Count == 0 ? new List<View>() : All(AndroidHost.Dialogs.Last().Window.DecorView, v => v is Button && v.IsShown);
                     if (!int.TryParse(parts[1], out n) || n < 1 || n > buttons.Count)
@@ -404,18 +405,18 @@ namespace weldavan.quarelio.fund.launcher
         }
 
         // Pumps the UI queue until the app waits for nothing (at most 30 s): no answer outstanding (no busy pool thread,
-        // where its gateway calls run), no UI message due within half a second (a countdown's next tick may be later),
-        // the HUD gone, for a quarter of a second.
+        // where its gateway calls run), the UI queue quiet (an animation runs on, a countdown's rare tick does not), the
+        // HUD gone, for a fifth of a second.
         private static void Settle()
         {
             var clock = Stopwatch.StartNew();
             int idle = 0;
-            while (idle < 5 && clock.ElapsedMilliseconds < 30000 && !quit)
+            while (idle < 4 && clock.ElapsedMilliseconds < 30000 && !quit)
             {
                 Guard(() => AndroidHost.RunFor(50));
                 ThreadPool.GetMaxThreads(out int workers, out int ports);
                 ThreadPool.GetAvailableThreads(out int freeWorkers, out int freePorts);
-                bool waiting = freeWorkers < workers || freePorts < ports || !AndroidHost.NothingDueWithin(500) || AndHUD.Shared.IsShowing;
+                bool waiting = freeWorkers < workers || freePorts < ports || !AndroidHost.Quiet(300) || AndHUD.Shared.IsShowing;
                 idle = waiting ? 0 : idle + 1;
             }
         }
@@ -478,7 +479,7 @@ namespace weldavan.quarelio.fund.launcher
             var textView = view as TextView;
             var text = textView == null ? null : textView.Text;
             bool mark = name == null && string.IsNullOrEmpty(text) && position == null && (view.Clickable || view.LongClickable);
-            if (name != null || !string.IsNullOrEmpty(text) || position != null || mark)
+            if (name != null || !string.IsNullOrEmpty(text) || position != null || mark || view is WebView)
             {
                 sb.Append(' ', depth * 2).Append(position).Append(view.GetType().Name);
                 if (name != null)
@@ -490,7 +491,7 @@ namespace weldavan.quarelio.fund.launcher
                     Marked.Add(view);
                     sb.Append(" @").Append(Marked.Count);
                 }
-                Shows(view, sb);
+                Shows(view, mark, sb);
                 if (!string.IsNullOrEmpty(text))
                 {
                     sb.Append(" \"").Append(text.Replace("\n", "\\n")).Append('"');
@@ -519,9 +520,9 @@ namespace weldavan.quarelio.fund.launcher
         }
 
         // What a view shows besides a text: a web page's address or its HTML's text, a date picker's day, a switch as it
-        // is drawn (its on or off image), a segment bar's labels and picked part; and an app's own drawn view's size,
-        // for a tap at a point of it.
-        private static void Shows(View view, StringBuilder sb)
+        // is drawn (its on or off image), a segment bar's labels and picked part, a picture, a marked view's image; and
+        // an app's own drawn view's size, for a tap at a point of it.
+        private static void Shows(View view, bool mark, StringBuilder sb)
         {
             var web = view as WebView;
             var picker = view as DatePicker;
@@ -539,7 +540,7 @@ namespace weldavan.quarelio.fund.launcher
                 view.Draw(new Canvas());
                 sb.Append(AndroidHost.Background(view) == "detail_switch_1" ? " [on]" : " [off]");
             }
-            else if ((AndroidHost.Background(view) ?? "").StartsWith("picture"))
+            else if (AndroidHost.Background(view) != null && (mark || AndroidHost.Background(view).StartsWith("picture")))
             {
                 sb.Append(" [").Append(AndroidHost.Background(view)).Append(']');
             }

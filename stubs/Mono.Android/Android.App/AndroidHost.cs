@@ -131,10 +131,11 @@ namespace Android.App
             return view.BackgroundResource == 0 ? null : view.Resources.GetResourceEntryName(view.BackgroundResource);
         }
 
-        // True when no message of the UI queue is due within ms (a countdown's next tick may be later).
-        public static bool NothingDueWithin(int ms)
+        // True when the UI queue has run no message for the last ms and has none due within the next ms: an animation's
+        // frames keep it busy, a countdown's ticks a second apart do not.
+        public static bool Quiet(int ms)
         {
-            return Looper.MainLooper.NextDueIn > ms;
+            return Looper.MainLooper.Quiet(ms);
         }
 
         // Runs every message of the UI queue that is due now.

@@ -14,6 +14,7 @@ namespace Android.OS
         private readonly List<Message> queue = new List<Message>();
         private readonly System.Threading.Thread managedThread;
         private long sequence;
+        private long lastRun = long.MinValue / 2;
 
         private Looper()
         {
@@ -93,6 +94,7 @@ namespace Android.OS
             {
                 return false;
             }
+            lastRun = clock.ElapsedMilliseconds;
             next.Action();
             return true;
         }
@@ -115,20 +117,13 @@ namespace Android.OS
             }
         }
 
-        // Milliseconds until the next message is due (0 if one is due now), long.MaxValue when the queue is empty.
-        internal long NextDueIn
+        // No message run in the last ms, none due within the next ms.
+        internal bool Quiet(long ms)
         {
-            get
+            lock (sync)
             {
-                lock (sync)
-                {
-                    long next = long.MaxValue;
-                    foreach (var m in queue)
-                    {
-                        next = Math.Min(next, Math.Max(0, m.When - clock.ElapsedMilliseconds));
-                    }
-                    return next;
-                }
+                long now = clock.ElapsedMilliseconds;
+                return now - lastRun >= ms && queue.TrueForAll(m => m.When - now > ms);
             }
         }
 
