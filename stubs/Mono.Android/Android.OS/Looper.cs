@@ -14,6 +14,7 @@ namespace Android.OS
         private readonly List<Message> queue = new List<Message>();
         private readonly System.Threading.Thread managedThread;
         private long sequence;
+        private long lastRun = long.MinValue / 2;
 
         private Looper()
         {
@@ -93,6 +94,7 @@ namespace Android.OS
             {
                 return false;
             }
+            lastRun = clock.ElapsedMilliseconds;
             next.Action();
             return true;
         }
@@ -112,6 +114,16 @@ namespace Android.OS
                 {
                     System.Threading.Monitor.Wait(sync, (int)wait);
                 }
+            }
+        }
+
+        // No message run in the last ms, none due within the next ms.
+        internal bool Quiet(long ms)
+        {
+            lock (sync)
+            {
+                long now = clock.ElapsedMilliseconds;
+                return now - lastRun >= ms && queue.TrueForAll(m => m.When - now > ms);
             }
         }
 
