@@ -167,10 +167,8 @@ namespace Android.Views
             get { return 0; }
         }
 
-        public int Top
-        {
-            get { return 0; }
-        }
+        // A list row's place in its list (ListView stacks its rows); every other view stands at 0,0 of its parent.
+        public int Top { get; internal set; }
 
         public int Bottom
         {
@@ -262,6 +260,10 @@ namespace Android.Views
         {
             location[0] = (int)GetX();
             location[1] = (int)GetY();
+            for (var parent = Parent as View; parent != null; parent = parent.Parent as View)
+            {
+                location[1] += parent.Top;
+            }
         }
 
         public View FindViewById(int id)

@@ -1,7 +1,7 @@
 // Stand-in for Xamarin.Android's Mono.Android: Android.Widget list views (AdapterView, AbsListView, ListView, ExpandableListView).
 // A list asks its adapter for every row (no recycling beyond handing a row its old view back) and keeps the rows as
-// its children: headers, rows, footers. The rows are laid out on the UI queue, as Android lays them out after
-// the adapter is set or changed.
+// its children: headers, rows, footers, stacked one under the other from the list's top. The rows are laid out on
+// the UI queue, as Android lays them out after the adapter is set or changed.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -105,10 +105,25 @@ namespace Android.Widget
 
         internal int SelectorResource { get; private set; }
 
-        // Rows have no place on a screen here: no point falls on one.
+        // The row whose band of the list holds the point (rows are stacked at their heights: LayoutRows).
         public int PointToPosition(int x, int y)
         {
+            for (int i = 0; x >= 0 && x < Width && i < ChildCount; i++)
+            {
+                var row = GetChildAt(i);
+                if (y >= row.Top && y < row.Top + RowHeight(row))
+                {
+                    return FirstVisiblePosition + i;
+                }
+            }
             return InvalidPosition;
+        }
+
+        // A row is as high as its layout parameters say, else 48 dp (Android's small list item height).
+        internal static int RowHeight(View row)
+        {
+            var lp = row.LayoutParameters;
+            return lp != null && lp.Height >= 0 ? lp.Height : (int)(48 * row.Resources.DisplayMetrics.Density + 0.5f);
         }
 
         public void SetOnScrollListener(IOnScrollListener l)
@@ -238,6 +253,7 @@ namespace Android.Widget
             RequestRows();
         }
 
+        // Every row is in sight, so the list has nothing to scroll and its rows stay where they are.
         public void SetSelectionFromTop(int position, int y)
         {
         }
@@ -325,6 +341,12 @@ namespace Android.Widget
                 {
                     base.AddView(child, -1, child.LayoutParameters);
                 }
+            }
+            int top = 0;
+            foreach (var child in children)
+            {
+                child.Top = top;
+                top += RowHeight(child);
             }
             NotifyScroll();
         }
