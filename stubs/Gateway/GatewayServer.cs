@@ -252,7 +252,7 @@ namespace Gateway
         /// <summary>
         /// A refusal when the input carries a trade password (Z_password) that is not the logged-in customer's; else null.
         /// </summary>
-        private JObject TraderRefusal(JObject input, string sessionKey)
+        private JObject TraderRefusal(JObject input)
         {
             string password = (string)input["Z_password"];
             if (!string.IsNullOrEmpty(password) && password != (string)Mine["Customer"]["TradePassword"])

@@ -154,7 +154,7 @@ namespace Gateway
         /// </summary>
         private JObject CancelTransaction(JObject input, string sessionKey)
         {
-            JObject refused = TraderRefusal(input, sessionKey);
+            JObject refused = TraderRefusal(input);
             if (refused != null)
             {
                 return refused;
@@ -271,7 +271,7 @@ namespace Gateway
         /// </summary>
         private JObject FundFixedInvestmentStateUpdate(JObject input, string sessionKey)
         {
-            JObject refused = TraderRefusal(input, sessionKey);
+            JObject refused = TraderRefusal(input);
             if (refused != null)
             {
                 return refused;
@@ -307,7 +307,7 @@ namespace Gateway
 
         private JObject NewPlan(JObject input, string sessionKey, string tradeType)
         {
-            JObject refused = TraderRefusal(input, sessionKey) ?? CheckPlan(input, tradeType);
+            JObject refused = TraderRefusal(input) ?? CheckPlan(input, tradeType);
             if (refused != null)
             {
                 return refused;
@@ -331,7 +331,7 @@ namespace Gateway
 
         private JObject ChangePlan(JObject input, string sessionKey, string tradeType)
         {
-            JObject refused = TraderRefusal(input, sessionKey);
+            JObject refused = TraderRefusal(input);
             if (refused != null)
             {
                 return refused;
@@ -512,7 +512,7 @@ namespace Gateway
         /// </summary>
         private JObject FundAppointmentCancel(JObject input, string sessionKey)
         {
-            JObject refused = TraderRefusal(input, sessionKey);
+            JObject refused = TraderRefusal(input);
             if (refused != null)
             {
                 return refused;
@@ -535,7 +535,7 @@ namespace Gateway
         private JObject NewAppointment(JObject input, string sessionKey, string transactionsCode)
         {
             JObject appointment = AppointmentOf(input, transactionsCode);
-            JObject refused = TraderRefusal(input, sessionKey) ?? CheckAppointment(appointment, transactionsCode);
+            JObject refused = TraderRefusal(input) ?? CheckAppointment(appointment, transactionsCode);
             if (refused != null)
             {
                 return refused;
@@ -552,7 +552,7 @@ namespace Gateway
 
         private JObject ChangeAppointment(JObject input, string sessionKey, string transactionsCode)
         {
-            JObject refused = TraderRefusal(input, sessionKey);
+            JObject refused = TraderRefusal(input);
             if (refused != null)
             {
                 return refused;

@@ -245,7 +245,7 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioModifyCustomerInfo(JObject input, string sessionKey)
         {
-            JObject refusal = TraderRefusal(input, sessionKey);
+            JObject refusal = TraderRefusal(input);
             if (refusal != null)
             {
                 return refusal;

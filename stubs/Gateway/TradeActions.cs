@@ -242,7 +242,7 @@ namespace Gateway
         /// </summary>
         private JObject FundBonusModeChange(JObject input, string sessionKey)
         {
-            JObject refused = TraderRefusal(input, sessionKey);
+            JObject refused = TraderRefusal(input);
             if (refused != null)
             {
                 return refused;
@@ -298,7 +298,7 @@ namespace Gateway
         /// </summary>
         private JObject CheckTrade(JObject input, string sessionKey, string transactionsAccount, string fundCode, string transactionsCode)
         {
-            JObject refused = TraderRefusal(input, sessionKey);
+            JObject refused = TraderRefusal(input);
             if (refused != null)
             {
                 return refused;

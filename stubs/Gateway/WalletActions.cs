@@ -63,7 +63,7 @@ namespace Gateway
         /// </summary>
         private JObject CurrencyIncomeQuery(JObject input, string sessionKey)
         {
-            JObject refusal = TraderRefusal(input, sessionKey);
+            JObject refusal = TraderRefusal(input);
             if (refusal != null)
             {
                 return refusal;
@@ -108,7 +108,7 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioCurrencyAssetQuery(JObject input, string sessionKey)
         {
-            JObject refusal = TraderRefusal(input, sessionKey);
+            JObject refusal = TraderRefusal(input);
             if (refusal != null)
             {
                 return refusal;
@@ -125,7 +125,7 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioCurrencyQueryAccountAssets(JObject input, string sessionKey)
         {
-            JObject refusal = TraderRefusal(input, sessionKey);
+            JObject refusal = TraderRefusal(input);
             if (refusal != null)
             {
                 return refusal;
@@ -159,7 +159,7 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioTransactionsAccountCardQuery(JObject input, string sessionKey)
         {
-            JObject refusal = TraderRefusal(input, sessionKey);
+            JObject refusal = TraderRefusal(input);
             if (refusal != null)
             {
                 return refusal;
@@ -209,7 +209,7 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioCurrencyPurchase(JObject input, string sessionKey)
         {
-            JObject refusal = TraderRefusal(input, sessionKey);
+            JObject refusal = TraderRefusal(input);
             if (refusal != null)
             {
                 return refusal;
@@ -254,7 +254,7 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioCurrencyRedemption(JObject input, string sessionKey)
         {
-            JObject refusal = TraderRefusal(input, sessionKey);
+            JObject refusal = TraderRefusal(input);
             if (refusal != null)
             {
                 return refusal;
@@ -290,7 +290,7 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioQueryCurrencyPayState(JObject input, string sessionKey)
         {
-            JObject refusal = TraderRefusal(input, sessionKey);
+            JObject refusal = TraderRefusal(input);
             if (refusal != null)
             {
                 return refusal;
@@ -307,7 +307,7 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioCurrencyPayValidCodeSend(JObject input, string sessionKey)
         {
-            JObject refusal = TraderRefusal(input, sessionKey);
+            JObject refusal = TraderRefusal(input);
             if (refusal != null)
             {
                 return refusal;
@@ -329,7 +329,7 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioCurrencyTransactionsList(JObject input, string sessionKey)
         {
-            JObject refusal = TraderRefusal(input, sessionKey);
+            JObject refusal = TraderRefusal(input);
             if (refusal != null)
             {
                 return refusal;
@@ -389,7 +389,7 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioCurrencyFixedInvestmentQuery(JObject input, string sessionKey)
         {
-            JObject refusal = TraderRefusal(input, sessionKey);
+            JObject refusal = TraderRefusal(input);
             if (refusal != null)
             {
                 return refusal;
@@ -409,7 +409,7 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioCurrencyFixedInvestmentOpenInfoQuery(JObject input, string sessionKey)
         {
-            JObject refusal = TraderRefusal(input, sessionKey);
+            JObject refusal = TraderRefusal(input);
             if (refusal != null)
             {
                 return refusal;
@@ -455,7 +455,7 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioCurrencyFixedInvestmentOpen(JObject input, string sessionKey)
         {
-            JObject refusal = TraderRefusal(input, sessionKey) ?? WalletPlanRefusal(input);
+            JObject refusal = TraderRefusal(input) ?? WalletPlanRefusal(input);
             if (refusal != null)
             {
                 return refusal;
@@ -486,7 +486,7 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioCurrencyFixedInvestmentUpdate(JObject input, string sessionKey)
         {
-            JObject refusal = TraderRefusal(input, sessionKey) ?? WalletPlanRefusal(input);
+            JObject refusal = TraderRefusal(input) ?? WalletPlanRefusal(input);
             if (refusal != null)
             {
                 return refusal;
@@ -510,7 +510,7 @@ namespace Gateway
         /// </summary>
         private JObject QuarelioCurrencyFixedInvestmentStateUpdate(JObject input, string sessionKey)
         {
-            JObject refusal = TraderRefusal(input, sessionKey);
+            JObject refusal = TraderRefusal(input);
             if (refusal != null)
             {
                 return refusal;

@@ -73,7 +73,7 @@ namespace Android.App
         }
 
         // A finger at x,y on the view under it: the event goes to the window's root and down the tree as ViewGroup sends
-        // it. Nothing is laid out (every view is at 0,0 of its window), so the host names the view under the finger.
+        // it. Views have no places on the screen but a list's rows, so the host names the view under the finger.
         public static bool Touch(View under, MotionEventActions action, float x, float y)
         {
             ViewGroup.Touched = under;
