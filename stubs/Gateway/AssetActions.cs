@@ -121,22 +121,28 @@ namespace Gateway
         }
 
         /// <summary>
-        /// c1l: the customer's investment income per share (trade account and fund), per fund, per trade account and in all:
-        /// assets at the start (InvestIncomes), money put in and taken out, assets now (the shares at their fund's latest
-        /// value), income and its rate.
+        /// c1l: the customer's investment income from BeginDate to EndDate per share (trade account and fund), per fund, per
+        /// trade account and in all: the assets on BeginDate and on EndDate (the shares then at that day's net value), the
+        /// money put in and taken out by the confirmed trades after BeginDate up to EndDate, income and its rate.
         /// </summary>
         private JObject QuarelioQueryInvestIncomeCash(JObject input, string sessionKey)
         {
+            string begin = Day((string)input["BeginDate"]);
+            string end = Day((string)input["EndDate"]);
             List<double[]> sums = new List<double[]>();
             JArray detail = new JArray();
             foreach (JToken share in Mine["Shares"])
             {
-                JToken known = Mine["InvestIncomes"].FirstOrDefault(i => (string)i["TransactionsAccount"] == (string)share["TransactionAccount"]
-                    && (string)i["FundCode"] == (string)share["FundCode"]);
-                double end = AssetShareValue(share);
-                double[] sum = known == null
-                    ? new[] { end, 0, 0, end }
-                    : new[] { (double)known["BeginAssetsBalance"], (double)known["IncreaseCostSum"], (double)known["ReduceCostSum"], end };
+                double[] afterBegin = AssetTradesAfter(share, begin);
+                double[] afterEnd = AssetTradesAfter(share, end);
+                double shares = (double)share["CurrentShareBalance"];
+                double[] sum =
+                {
+                    (shares - afterBegin[0]) * NavOn((string)share["FundCode"], begin),
+                    afterBegin[1] - afterEnd[1],
+                    afterBegin[2] - afterEnd[2],
+                    (shares - afterEnd[0]) * NavOn((string)share["FundCode"], end)
+                };
                 sums.Add(sum);
                 JObject item = AssetIncome(sum);
                 item.AddFirst(new JProperty("FundCode", share["FundCode"]));
@@ -268,6 +274,57 @@ namespace Gateway
         private IEnumerable<JToken> NavIn(string fundCode, JObject input)
         {
             return Data["NavHistory"].Where(v => (string)v["FundCode"] == fundCode && InDates(input, (string)v["PriceDate"]));
+        }
+
+        /// <summary>
+        /// A fund's net value on a day (yyyyMMdd): the latest of its history up to that day, the first before its history;
+        /// a money-market fund's stays its NetValue (its history holds its income).
+        /// </summary>
+        private double NavOn(string fundCode, string day)
+        {
+            JToken fund = FindFund(fundCode);
+            if ((string)fund["IsMoneyFund"] == "1")
+            {
+                return double.Parse((string)fund["NetValue"], CultureInfo.InvariantCulture);
+            }
+            JToken[] values = Data["NavHistory"].Where(v => (string)v["FundCode"] == fundCode).ToArray();
+            return (double)(values.LastOrDefault(v => string.CompareOrdinal(Day((string)v["PriceDate"]), day) <= 0) ?? values[0])["NetValue"];
+        }
+
+        /// <summary>
+        /// A fund's latest net value in its history (a money-market fund's: its income per 10,000 and seven-day yield).
+        /// </summary>
+        private JToken LatestNav(string fundCode)
+        {
+            return Data["NavHistory"].Last(v => (string)v["FundCode"] == fundCode);
+        }
+
+        /// <summary>
+        /// What a share's confirmed trades after a day (yyyyMMdd) added in shares, put in and took out in money: a buy (paid
+        /// in money) its amount in shares at that day's net value, a redemption its shares at that value.
+        /// </summary>
+        private double[] AssetTradesAfter(JToken share, string day)
+        {
+            string fundCode = (string)share["FundCode"];
+            double[] sum = new double[3];
+            foreach (JToken trade in Mine["Applications"].Where(a => (string)a["ApplicationState"] == APPLICATION_CONFIRMED
+                && (string)a["TransactionsAccount"] == (string)share["TransactionAccount"] && (string)a["FundCode"] == fundCode
+                && string.CompareOrdinal(Day((string)a["TransactionDate"]), day) > 0))
+            {
+                double amount = (double)trade["ApplyAmount"];
+                double nav = NavOn(fundCode, Day((string)trade["TransactionDate"]));
+                if (IsAmount(trade))
+                {
+                    sum[0] += amount / nav;
+                    sum[1] += amount;
+                }
+                else if ((string)trade["TransactionsType"] == "003")
+                {
+                    sum[0] -= amount;
+                    sum[2] += amount * nav;
+                }
+            }
+            return sum;
         }
 
         /// <summary>

@@ -308,7 +308,7 @@ namespace Gateway
                 new JProperty("FundAccounts", new JArray(new JObject(new JProperty("Tacode", "04"), new JProperty("FundAccount", "04" + customerNo.PadLeft(10, '0'))))),
                 new JProperty("Wallet", new JObject(new JProperty("PayOpenAccount", "0001"), new JProperty("TotalIncome", 0))));
             foreach (string part in new[] { "TradeAccounts", "Shares", "Applications", "FixedInvestments", "Appointments", "RiskEvaluations",
-                "WalletIncomes", "WalletPlans", "AssetHistory", "InvestIncomes" })
+                "WalletIncomes", "WalletPlans", "AssetHistory" })
             {
                 customer[part] = new JArray();
             }

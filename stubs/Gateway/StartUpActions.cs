@@ -88,15 +88,25 @@ namespace Gateway
         }
 
         /// <summary>
-        /// c1n: every fund with its latest values; the money-market funds also with their income.
+        /// c1n: every fund with its latest values; a money-market fund's NetValue and TotalNetValue are its latest income
+        /// per 10,000 and seven-day yield (its history's latest), also given as its income.
         /// </summary>
         private JObject QuarelioQueryFundListInfo(JObject input, string sessionKey)
         {
-            JArray moneyFunds = new JArray(Data["Funds"]
-                .Where(f => (string)f["FundType"] == "201005")
-                .Select(f => Pick(f, "FundCode", "FundName", "NetValue", "TotalNetValue", "PriceDate", "IncomePerWan", "IncomeRatePerYear")));
+            JArray funds = (JArray)Data["Funds"].DeepClone();
+            JArray moneyFunds = new JArray();
+            foreach (JToken fund in funds.Where(f => (string)f["FundType"] == "201005"))
+            {
+                JToken latest = LatestNav((string)fund["FundCode"]);
+                fund["NetValue"] = (string)latest["NetValue"];
+                fund["TotalNetValue"] = (string)latest["TotalNetValue"] + "%";
+                JObject moneyFund = Pick(fund, "FundCode", "FundName", "NetValue", "TotalNetValue", "PriceDate");
+                moneyFund["IncomePerWan"] = fund["NetValue"].DeepClone();
+                moneyFund["IncomeRatePerYear"] = fund["TotalNetValue"].DeepClone();
+                moneyFunds.Add(moneyFund);
+            }
             return new JObject(
-                new JProperty("Detail", Data["Funds"].DeepClone()),
+                new JProperty("Detail", funds),
                 new JProperty("MoneyFundNetValueDetail", moneyFunds),
                 new JProperty("ShortTermFinancialFundNetValueDetail", new JArray()));
         }

@@ -77,7 +77,7 @@ namespace Gateway
                 Money(WalletSum(null, "UnPayIncome")),
                 Money((double)Mine["Wallet"]["TotalIncome"]),
                 Money(WalletSum(null, "CurrentShareBalance")),
-                ((string)WalletFund["IncomeRatePerYear"]).TrimEnd('%')
+                (string)LatestNav((string)Data["Wallet"]["FundCode"])["TotalNetValue"]
             };
             JArray detail = new JArray();
             for (int i = 0; i < values.Length; i++)

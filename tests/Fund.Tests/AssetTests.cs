@@ -23,9 +23,9 @@ namespace Fund.Tests
             Assert.Equal("16,022.00", Find<TextView>("fund").Text);
             Assert.Equal("5,000.00", Find<TextView>("currency").Text);
 
-            // The notice "fundcode&000003&0" is shown once the chart's animation has ended; its button opens the fund.
-            WaitFor(() => Find<LinearLayout>("bottom_view").ChildCount == 1);
-            ((ViewGroup)Find<LinearLayout>("bottom_view").GetChildAt(0)).GetChildAt(2).PerformClick();
+            // The notices are shown once the chart's animation has ended; the second's ("fundcode&000003&0") button opens the fund.
+            WaitFor(() => Find<LinearLayout>("bottom_view").ChildCount == 2);
+            ((ViewGroup)Find<LinearLayout>("bottom_view").GetChildAt(1)).GetChildAt(2).PerformClick();
             WaitFor(() => Texts().Contains("鑫盛成长混合") && Find<TextView>("fund_num") != null);
             Assert.Equal("000003", Find<TextView>("fund_num").Text);
         }
@@ -34,11 +34,11 @@ namespace Fund.Tests
         public void AssetDetailListsTheSharesAsTheyStandAndTheIncomePerFund()
         {
             LogIn();
-            Gateway.Data["Shares"].First(s => (string)s["FundCode"] == "000003")["CurrentShareBalance"] = 2000d;
+            Gateway.Data["Shares"].First(s => (string)s["FundCode"] == "000003")["CurrentShareBalance"] = 4000d;
             Menu("资产总览");
             Tap("my_asset_middle_btn");
             WaitFor(() => Texts().Contains("鑫盛成长混合(前)"));
-            Assert.Contains("3,668.00", Texts());
+            Assert.Contains("7,336.00", Texts());
             Assert.Contains("10,520.00", Texts());
             Assert.Contains("基金 (2)", Texts());
 
@@ -46,8 +46,8 @@ namespace Fund.Tests
             PopupView<TextView>("textView3").PerformClick();
             WaitFor(() => Texts().Contains("基金账户合计"));
             Assert.Equal("收益明细", Find<TextView>("tvtitle").Text);
-            Assert.Contains("520.00", Texts());
-            Assert.Contains("-1332.00", Texts());
+            Assert.Contains("30.00", Texts());
+            Assert.Contains("-13.04", Texts());
 
             // A period: its start picked (the picker offers a month ago), then back to the income of that period.
             Tap("dateLayout");
@@ -56,6 +56,17 @@ namespace Fund.Tests
             Tap("title_left_button");
             string period = DateTime.Now.AddMonths(-1).AddDays(-1).ToString("yyyy-MM-dd") + "~" + DateTime.Now.ToString("yyyy-MM-dd");
             WaitFor(() => Find<TextView>("select_date") != null && Find<TextView>("select_date").Text == period);
+
+            // From yesterday (the period from the day before): no trade since, each fund's income its shares' change in
+            // value, 000002 10,000 x (1.0520 - 1.0510) and 000003 4,000 x (1.8340 - 1.8450).
+            Tap("dateLayout");
+            Item("contentListView", 0);
+            PopupView<DatePicker>("picker").DateTime = DateTime.Today.AddDays(-1);
+            PopupView<Button>("btn_done").PerformClick();
+            Tap("title_left_button");
+            WaitFor(() => Texts().Contains("-44.00"));
+            Assert.Contains("10.00", Texts());
+            Assert.Contains("-34.00", Texts());
         }
 
         [Fact]
@@ -147,6 +158,17 @@ namespace Fund.Tests
             Assert.Contains("鑫盛稳健债券", Texts());
             Assert.Contains("鑫盛价值股票", Texts());
             Assert.Contains("全部基金", Texts());
+
+            // Logged in from the left menu, the home's notice "fundlist&000002,000004&1" opens them.
+            Tap("btn_user_top_login");
+            Type("editText_account", IdNo);
+            Type("editText_password", LoginPassword);
+            Tap("button_login");
+            Tap("delet_history");
+            WaitFor(() => Find<LinearLayout>("bottom_view") != null && Find<LinearLayout>("bottom_view").ChildCount == 2);
+            ((ViewGroup)Find<LinearLayout>("bottom_view").GetChildAt(0)).GetChildAt(2).PerformClick();
+            WaitFor(() => Find<ListView>("listView_recommand_fund") != null && Find<ListView>("listView_recommand_fund").ChildCount == 2);
+            Assert.Contains("鑫盛价值股票", Texts());
         }
 
         /// <summary>
