@@ -537,7 +537,6 @@ namespace weldavan.quarelio.fund.launcher
             }
             else if (view is SwitchButton)
             {
-                view.Draw(new Canvas());
                 sb.Append(AndroidHost.Background(view) == "detail_switch_1" ? " [on]" : " [off]");
             }
             else if (AndroidHost.Background(view) != null && (mark || AndroidHost.Background(view).StartsWith("picture")))

@@ -93,6 +93,18 @@ namespace Fund.Tests
         }
 
         /// <summary>
+        /// A finger's tap at x,y (the view's own pixels) through the window's view tree, as the launcher's `tap ID X Y`:
+        /// after the UI queue's due messages, so the frame asked for has drawn the view, as on a device.
+        /// </summary>
+        public void TapAt(string id, float x, float y)
+        {
+            WaitFor(() => Find<View>(id) != null);
+            AndroidHost.RunPending();
+            AndroidHost.Touch(Find<View>(id), MotionEventActions.Down, x, y);
+            AndroidHost.Touch(Find<View>(id), MotionEventActions.Up, x, y);
+        }
+
+        /// <summary>
         /// Typing as a person does: the field takes the focus (the one before loses it), then the text.
         /// </summary>
         public void Type(string id, string text)

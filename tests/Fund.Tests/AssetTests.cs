@@ -42,6 +42,14 @@ namespace Fund.Tests
             Assert.Contains("10,520.00", Texts());
             Assert.Contains("基金 (2)", Texts());
 
+            // The asset curve: its period picked by a tap on the bar under it, 一年 (the last of 一月, 三个月, 半年, 一年).
+            Tap("tvtitle");
+            PopupView<TextView>("textView2").PerformClick();
+            Func<int> points = () => Find<weldavan.quarelio.fund.android.ui.LineChart>("lineChart1").listItem.Count;
+            WaitFor(() => Texts().Contains("资产曲线") && points() == 9);
+            TapAt("process", 1050, 150);
+            WaitFor(() => points() == Gateway.Data["AssetHistory"].Count());
+
             Tap("tvtitle");
             PopupView<TextView>("textView3").PerformClick();
             WaitFor(() => Texts().Contains("基金账户合计"));
@@ -99,6 +107,10 @@ namespace Fund.Tests
             WaitFor(() => Texts().Contains("鑫盛成长混合"));
             Find<Button>("option2").PerformClick();
             WaitFor(() => Find<TextView>("fund_niminglei") != null && Find<TextView>("fund_niminglei").Text == "1.8340");
+
+            // 期间回报 of the period picked on the bar: 一年 (the third of 一月, 三个月, 一年, 成立以来).
+            TapAt("progress_chart", 710, 150);
+            WaitFor(() => Find<TextView>("fund_num") != null && Find<TextView>("fund_num").Text == "8.76%");
 
             Tap("button2");
             WaitFor(() => Texts().Contains("鑫盛成长混合型证券投资基金"));

@@ -229,6 +229,8 @@ namespace Android.App
             IsResumed = true;
             OnResume();
             ((FragmentManagerImpl)FragmentManager).ActivityResumed();
+            // In front again: the next frame draws what came into its window or was invalidated while it was behind.
+            Window.DecorView.Invalidate();
         }
 
         internal void PerformPause(bool userLeaving)

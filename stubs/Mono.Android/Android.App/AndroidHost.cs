@@ -19,6 +19,7 @@ namespace Android.App
         private static string appDataDir;
         private static ManifestInfo manifest;
         private static Action<Result, Intent> answer;
+        private static bool framePending;
 
         static AndroidHost()
         {
@@ -179,6 +180,7 @@ namespace Android.App
             StartedIntents.Clear();
             Outside = null;
             answer = null;
+            framePending = false;
             WindowManager.Views.Clear();
             var focused = View.FocusedView;
             if (focused != null)
@@ -186,6 +188,49 @@ namespace Android.App
                 focused.ClearFocus();
             }
             Looper.PrepareMainLooper();
+        }
+
+        // A device's next frame, asked for by a view invalidated or come into sight: posted once to the UI queue however
+        // often it is asked for, it draws each shown view not drawn since (Draw, on a Canvas that keeps no pixels) on the
+        // top activity and its dialogs, popups and overlays, so what the app's drawing works out is there for the next touch.
+        internal static void RequestFrame()
+        {
+            if (framePending)
+            {
+                return;
+            }
+            framePending = true;
+            Looper.PostToMain(() =>
+            {
+                framePending = false;
+                var roots = Dialogs.Select(d => d.Window.DecorView).Concat(Popups.Select(p => p.ContentView)).Concat(WindowManager.Views).ToList();
+                if (CurrentActivity != null)
+                {
+                    roots.Insert(0, CurrentActivity.Window.DecorView);
+                }
+                foreach (var root in roots)
+                {
+                    Draw(root, new Android.Graphics.Canvas());
+                }
+            }, 0);
+        }
+
+        private static void Draw(View view, Android.Graphics.Canvas canvas)
+        {
+            if (view.Visibility != ViewStates.Visible)
+            {
+                return;
+            }
+            if (view.Dirty)
+            {
+                view.Dirty = false;
+                view.Draw(canvas);
+            }
+            var group = view as ViewGroup;
+            for (int i = 0; group != null && i < group.ChildCount; i++)
+            {
+                Draw(group.GetChildAt(i), canvas);
+            }
         }
 
         internal static ManifestInfo Manifest

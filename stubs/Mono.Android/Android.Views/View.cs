@@ -49,6 +49,7 @@ namespace Android.Views
                 if (value)
                 {
                     Android.Widget.ListView.LayOutDeferred(this);
+                    Invalidate();
                 }
             }
         }
@@ -62,6 +63,9 @@ namespace Android.Views
         internal Color? BackgroundColor { get; private set; }
 
         internal Android.Views.Animations.Animation CurrentAnimation { get; private set; }
+
+        // Not drawn since it came into a window, was shown again or was invalidated: the next frame draws it.
+        internal bool Dirty { get; set; } = true;
 
         public Context Context { get; private set; }
 
@@ -77,6 +81,10 @@ namespace Android.Views
                 if (visibility == ViewStates.Gone && value == ViewStates.Visible)
                 {
                     Android.Widget.ListView.LayOutDeferred(this, true);
+                }
+                if (visibility != ViewStates.Visible && value == ViewStates.Visible)
+                {
+                    Invalidate();
                 }
                 visibility = value;
             }
@@ -467,8 +475,11 @@ namespace Android.Views
             }
         }
 
+        // As on a device: the view is drawn again on the next frame (AndroidHost.RequestFrame).
         public void Invalidate()
         {
+            Dirty = true;
+            Android.App.AndroidHost.RequestFrame();
         }
 
         public void InvalidateDrawable(Drawable drawable)

@@ -108,6 +108,7 @@ namespace Android.Views
             if (child.WindowToken != null)
             {
                 Android.Widget.ListView.LayOutDeferred(child);
+                child.Invalidate();
             }
         }
 
