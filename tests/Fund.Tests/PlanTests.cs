@@ -23,9 +23,10 @@ namespace Fund.Tests
         public void TodaysApplicationIsCancelledFromItsDetailWithTheTradePassword()
         {
             LogIn();
-            Open("28", new TradeRecordController.OtherParams());
+            ((ViewGroup)Cell("交易记录")).GetChildAt(0).PerformClick(); // the right menu's tile
             WaitFor(() => Texts().Contains("已受理"));
             Assert.Contains("鑫盛价值股票-申购", Texts());
+            Tap("title_left_button");
 
             Item("tradeRecordListView", 0);
             WaitFor(() => Find<TextView>("trade_record_detail_tradeCode") != null);

@@ -109,6 +109,7 @@ namespace weldavan.quarelio.fund.core.controller
 						if (item.FuncCode=="28") {
 							TradeRecordController.OtherParams param = new TradeRecordController.OtherParams();
 							param.EnterView="rightZoon";
+							param.Functioncode=item.FuncCode;
 							GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventType.SWITCH_FUNCTION_CONTROLLER, item.FuncCode,param));
 						}else if(item.FuncCode=="405")
 						{
