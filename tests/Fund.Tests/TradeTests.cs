@@ -119,6 +119,10 @@ namespace Fund.Tests
             WaitFor(() => Texts().Contains("10,000.00 份") && Texts().Contains("工商银行[1234]"));
             Type("input", "1000");
             Tap("btn");
+            EnterTradePassword("000000");
+            WaitFor(() => DialogMessage() == "请重新输入交易密码");
+            CloseDialog();
+            Tap("btn");
             EnterTradePassword();
             WaitFor(() => Texts().Contains("卖出结果") && Texts().Contains("申请已受理"));
 
@@ -161,6 +165,10 @@ namespace Fund.Tests
             Item("contentListView1", 5);
             WaitFor(() => Texts().Contains("转换") && Texts().Contains("鑫盛成长混合"));
             Type("input", "1000");
+            Tap("btn");
+            EnterTradePassword("000000");
+            WaitFor(() => DialogMessage() == "请重新输入交易密码");
+            CloseDialog();
             Tap("btn");
             EnterTradePassword();
             WaitFor(() => Texts().Contains("基金转换"));

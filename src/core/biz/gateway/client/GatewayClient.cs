@@ -13,7 +13,7 @@ namespace weldavan.quarelio.fund.core.biz.gateway.client
         private const string CONTENT_TYPE = "application/json; charset=utf-8";
 
         /// <summary>
-        /// 给没有会话 Key 和交易密码的请求加上当前会话 Key 和刚输入的交易密码 (只随输入后的第一批请求发出, 此后的查询不带它), POST 到网关, 读取响应.
+        /// 给没有会话 Key 的请求加上当前会话 Key, 给请求加上刚输入的交易密码 (只随输入后的第一批请求发出, 替换先前留在请求上的密码; 此后的查询不带它), POST 到网关, 读取响应.
         /// 网络失败时抛出 WebException.
         /// </summary>
         /// <param name="multiInput">请求</param>
@@ -54,7 +54,7 @@ namespace weldavan.quarelio.fund.core.biz.gateway.client
             {
                 input.Z_sessionKey = GlobalData.Instance.SessionKey;
             }
-            if (string.IsNullOrEmpty(input.Z_password))
+            if (!string.IsNullOrEmpty(GlobalData.Instance.Password))
             {
                 input.Z_password = GlobalData.Instance.Password;
             }
