@@ -147,6 +147,15 @@ namespace Fund.Tests
             Assert.Contains("鑫盛稳健债券", Texts());
             Assert.Contains("鑫盛价值股票", Texts());
             Assert.Contains("全部基金", Texts());
+
+            // logged in from the left menu, the customer's 全部基金 shows the markets
+            Tap("btn_user_top_login");
+            Type("editText_account", IdNo);
+            Type("editText_password", LoginPassword);
+            Tap("button_login");
+            Tap("delet_history");
+            Menu("全部基金");
+            WaitFor(() => TypeButton("股票") != null);
         }
 
         /// <summary>

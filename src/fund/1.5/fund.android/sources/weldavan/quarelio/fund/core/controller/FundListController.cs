@@ -182,6 +182,7 @@ namespace weldavan.quarelio.fund.core.controller
             UiData.ShouldShowRecommandFund = true;
             UiData.ShouldReset = true;
             base.Reset();
+            UiData.FundTypeList.Clear();
 
         }
 
