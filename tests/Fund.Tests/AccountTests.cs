@@ -132,6 +132,9 @@ namespace Fund.Tests
             Answer(DialogButtonType.Positive);
             WaitFor(() => Find<EditText>("editText_password") != null && !Gateway.Sessions.Values.Contains("100000001"));
             Assert.False(GlobalData.Instance.HasLogin);
+            Tap("title_left_button");
+            WaitFor(() => Find<EditText>("editText_password") == null);
+            Assert.Null(Find<Button>("quitlogin_button"));
         }
 
         private void OpenSettings()

@@ -857,6 +857,12 @@ namespace weldavan.quarelio.fund.android.ui
                     }
                 }
 
+                if (middleFragmentStack.Count == 0)
+                {
+                    // 下面没有界面 (退出登录或启动后的登录页): 只移除当前界面
+                    FragmentManager.BeginTransaction().Remove(childView as Fragment).Commit();
+                    return;
+                }
                 IBaseView prefragment = middleFragmentStack.Peek();
                 FragmentManager fragmentManager = FragmentManager;
                 FragmentTransaction transaction = fragmentManager.BeginTransaction();
@@ -905,6 +911,14 @@ namespace weldavan.quarelio.fund.android.ui
             {
                 ToggleRightZone(animated);
             }
+        }
+
+        /// <summary>
+        /// 退出登录: 中间区域的界面随控制器栈一起清空, 之后显示的登录页是唯一的界面
+        /// </summary>
+        public void ClearMiddleZone()
+        {
+            middleFragmentStack.Clear();
         }
 
         public void SetBlur(bool visible)

@@ -172,6 +172,7 @@ namespace weldavan.quarelio.fund.core.controller
             {
                 ControllerStack.Clear();
                 ControllerDict.Clear();
+                HomeView.ClearMiddleZone();
                 return;
             }
         }
