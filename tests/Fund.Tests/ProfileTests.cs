@@ -145,6 +145,17 @@ namespace Fund.Tests
             WaitFor(() => Find<RelativeLayout>("headPortraitLayout") != null);
             Tap("photoBtn");
             Assert.Equal(Intent.ActionPick, AndroidHost.StartedIntents.Last().Action);
+
+            // the gallery's pick and the crop's picture, saved as the avatar; a second pick saves it again
+            Intent pick = new Intent().SetData(Android.Net.Uri.Parse("file:///sdcard/avatar.png"));
+            WaitFor(() => AndroidHost.Outside != null);
+            AndroidHost.Return(Result.Ok, pick);
+            WaitFor(() => AndroidHost.Outside != null);
+            AndroidHost.Return(Result.Ok, new Intent().PutExtra("data", Android.Graphics.Bitmap.CreateBitmap(32, 32, Android.Graphics.Bitmap.Config.Argb8888)));
+            Tap("accountBtn");
+            Tap("photoBtn");
+            WaitFor(() => AndroidHost.Outside != null);
+            AndroidHost.Return(Result.Ok, pick);
         }
 
         [Fact]

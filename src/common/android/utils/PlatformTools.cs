@@ -53,7 +53,8 @@ namespace weldavan.android.common.utils
 
         public Stream ReadFile(string path)
         {
-            return File.OpenRead(path);
+            //读出内容即关闭文件: 如同 Android, 流未关闭时文件仍可被写入或替换 (Mono 拒绝写入仍被打开读取的文件)
+            return new MemoryStream(File.ReadAllBytes(path));
         }
 
         public void SaveFile(Stream stream, string path)
