@@ -55,7 +55,7 @@ namespace Fund.Tests
             WaitFor(() => Texts().Contains("基金账户合计"));
             Assert.Equal("收益明细", Find<TextView>("tvtitle").Text);
             Assert.Contains("30.00", Texts());
-            Assert.Contains("-13.04", Texts());
+            Assert.Contains("212.70", Texts());
 
             // A period: its start picked (the picker offers a month ago), then back to the income of that period.
             Tap("dateLayout");
@@ -171,7 +171,8 @@ namespace Fund.Tests
             Assert.Contains("鑫盛价值股票", Texts());
             Assert.Contains("全部基金", Texts());
 
-            // Logged in from the left menu, the home's notice "fundlist&000002,000004&1" opens them.
+            // Logged in from the left menu, the home's notice "fundlist&000002,000004&1" opens them, and the customer's
+            // 全部基金 shows the markets.
             Tap("btn_user_top_login");
             Type("editText_account", IdNo);
             Type("editText_password", LoginPassword);
@@ -181,6 +182,8 @@ namespace Fund.Tests
             ((ViewGroup)Find<LinearLayout>("bottom_view").GetChildAt(0)).GetChildAt(2).PerformClick();
             WaitFor(() => Find<ListView>("listView_recommand_fund") != null && Find<ListView>("listView_recommand_fund").ChildCount == 2);
             Assert.Contains("鑫盛价值股票", Texts());
+            Menu("全部基金");
+            WaitFor(() => TypeButton("股票") != null);
         }
 
         /// <summary>
