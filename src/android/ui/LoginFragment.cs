@@ -78,6 +78,17 @@ namespace weldavan.quarelio.fund.android.ui
             InnerRefreshUI();
         }
 
+        protected override void InnerShowUI(bool animated)
+        {
+            //退出登录后的登录页是唯一的界面: 如同首页, 下面的界面随已清空的控制器栈一起移去
+            if (Controller.LoginWorkMode == LoginController.WorkMode.ExitLogin && this.Owner != null)
+            {
+                this.Owner.ShowChildUI(this, 1, animated);
+                return;
+            }
+            base.InnerShowUI(animated);
+        }
+
         protected override void InnerRefreshUI()
         {
             if (loginTypeTextView == null)

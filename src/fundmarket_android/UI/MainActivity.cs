@@ -913,14 +913,6 @@ namespace weldavan.quarelio.fund.android.ui
             }
         }
 
-        /// <summary>
-        /// 退出登录: 中间区域的界面随控制器栈一起清空, 之后显示的登录页是唯一的界面
-        /// </summary>
-        public void ClearMiddleZone()
-        {
-            middleFragmentStack.Clear();
-        }
-
         public void SetBlur(bool visible)
         {
         }

@@ -94,8 +94,6 @@ namespace weldavan.quarelio.fund.core.controller
 
 		void ShowMiddleZone (bool animated);
 
-		void ClearMiddleZone ();
-
 		void CloseGloableKeyBoardBehaves ();
 
 		void FillTrackInfoNetworkData(weldavan.quarelio.fund.core.entity.TrackSubmitInfo info);

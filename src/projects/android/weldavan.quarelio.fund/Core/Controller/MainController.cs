@@ -172,7 +172,6 @@ namespace weldavan.quarelio.fund.core.controller
             {
                 ControllerStack.Clear();
                 ControllerDict.Clear();
-                HomeView.ClearMiddleZone();
                 return;
             }
         }
