@@ -178,9 +178,12 @@ namespace Gateway
             {
                 JObject batch = JObject.Parse(body);
                 JArray outputList = new JArray();
-                foreach (JObject input in batch["InputList"])
+                lock (this)
                 {
-                    outputList.Add(Dispatch(input, (string)batch["Z_sessionKey"]));
+                    foreach (JObject input in batch["InputList"])
+                    {
+                        outputList.Add(Dispatch(input, (string)batch["Z_sessionKey"]));
+                    }
                 }
                 answer = new JObject(
                     new JProperty("Code", SUCCESS),

@@ -45,9 +45,17 @@ namespace Fund.Tests
         {
             Gateway.Stop();
             AndroidHost.Reset();
-            if (Directory.Exists(dataDir))
+            // a gateway answer still on its way may save a file into the folder while it is deleted
+            for (int tries = 1; Directory.Exists(dataDir); tries++)
             {
-                Directory.Delete(dataDir, true);
+                try
+                {
+                    Directory.Delete(dataDir, true);
+                }
+                catch (IOException) when (tries < 10)
+                {
+                    System.Threading.Thread.Sleep(100);
+                }
             }
         }
 
@@ -83,7 +91,8 @@ namespace Fund.Tests
 
         public void WaitFor(Func<bool> done, int timeoutMs = 15000)
         {
-            Assert.True(AndroidHost.RunUntil(done, timeoutMs), "the screen did not get there");
+            // the gateway's data is read between its answers (GatewayServer.Answer holds the same lock)
+            Assert.True(AndroidHost.RunUntil(() => { lock (Gateway) { return done(); } }, timeoutMs), "the screen did not get there");
         }
 
         public void Tap(string id)
