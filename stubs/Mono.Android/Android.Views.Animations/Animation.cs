@@ -21,7 +21,7 @@ namespace Android.Views.Animations
 
         public event EventHandler<AnimationEndEventArgs> AnimationEnd;
 
-        // View.StartAnimation: nothing is drawn, so the animation ends on the next message of the UI queue.
+        // View.StartAnimation: no frames are drawn in between, so the animation ends on the next message of the UI queue.
         internal void StartOn(View view)
         {
             run++;

@@ -458,7 +458,7 @@ namespace Android.Views
             }
         }
 
-        // An animation ends on the next message of the UI queue: nothing is drawn, so nothing runs in between.
+        // An animation ends on the next message of the UI queue: no frames of it are drawn, so nothing runs in between.
         public void StartAnimation(Android.Views.Animations.Animation animation)
         {
             CurrentAnimation = animation;
