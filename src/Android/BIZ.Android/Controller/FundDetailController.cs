@@ -514,7 +514,7 @@ namespace weldavan.quarelio.fund.core.controller
 
                         if (this.QueryFundPerformanceListOutput.FundEndPerformanceDetail.Count != 0)
                         {
-                            this.UiData.NetValue = FundBiz.GetFormattedNumber(this.QueryFundHisNetValueOutput.Detail[this.QueryFundHisNetValueOutput.Detail.Count - 1].NetValue, 4);
+                            this.UiData.NetValue = this.QueryFundHisNetValueOutput.Detail.Count != 0 ? FundBiz.GetFormattedNumber(this.QueryFundHisNetValueOutput.Detail[this.QueryFundHisNetValueOutput.Detail.Count - 1].NetValue, 4) : this.CurrentNetValue;
 
                             this.UiData.Income = this.QueryFundPerformanceListOutput.FundEndPerformanceDetail[0].FundReturnRate;
                         }
