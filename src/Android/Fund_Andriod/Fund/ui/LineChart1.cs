@@ -68,7 +68,7 @@ namespace weldavan.quarelio.fund.android.ui {
                     if (listItem[i].Value > maxvalue) {
                         maxvalue = (float) listItem[i].Value;
                     }
-                    if (minvalue == 0) {
+                    if (i == 0 && minvalue == 0) {
                         minvalue = (float) listItem[i].Value;
                     }
                     if (listItem[i].Value < minvalue) {
@@ -100,7 +100,7 @@ namespace weldavan.quarelio.fund.android.ui {
         }
 
         private int measureWidth(int measureSpec) {
-            var result = 0;
+            var result = MeasureSpec.GetSize(measureSpec);
             var specMode = MeasureSpec.GetMode(measureSpec);
             var specSize = MeasureSpec.GetSize(measureSpec);
             if (specMode == MeasureSpecMode.Exactly) {
@@ -112,7 +112,7 @@ namespace weldavan.quarelio.fund.android.ui {
         }
 
         private int measureHeight(int measureSpec) {
-            var result = 0;
+            var result = MeasureSpec.GetSize(measureSpec);
             var specMode = MeasureSpec.GetMode(measureSpec);
             var specSize = MeasureSpec.GetSize(measureSpec);
             if (specMode == MeasureSpecMode.Exactly) {
