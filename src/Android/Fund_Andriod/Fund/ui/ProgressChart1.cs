@@ -51,25 +51,25 @@ namespace weldavan.quarelio.fund.android.ui {
         }
 
         private int measureWidth(int measureSpec) {
-            var result = 0;
+            var result = MeasureSpec.GetSize(measureSpec);
             var specMode = MeasureSpec.GetMode(measureSpec);
             var specSize = MeasureSpec.GetSize(measureSpec);
             if (specMode == MeasureSpecMode.Exactly) {
                 result = specSize;
             } else if (specMode == MeasureSpecMode.AtMost) {
-                result = Math.Min(result, specSize);
+                result = specSize;
             }
             return result;
         }
 
         private int measureHeight(int measureSpec) {
-            var result = 0;
+            var result = MeasureSpec.GetSize(measureSpec);
             var specMode = MeasureSpec.GetMode(measureSpec);
             var specSize = MeasureSpec.GetSize(measureSpec);
             if (specMode == MeasureSpecMode.Exactly) {
                 result = specSize;
             } else if (specMode == MeasureSpecMode.AtMost) {
-                result = Math.Min(result, specSize);
+                result = specSize;
             }
             return result;
         }
