@@ -285,7 +285,7 @@ namespace weldavan.quarelio.fund.core.controller
                 {
                     for (int i = Count; i < Count + 20; i++)
                     {
-                        UiData.ContentList.Add(new AccumulatedDetailController.Item(this.CurrencyTransactionOutput.Detail[i].TransactionsDate.Substring(0, 4) + "-" + this.CurrencyTransactionOutput.Detail[i].TransactionsDate.Substring(4, 2) + "-" + this.CurrencyTransactionOutput.Detail[i].TransactionsDate.Substring(6, 2), this.CurrencyTransactionOutput.Detail[i].Subamt));
+                        UiData.ContentList.Add(new AccumulatedDetailController.Item(this.CurrencyTransactionOutput.Detail[i].AcceptTime.Substring(0, 4) + "-" + this.CurrencyTransactionOutput.Detail[i].AcceptTime.Substring(4, 2) + "-" + this.CurrencyTransactionOutput.Detail[i].AcceptTime.Substring(6, 2), fundBiz.FormatEditDecimal(Double.Parse(this.CurrencyTransactionOutput.Detail[i].Subamt))));
                     }
                     Count = Count + 20;
                     Paging = true;
@@ -294,7 +294,7 @@ namespace weldavan.quarelio.fund.core.controller
                 {
                     for (int i = Count; i < CurrencyTransactionOutput.Detail.Count; i++)
                     {
-                        UiData.ContentList.Add(new AccumulatedDetailController.Item(this.CurrencyTransactionOutput.Detail[i].TransactionsDate.Substring(0, 4) + "-" + this.CurrencyTransactionOutput.Detail[i].TransactionsDate.Substring(4, 2) + "-" + this.CurrencyTransactionOutput.Detail[i].TransactionsDate.Substring(6, 2), this.CurrencyTransactionOutput.Detail[i].Subamt));
+                        UiData.ContentList.Add(new AccumulatedDetailController.Item(this.CurrencyTransactionOutput.Detail[i].AcceptTime.Substring(0, 4) + "-" + this.CurrencyTransactionOutput.Detail[i].AcceptTime.Substring(4, 2) + "-" + this.CurrencyTransactionOutput.Detail[i].AcceptTime.Substring(6, 2), fundBiz.FormatEditDecimal(Double.Parse(this.CurrencyTransactionOutput.Detail[i].Subamt))));
                     }
                     Count = CurrencyTransactionOutput.Detail.Count;
                     Paging = false;
