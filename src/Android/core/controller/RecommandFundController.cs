@@ -123,7 +123,7 @@ namespace weldavan.quarelio.fund.core.controller
 
         public void FundBuy(int index)
         {
-            string fundcode = this.UiData.FundCodeList[index];
+            string fundcode = this.UiData.RecommandFundList[index].FundCode;
             if (entity.GlobalData.Instance.SolteTorNotMoneyMap.ContainsKey(fundcode))
             {
                 if (entity.GlobalData.Instance.SolteTorNotMoneyMap[fundcode].SupportPurchase != "1")
@@ -151,7 +151,7 @@ namespace weldavan.quarelio.fund.core.controller
 
         public void FundDetail(int index)
         {
-            string fundcode = this.UiData.FundCodeList[index];
+            string fundcode = this.UiData.RecommandFundList[index].FundCode;
             FundDetailController.OtherParams otherParams = new FundDetailController.OtherParams();
 
             foreach (var fund in entity.GlobalData.Instance.QuarelioHomeFundList.Detail)
