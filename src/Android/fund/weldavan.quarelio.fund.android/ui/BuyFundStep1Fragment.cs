@@ -580,13 +580,13 @@ namespace weldavan.quarelio.fund.android.ui
                 }
 
               var y =position;
-              var next = cellList[position+1];
+              var next = position + 1 < cellList.Count ? cellList[position+1] : null;
               if (y < 0 || (mLocationPosition != -1 && mLocationPosition == y)) //mLocationPosition表示当前header的position,相同时候，表示listview回到顶部
               {
                   return PINNED_HEADER_GONE;
               }
 
-                if (now.Style == next.Style && now.Style == 0)
+                if (next != null && now.Style == next.Style && now.Style == 0)
               {
                     return PINNED_HEADER_PUSHED_UP;
               }
