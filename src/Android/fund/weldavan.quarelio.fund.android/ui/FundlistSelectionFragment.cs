@@ -35,7 +35,9 @@ namespace weldavan.quarelio.fund.android.ui
 
         public void  Refresh(int row)
         {
-            View v = draglistview.GetChildAt(row);//对应的Item视图，row是要更新Item的索引
+            View v = draglistview.GetChildAt(row - draglistview.FirstVisiblePosition);//对应的Item视图，row是要更新Item的索引
+            if (v == null)
+                return;
             ImageView circleImg =(ImageView) v.FindViewById(Resource.Id.selection_image);  
             if (UiData.CellList[row].Visible)
             {
