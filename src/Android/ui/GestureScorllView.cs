@@ -24,6 +24,7 @@ namespace weldavan.quarelio.fund.android.ui
                     return base.OnTouchEvent(e);
 
                 case MotionEventActions.Up:
+                case MotionEventActions.Cancel:
                     Viewcontroller.EnableGesture();
                     return base.OnTouchEvent(e);
             }
