@@ -4,6 +4,7 @@ using Android.Widget;
 using weldavan.quarelio.fund.core.entity;
 using Android.Content;
 using Android.Graphics;
+using Android.Content.Res;
 using Android.Views;
 namespace weldavan.quarelio.fund.android.ui
 {
@@ -105,6 +106,7 @@ namespace weldavan.quarelio.fund.android.ui
                         convertView = inflater.Inflate(Resource.Layout.TextListItemHeader, null);
                     }
                     holder.Name = convertView.FindViewById<TextView>(Resource.Id.type);
+                    holder.DefaultTextColors = holder.Name.TextColors;
                     convertView.Tag = holder;
                 }
                 else
@@ -131,6 +133,7 @@ namespace weldavan.quarelio.fund.android.ui
                 if (item.ItemType == 0)
                 {
                     convertView.SetBackgroundResource(Resource.Drawable.selector);
+                    holder.Name.SetTextColor(holder.DefaultTextColors);
                 }
                 else if(item.ItemType!=4)
                 {      
@@ -150,6 +153,7 @@ namespace weldavan.quarelio.fund.android.ui
             {
                 public TextView Name { get; set; }
                 public ImageView BankLogo { get; set; }
+                public ColorStateList DefaultTextColors { get; set; }
             }
         }
 
