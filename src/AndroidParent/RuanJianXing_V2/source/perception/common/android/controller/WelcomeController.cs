@@ -491,6 +491,7 @@ namespace weldavan.quarelio.fund.core.controller
                     if (item.BaseInfoId == "0004")
                     {
                         GlobalData.Instance.IsNewWay = item.BaseInfoName;
+                        break;
                     }
                     else
                     {
