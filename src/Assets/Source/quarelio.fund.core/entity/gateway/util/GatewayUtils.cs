@@ -41,12 +41,13 @@ namespace weldavan.quarelio.fund.core.entity.gateway.util
             {
                 return tempStr;
             }
-            int inputLen = inputStr.Length;
+            byte[] inputBuf = Encoding.UTF8.GetBytes(inputStr);
+            int inputLen = inputBuf.Length;
             if (inputLen >= readIndex + len) {
-                tempStr = inputStr.Substring(readIndex, len);
+                tempStr = Encoding.UTF8.GetString(inputBuf, readIndex, len);
                 tempStr = tempStr.Trim();
             } else if (inputLen > readIndex) {
-                tempStr = inputStr.Substring(readIndex);
+                tempStr = Encoding.UTF8.GetString(inputBuf, readIndex, inputLen - readIndex);
             }
             //更新索引值
             readIndex = readIndex+len;
@@ -281,8 +282,12 @@ namespace weldavan.quarelio.fund.core.entity.gateway.util
 	    /// <param name="decimalLen">精度小数点后保留位数</param>
 	    /// <returns></returns>
 	    public static String BuildString(double inputValue, int len, int decimalLen) {
-		    int intVal = (int)Math.Round(inputValue * GetPower(decimalLen), 6);
-		    return BuildString(intVal, len);
+		    long longVal = (long)Math.Round(inputValue * GetPower(decimalLen), 6);
+		    String intStr = string.Empty + longVal;
+		    if (intStr.Length > len) {
+		        return intStr.Substring(intStr.Length - len);
+		    }
+		    return GetZeroString(len - intStr.Length) + intStr;
 	    }
 
 	    /// <summary>
