@@ -200,7 +200,7 @@ namespace weldavan.quarelio.fund.android.ui
                         if(e.KeyCode.Equals(Keycode.Enter)) {
                             InputMethodManager manager = InputMethodManager.FromContext(ViewController.Activity);
                             manager.HideSoftInputFromWindow(parent.WindowToken, HideSoftInputFlags.None);
-                        } else if (e.KeyCode.Equals(Keycode.Del) ) {
+                        } else if (e.KeyCode.Equals(Keycode.Del) && e.Event.Action == KeyEventActions.Down) {
                             if (cell.Input.Text.Length > 0) {
                                 cell.Input.Text = cell.Input.Text.Substring(0, cell.Input.Text.Length - 1);
                                 cell.Input.SetSelection(cell.Input.Text.Length);
