@@ -150,9 +150,12 @@ namespace weldavan.quarelio.fund.android.ui
                         }
                     }
 
+                    if (isRecored && state == RefreshListView.REFRESHING)
+                    {
+                        SmoothScrollToPosition(0);
+                    }
                     isRecored = false;
                     isBack = false;
-                    SmoothScrollToPosition(0);
 
 
                     break;
