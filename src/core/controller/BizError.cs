@@ -7,8 +7,7 @@ namespace weldavan.quarelio.fund.core.controller
     /// </summary>
     public static class BizError
     {
-        // 网关业务拒绝 (如手势密码错误); 网络不通为 CommandError.NetError.
-        // LoginController.LoginWithGestureCallBack 以它计手势错误次数, 其余提示网络不给力.
-        public const CommandError NETERROR = CommandError.ServerError;
+        // 网络不通. LoginController.LoginWithGestureCallBack 以网关业务拒绝 (如手势密码错误) 计手势错误次数, 网络不通提示网络不给力.
+        public const CommandError NETERROR = CommandError.NetError;
     }
 }

@@ -373,6 +373,7 @@ namespace weldavan.quarelio.fund.core.controller
                             if (item.BaseInfoId == "0004")
                             {
                                 GlobalData.Instance.IsNewWay = item.BaseInfoName;
+                                break;
                             }
                             else
                             {
@@ -684,7 +685,7 @@ namespace weldavan.quarelio.fund.core.controller
         {
             if (!CheckCommand(command, false)) //没有密码错误业务处理
             {
-                if (command.ErrorReason == BizError.NETERROR)
+                if (command.ErrorReason != BizError.NETERROR)
                 {
                     gestureLoginRemainCount--;
                     if (gestureLoginRemainCount > 0)
