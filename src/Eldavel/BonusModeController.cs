@@ -187,7 +187,7 @@ namespace weldavan.quarelio.fund.core.controller {
         private void PrepareUiData() {
             UiData.Clear();
 
-            if (this.FundModeQueryOutput.Detail.Count > 0) {
+            if (this.FundModeQueryOutput != null && this.FundModeQueryOutput.Detail.Count > 0) {
                 HashSet<String> fundGroupSet = new HashSet<String>();
                 foreach (ICFundBonusModeQueryOutputDetail detail in this.FundModeQueryOutput.Detail) {
                     if (fundGroupSet.Contains(detail.FundGroup)) {
@@ -252,9 +252,8 @@ namespace weldavan.quarelio.fund.core.controller {
             bonusSetData.Clear();
             foreach (ICFundBonusModeQueryOutputDetail detail in this.FundModeQueryOutput.Detail) {
                 if (detail.AllowModity == "1") {
-                    detail.BonusType = "B";
                     detail.BonusTypeName = "现金分红";
-                    this.bonusSetData.Add(detail.FundCode, detail.FundCode + ":" + detail.ShareType + ":" + detail.BonusType);
+                    this.bonusSetData.Add(detail.FundCode, detail.FundCode + ":" + detail.ShareType + ":" + "B");
                 }
             }
             this.PrepareUiData();
@@ -266,9 +265,8 @@ namespace weldavan.quarelio.fund.core.controller {
 
             foreach (ICFundBonusModeQueryOutputDetail detail in this.FundModeQueryOutput.Detail) {
                 if (detail.AllowModity == "1") {
-                    detail.BonusType = "S";
                     detail.BonusTypeName = "红利再投";
-                    this.bonusSetData.Add(detail.FundCode, detail.FundCode + ":" + detail.ShareType + ":" + detail.BonusType);
+                    this.bonusSetData.Add(detail.FundCode, detail.FundCode + ":" + detail.ShareType + ":" + "S");
                 }
             }
 
