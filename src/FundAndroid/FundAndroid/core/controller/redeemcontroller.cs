@@ -363,6 +363,10 @@ namespace weldavan.quarelio.fund.core.controller
             {
                 FundSelect();
             }
+            else if (String.IsNullOrEmpty(FundRedeemInput.TransactionsAccount))
+            {
+                PrepareUiData();
+            }
             else
             {
                 // 获取赎回至信息
