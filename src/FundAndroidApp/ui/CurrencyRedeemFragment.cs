@@ -285,7 +285,7 @@ namespace weldavan.quarelio.fund.android.ui
 				}
 				if (beforeEdit.StartsWith("0") && beforeEdit.Length >= 2 && !beforeEdit.StartsWith("0."))
 				{
-					e.Editable.Delete(1, 2);
+					e.Editable.Delete(0, 1);
 					return;
 				}
 				if (beforeEdit.IndexOf(".") > 0)
