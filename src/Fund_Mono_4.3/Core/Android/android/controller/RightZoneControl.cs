@@ -60,7 +60,7 @@ namespace weldavan.quarelio.fund.core.controller
 				this.PrepareUiData();
 			}else if(arg.EventType==GlobalEventType.USER_LOGOUT){
 				IsLongpressed=false;
-				this.HomeView.HiddenDelete();
+				if(this.HomeView!=null) this.HomeView.HiddenDelete();
 				this.PrepareUiData();
 			}
 		}
