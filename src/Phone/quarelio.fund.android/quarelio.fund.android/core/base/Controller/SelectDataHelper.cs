@@ -446,7 +446,7 @@ namespace weldavan.quarelio.fund.core.controller
                 && rowIndex >= 0 && rowIndex < itemList[groupIndex][sessionIndex].Count)
             {
                 object o = itemList[groupIndex][sessionIndex][rowIndex];
-                if (objType == null)
+                if (objType == null || objType != o.GetType())
                 {
                     objType = o.GetType();
                 }
@@ -456,12 +456,12 @@ namespace weldavan.quarelio.fund.core.controller
                 string value = string.Empty;
                 if (namePropertyInfo != null)
                 {
-                    name = namePropertyInfo.GetValue(o, null).ToString();
+                    name = Convert.ToString(namePropertyInfo.GetValue(o, null));
                 }
 
                 if (valuePropertyInfo != null) 
                 {
-                    value = valuePropertyInfo.GetValue(o, null).ToString();
+                    value = Convert.ToString(valuePropertyInfo.GetValue(o, null));
                 }
 
                 return new NameValueEx(string.Empty, name, value);
@@ -573,12 +573,12 @@ namespace weldavan.quarelio.fund.core.controller
                 string value = string.Empty;
                 if (namePropertyInfo != null)
                 {
-                    name = namePropertyInfo.GetValue(o, null).ToString();
+                    name = Convert.ToString(namePropertyInfo.GetValue(o, null));
                 }
 
                 if (valuePropertyInfo != null)
                 {
-                    value = valuePropertyInfo.GetValue(o, null).ToString();
+                    value = Convert.ToString(valuePropertyInfo.GetValue(o, null));
                 }
 
                 return new NameValueEx(string.Empty, name, value);
