@@ -222,8 +222,10 @@ namespace weldavan.quarelio.fund.core.utils
                 }
 
 
+                int top = yy1;
                 if (maxMenuHeight <= yy1)
                 {
+                    top = yy1 + 10;
                     
                     startTop = yy1+10;
                     
@@ -235,9 +237,9 @@ namespace weldavan.quarelio.fund.core.utils
                 }
 
 
-                layoutList.Add(new Rectangle(xx1 + 10, startTop, rectVm.Width, rectVm.Height));
+                layoutList.Add(new Rectangle(xx1 + 10, top, rectVm.Width, rectVm.Height));
 
-                vm.CalcLocation = new Point(xx1 + 10, startTop);
+                vm.CalcLocation = new Point(xx1 + 10, top);
 
                 rectVm.Location = new Point(xx1, yy1);
 
@@ -268,12 +270,13 @@ namespace weldavan.quarelio.fund.core.utils
         {
             bool result = false;
             Point start = new Point(0, 0);
+            float layoutWidth = System.Math.Max(width, menu.Size.Width + menu.LeftMargin + menu.RightMargin);
             while (!result)
             {
-                start = FindNextPoint(width, menu, start.X, start.Y, layoutList);
+                start = FindNextPoint(layoutWidth, menu, start.X, start.Y, layoutList);
 
                 Rectangle rect = new Rectangle(start, menu.Size);
-                result = CanLayoutRect(width, rect, layoutList);
+                result = CanLayoutRect(layoutWidth, rect, layoutList);
 
                 if (result == true)
                 {
@@ -281,7 +284,7 @@ namespace weldavan.quarelio.fund.core.utils
                                                         start.Y - menu.TopMargin,
                                                         menu.Size.Width + menu.LeftMargin + menu.RightMargin,
                                                         menu.Size.Height + menu.TopMargin + menu.BottomMargin);
-                    result = CanLayoutMaxRect(width, marginRect, layoutList);
+                    result = CanLayoutMaxRect(layoutWidth, marginRect, layoutList);
 
                     if (result == true)
                     {
