@@ -192,6 +192,8 @@ namespace weldavan.quarelio.fund.core.controller
 
         private System.Timers.Timer startTimer = new System.Timers.Timer();
 
+        private bool timerHandlerAdded;
+
         public bool running = true;
 
         public IncomeQueryController()
@@ -352,6 +354,9 @@ namespace weldavan.quarelio.fund.core.controller
             running = true;
             startTimer.AutoReset = true;
             startTimer.Interval = 50;
+            bool addHandler = !timerHandlerAdded;
+            timerHandlerAdded = true;
+            if (addHandler)
             startTimer.Elapsed += delegate
             {
                 ((IBaseView)HomeView).RunInMainThread(() =>
