@@ -1081,7 +1081,7 @@ namespace weldavan.quarelio.fund.android.ui
 			};
 			detailtvoption3.Click += delegate {
 
-				if (UiData.segmentType == 0) {
+				if (UiData.segmentType == 1) {
 					if (UiData.Option3Type == 0) {
 						UiData.Option3Type = 1;
 
