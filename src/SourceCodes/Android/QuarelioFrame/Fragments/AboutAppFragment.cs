@@ -96,7 +96,7 @@ namespace weldavan.quarelio.fund.android.ui
                 textView1.Text=UiData.MenuList[position].Title;
                 return convertView;            
             }
-            public override int Count{get{return UiData.MenuList.Count-1;}}
+            public override int Count{get{return UiData.MenuList.Count;}}
         }
 
 
