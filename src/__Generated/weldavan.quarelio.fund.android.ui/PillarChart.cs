@@ -80,7 +80,7 @@ namespace weldavan.quarelio.fund.android.ui
                         maxvalue = 1;
                         intervel = 1;
                         average = intervel / 4 + intervel / 8;
-                        averageWidth = (width - 2 * padding) / (listItem.Count - 1);
+                        averageWidth = (width - 2 * padding) / Math.Max(listItem.Count - 1, 1);
                         averageHeight = (height - header - footer) / 5;
                         averageHeightforOne = averageHeight / average;
                     }
@@ -88,7 +88,7 @@ namespace weldavan.quarelio.fund.android.ui
                     {
                         intervel = maxvalue;
                         averageHeight = height - header - footer;
-                        averageWidth = (width - 2 * padding) / (listItem.Count - 1);
+                        averageWidth = (width - 2 * padding) / Math.Max(listItem.Count - 1, 1);
                         averageHeightforOne = (height - header - footer) / (maxvalue + intervel / 5);
                     }
                 }
@@ -103,7 +103,7 @@ namespace weldavan.quarelio.fund.android.ui
                         intervel = 1;
                     }
                     average = intervel / 4 + intervel / 8;
-                    averageWidth = (width - 2 * padding) / (listItem.Count - 1);
+                    averageWidth = (width - 2 * padding) / Math.Max(listItem.Count - 1, 1);
                     averageHeight = (height - header - footer) / 5;
                     averageHeightforOne = averageHeight / average;
                 }
