@@ -15,6 +15,7 @@ namespace weldavan.quarelio.fund.core.controller
 	public class MyAssetDetailController : BaseChildController<IMyAssetDetailView>
 	{
         private Timer startTimer;
+        private DateTime? selectedBeginDate;
         public bool running = true;
         public string OldView = string.Empty; //回退需要
         public string EnterView = string.Empty;//进入此页面需要
@@ -1005,6 +1006,7 @@ namespace weldavan.quarelio.fund.core.controller
 
                 //抹掉前天数据,从前一天数据作为3个月的初始值，但是实际只从3个月的第二天开始查询
                 startTime = DateTime.Now.AddMonths(-3);
+                FrontDayData = 0.0;
                 foreach (ICQueryIncomeChangeListOutputDetail i in UiData.QueryIncomeChangeListOutput.Detail)
                 {
                     if (i.IncomeDate.ToString(datestyle) == startTime.AddDays(-1).ToString(datestyle))
@@ -1024,6 +1026,7 @@ namespace weldavan.quarelio.fund.core.controller
                 startTime = DateTime.Now.AddMonths(-6);
 
                 //抹掉前天数据,从前一天数据作为6个月的初始值，但是实际只从6个月的第二天开始查询
+                FrontDayData = 0.0;
                 foreach (ICQueryIncomeChangeListOutputDetail i in UiData.QueryIncomeChangeListOutput.Detail)
                 {
                     if (i.IncomeDate.ToString(datestyle) == startTime.AddDays(-1).ToString(datestyle))
@@ -1042,6 +1045,7 @@ namespace weldavan.quarelio.fund.core.controller
                 }
                 startTime = DateTime.Now.AddYears(-1);
                 //抹掉前天数据,从前一天数据作为1年的初始值，但是实际只从1年的第二天开始查询
+                FrontDayData = 0.0;
                 foreach (ICQueryIncomeChangeListOutputDetail i in UiData.QueryIncomeChangeListOutput.Detail)
                 {
                     if (i.IncomeDate.ToString(datestyle) == startTime.AddDays(-1).ToString(datestyle))
@@ -1075,7 +1079,7 @@ namespace weldavan.quarelio.fund.core.controller
         public void Select()
         {
             SimpleDateSelectController dateSelectController = SimpleDateSelectController.CreateNewInstance("时间选择");
-            dateSelectController.StartTime = UiData.QueryInvestIncomeCashInput.BeginDate;
+            dateSelectController.StartTime = selectedBeginDate ?? UiData.QueryInvestIncomeCashInput.BeginDate;
             dateSelectController.EndTime = UiData.QueryInvestIncomeCashInput.EndDate;
             dateSelectController.Notify += delegate(ControllerBase sender, ControllerNotifyArgs e)
             {
@@ -1088,12 +1092,13 @@ namespace weldavan.quarelio.fund.core.controller
                         return;
                     }
                     //判断时间是否没修改,没有修改直接关闭时间控制器,否则情况列表数据并重新查询
-                    if (UiData.QueryInvestIncomeCashInput.BeginDate.ToString("yyyyMMdd") == s.StartTime.ToString("yyyyMMdd") && UiData.QueryInvestIncomeCashInput.EndDate.ToString("yyyyMMdd") == s.EndTime.ToString("yyyyMMdd"))
+                    if ((selectedBeginDate ?? UiData.QueryInvestIncomeCashInput.BeginDate).ToString("yyyyMMdd") == s.StartTime.ToString("yyyyMMdd") && UiData.QueryInvestIncomeCashInput.EndDate.ToString("yyyyMMdd") == s.EndTime.ToString("yyyyMMdd"))
                     {
                         //不进行任何操作
                     }
                     else
                     {
+                        selectedBeginDate = s.StartTime;
                         UiData.QueryInvestIncomeCashInput.BeginDate = s.StartTime.AddDays(-1);
                         UiData.QueryInvestIncomeCashInput.EndDate =s.EndTime;
                         UiData.IsqueryIncome = 1;
