@@ -12,7 +12,13 @@ namespace weldavan.quarelio.fund.android.ui
             var intent = new Intent();
             intent.SetAction("android.intent.action.VIEW");
             intent.SetData(Android.Net.Uri.Parse("market://details?id=cn.com.quarelio.fund.acts"));
-            StartActivity(intent);
+            try
+            {
+                StartActivity(intent);
+            }
+            catch (ActivityNotFoundException)
+            {
+            }
         }
     }
 }

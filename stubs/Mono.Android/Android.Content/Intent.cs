@@ -199,4 +199,8 @@ namespace Android.Content
 
         void Dismiss();
     }
+
+    public class ActivityNotFoundException : Java.Lang.Exception
+    {
+    }
 }
