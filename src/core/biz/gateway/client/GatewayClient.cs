@@ -58,6 +58,10 @@ namespace weldavan.quarelio.fund.core.biz.gateway.client
             {
                 input.Z_password = GlobalData.Instance.Password;
             }
+            else
+            {
+                input.Z_password = null;
+            }
         }
     }
 }
