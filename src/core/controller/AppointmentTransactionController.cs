@@ -2208,7 +2208,14 @@ namespace weldavan.quarelio.fund.core.controller
                 cmd.CommandList.Add(cmd1);
 
                 ICFundSmartTransactionsConditionValueQueryCommand cmd3 = this.fundBiz.GetFundSmartTransactionsConditionValueQueryCommand(this, null, "009", string.Empty, string.Empty);
+                cmd3.Identity = 0;
                 cmd.CommandList.Add(cmd3);
+                ICFundSmartTransactionsConditionValueQueryCommand cmd4 = this.fundBiz.GetFundSmartTransactionsConditionValueQueryCommand(this, null, "010", string.Empty, string.Empty);
+                cmd4.Identity = 1;
+                cmd.CommandList.Add(cmd4);
+                ICFundSmartTransactionsConditionValueQueryCommand cmd5 = this.fundBiz.GetFundSmartTransactionsConditionValueQueryCommand(this, null, "011", string.Empty, string.Empty);
+                cmd5.Identity = 2;
+                cmd.CommandList.Add(cmd5);
 
             }
             else if (viewIndex == 2)
@@ -2243,7 +2250,17 @@ namespace weldavan.quarelio.fund.core.controller
                 if (cmd is ICFundSmartTransactionsConditionValueQueryCommand)
                 {
                     ICFundSmartTransactionsConditionValueQueryCommand scmd = (ICFundSmartTransactionsConditionValueQueryCommand)cmd;
-                    FundSmartTransactionsConditionValueQueryOutput = scmd.Output;
+                    if (scmd.Identity == 0 || FundSmartTransactionsConditionValueQueryOutput == null)
+                    {
+                        FundSmartTransactionsConditionValueQueryOutput = scmd.Output;
+                    }
+                    else
+                    {
+                        foreach (ICFundSmartTransactionsConditionValueQueryOutputDetail detail in scmd.Output.Detail)
+                        {
+                            FundSmartTransactionsConditionValueQueryOutput.Detail.Add(detail);
+                        }
+                    }
                 }
                 else if (cmd is ICFundAppointmentTradeQueryCommand)
                 {
