@@ -341,6 +341,7 @@ namespace weldavan.quarelio.fund.core.controller
                 ((IFixInvestStep2View)viewList[VIEW_STEP1]).HiddenOption();
             }
             UiData.IsCreate = false;
+            UiData.buyInfoOutput = null;
             UiData.ModifyIndex = tag;
             SetDefaultTradeData(UiData.ModifyIndex);
             if (viewList.Count < 3)
@@ -682,6 +683,7 @@ namespace weldavan.quarelio.fund.core.controller
 
             fundList = new List<string>();
 
+            if (output != null)
             foreach (ICQuerySpecialFundListOutputDetail detail in output.Detail)
             {
                 foreach (var item in GlobalData.Instance.QuarelioHomeFundList.Detail)
@@ -1586,6 +1588,10 @@ namespace weldavan.quarelio.fund.core.controller
                 haveSameName = false;
                 i++;
                 name = tradeName + ("" + i).Substring(1);
+                if (UiData.FundFixedInvestmentQueryOutput == null)
+                {
+                    break;
+                }
                 foreach (ICFundFixedInvestmentQueryOutputDetail detail in UiData.FundFixedInvestmentQueryOutput.Detail)
                 {
                     if (name.Equals(detail.ProjectName))
