@@ -192,6 +192,7 @@ namespace weldavan.quarelio.fund.core.controller
             UiData.NowPage = 0;
             UiData.SelectValue = 0;
             anwserList = new List<int>();
+            UiData.Clear();
             questionNo = string.Empty;
             questionValue = string.Empty;
         }
@@ -200,7 +201,10 @@ namespace weldavan.quarelio.fund.core.controller
         public override void OnViewAppear(IBaseView view)
         {
             base.OnViewAppear(view);
-            QueryRiskTestQuestion();
+            if (UiData.QuestionList.Count == 0)
+            {
+                QueryRiskTestQuestion();
+            }
         }
 
         private void InitUserRiskLevel(int level)
