@@ -380,7 +380,7 @@ namespace weldavan.quarelio.fund.core.controller
             if (this.QueryCustomerInfoOutput != null)
             {//已开账户数据取出来
                 ICQuarelioQueryCustomerInfoOutputDetail customDetail = this.QueryCustomerInfoOutput.Detail[0];
-                this.UIData.AccountTypeName = customDetail.IdType;
+                this.UIData.AccountTypeName = this.GetIdType(customDetail.IdType);
                 this.UIData.UserName = customDetail.Name;
                 this.UIData.BankCardNum = string.Empty;
                 this.UIData.PhoneNum = string.Empty;
@@ -867,9 +867,10 @@ namespace weldavan.quarelio.fund.core.controller
             {
                 if (!string.IsNullOrEmpty(UIData.AccountCredentialsNum))
                 {
-                    if (UIData.AccountCredentialsNum.Length == 15)//15位
+                    string idNo = UIData.AccountCredentialsNum.Replace(" ", string.Empty);
+                    if (idNo.Length == 15)//15位
                     {
-                        string temp = "19" + UIData.AccountCredentialsNum.Substring(6, 2);
+                        string temp = "19" + idNo.Substring(6, 2);
                         int year = int.Parse(temp);
                         if (DateTime.Now.Year - year > 46)
                         {
@@ -877,9 +878,9 @@ namespace weldavan.quarelio.fund.core.controller
                         }
                         return false;
                     }
-                    else if (UIData.AccountCredentialsNum.Length == 18)//18 位
+                    else if (idNo.Length == 18)//18 位
                     {
-                        string temp = UIData.AccountCredentialsNum.Substring(6, 4);
+                        string temp = idNo.Substring(6, 4);
                         int year = int.Parse(temp);
                         if (DateTime.Now.Year - year > 46)
                         {
