@@ -618,6 +618,13 @@ namespace weldavan.quarelio.fund.core.controller
                     }
                     else
                     {
+                        foreach (ICFundTransactionsAccountDetail accountDetail in todayappCommand.Output.TransactionsAccountDetail)
+                        {
+                            if (!UiData.AccountMap.ContainsKey(accountDetail.TransactionsAccount))
+                            {
+                                UiData.AccountMap.Add(accountDetail.TransactionsAccount, accountDetail);
+                            }
+                        }
                         this.UiData.HistoryTransactionsSuccessListOutput2 = todayappCommand.Output;
                         this.UiData.HistorySuccessDetailList2 = todayappCommand.Output.Detail;
                     }
