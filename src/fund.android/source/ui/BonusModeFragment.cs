@@ -371,7 +371,7 @@ namespace weldavan.quarelio.fund.android.ui
 					int result = 0;
 					if (UiData.hasEndBonusList.Count > 0)
 					{
-						result++;
+						return 2;
 					}
 					
 					if (UiData.noEndBonusList.Count > 0)
