@@ -486,7 +486,7 @@ namespace weldavan.quarelio.fund.android.ui
                             holder.ConfirmBtn.Tag = 1;
                             holder.ConfirmBtn.Click += delegate(object sender, EventArgs e)
                             {
-                                logger.Debug(viewController.Activity.CurrentFocus.GetType().Name);
+                                logger.Debug(viewController.Activity.CurrentFocus == null ? "null" : viewController.Activity.CurrentFocus.GetType().Name);
                             };
                         }
                     }
