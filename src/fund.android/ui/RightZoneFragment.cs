@@ -395,6 +395,7 @@ namespace weldavan.quarelio.fund.android.ui
                 startIndex = (int)btn.Tag;
                 if (startIndex == Controller.UiData.MenuList.Count - 1)
                 {
+                    hasmoveview = false;
                     return;
                 }
                 foreach (Button close in closes)
