@@ -181,8 +181,13 @@ namespace weldavan.quarelio.fund.mono.dao.gateway.client.util
 		}
 		public static string BuildString(double inputValue, int len, int decimalLen)
 		{
-			int scaledValue = (int)(inputValue * (double)GatewayUtils.GetPower(decimalLen));
-			return GatewayUtils.BuildString(scaledValue, len);
+			long scaledValue = (long)Math.Round(inputValue * (double)GatewayUtils.GetPower(decimalLen), 6);
+			string text = string.Empty + scaledValue;
+			if (text.Length > len)
+			{
+				return text.Substring(text.Length - len);
+			}
+			return GatewayUtils.GetZeroString(len - text.Length) + text;
 		}
 		public static string BuildString(DateTime inputValue, int len)
 		{
