@@ -329,6 +329,7 @@ namespace weldavan.quarelio.fund.core.controller
             if (GlobalData.Instance.HasLogin)
             {
                 List<String> fundtypes = new List<string>();
+                if (GlobalData.Instance.QuarelioHomeFundList != null)
                 foreach (ICQuarelioQueryFundListInfoOutputDetail derail in GlobalData.Instance.QuarelioHomeFundList.Detail)
                 {
                     if (!fundtypes.Contains(derail.FundType))
@@ -356,7 +357,7 @@ namespace weldavan.quarelio.fund.core.controller
                     }
                     fundBiz.SaveOptions();
                 }
-                else
+                else if (GlobalData.Instance.QuarelioHomeFundList != null)
                 {
                     List<String> fundtypesInOption = new List<String>();
                     for (int i = GlobalData.Instance.Options.FundSelectionList.Count - 1; i >= 0; i--)
@@ -391,8 +392,15 @@ namespace weldavan.quarelio.fund.core.controller
 
                 }
 
-                UiData.FundTypeNo = GetFundType(UiData.FundTypeList[CurrentPage].FundType);
-                SetOptions(UiData.FundTypeList[CurrentPage]);
+                if (CurrentPage >= UiData.FundTypeList.Count)
+                {
+                    CurrentPage = 0;
+                }
+                if (UiData.FundTypeList.Count > 0)
+                {
+                    UiData.FundTypeNo = GetFundType(UiData.FundTypeList[CurrentPage].FundType);
+                    SetOptions(UiData.FundTypeList[CurrentPage]);
+                }
                 this.HomeView.ChangeOption();
                 PrepareUiData();
             }
