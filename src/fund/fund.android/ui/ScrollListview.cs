@@ -31,7 +31,7 @@ namespace weldavan.quarelio.fund.android.ui
             int lastIndex = itemsLastIndex;
             if (scrollState == ScrollState.Idle && visibleLastIndex >= lastIndex)
             {
-                OnScrolled();
+                OnScrolled?.Invoke();
             }
         }
     }
