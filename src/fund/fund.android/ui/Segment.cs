@@ -101,7 +101,7 @@ namespace weldavan.quarelio.fund.android.ui
                 }
                 
                 //如果自动计算长度
-                if (LeftText != null && RightText != null)
+                if (LeftText != null && RightText != null && MiddleText != null)
                 {
                     leftlength = (int)(LeftText.Length * TextSize);
                     rightlenth = (int)(RightText.Length * TextSize);
@@ -165,17 +165,17 @@ namespace weldavan.quarelio.fund.android.ui
                     //左侧文字颜色切换
                     TextPaint.Color = Color.White;
                     //左侧文字绘制
-                    canvas.DrawText(LeftText, (Width / 3 - leftlength) / 2, Height / 2 + TextSize / 3, TextPaint);
+                    canvas.DrawText(LeftText ?? "", (Width / 3 - leftlength) / 2, Height / 2 + TextSize / 3, TextPaint);
                     
                     //右侧文字颜色切换
                     TextPaint.Color = Color.Rgb(44, 166, 224);
                     //右侧第一段文字绘制
-                    canvas.DrawText(MiddleText, (Width / 3) + (((Width / 3) - middlelenth) / 2), Height / 2 + TextSize / 3, TextPaint);
+                    canvas.DrawText(MiddleText ?? "", (Width / 3) + (((Width / 3) - middlelenth) / 2), Height / 2 + TextSize / 3, TextPaint);
                     
                     //右侧文字颜色切换
                     TextPaint.Color = Color.Rgb(44, 166, 224);
                     //右侧第二段文字绘制
-                    canvas.DrawText(RightText, (Width / 3 * 2) + (((Width / 3) - rightlenth) / 2), Height / 2 + TextSize / 3, TextPaint);
+                    canvas.DrawText(RightText ?? "", (Width / 3 * 2) + (((Width / 3) - rightlenth) / 2), Height / 2 + TextSize / 3, TextPaint);
 
                 }
                 else if (SelectedSegment == 1)
@@ -192,11 +192,11 @@ namespace weldavan.quarelio.fund.android.ui
                     drawBitmap(rBitmap22, rRect22, cPaint, canvas);
 
                     TextPaint.Color = Color.Rgb(44, 166, 224);
-                    canvas.DrawText(LeftText, (Width / 3 - leftlength) / 2, Height / 2 + TextSize / 3, TextPaint);
+                    canvas.DrawText(LeftText ?? "", (Width / 3 - leftlength) / 2, Height / 2 + TextSize / 3, TextPaint);
                     TextPaint.Color = Color.White;
-                    canvas.DrawText(MiddleText, (Width / 3) + (((Width / 3) - middlelenth) / 2), Height / 2 + TextSize / 3, TextPaint);
+                    canvas.DrawText(MiddleText ?? "", (Width / 3) + (((Width / 3) - middlelenth) / 2), Height / 2 + TextSize / 3, TextPaint);
                     TextPaint.Color = Color.Rgb(44, 166, 224);
-                    canvas.DrawText(RightText, (Width / 3 * 2) + (((Width / 3) - rightlenth) / 2), Height / 2 + TextSize / 3, TextPaint);
+                    canvas.DrawText(RightText ?? "", (Width / 3 * 2) + (((Width / 3) - rightlenth) / 2), Height / 2 + TextSize / 3, TextPaint);
                 }
                 else
                 {
@@ -211,11 +211,11 @@ namespace weldavan.quarelio.fund.android.ui
                     drawBitmap(rBitmap1, rRect1, cPaint, canvas);
 
                     TextPaint.Color = Color.Rgb(44, 166, 224);
-                    canvas.DrawText(LeftText, (Width / 3 - leftlength) / 2, Height / 2 + TextSize / 3, TextPaint);
+                    canvas.DrawText(LeftText ?? "", (Width / 3 - leftlength) / 2, Height / 2 + TextSize / 3, TextPaint);
                     TextPaint.Color = Color.Rgb(44, 166, 224);
-                    canvas.DrawText(MiddleText, (Width / 3) + (((Width / 3) - middlelenth) / 2), Height / 2 + TextSize / 3, TextPaint);
+                    canvas.DrawText(MiddleText ?? "", (Width / 3) + (((Width / 3) - middlelenth) / 2), Height / 2 + TextSize / 3, TextPaint);
                     TextPaint.Color = Color.White;
-                    canvas.DrawText(RightText, (Width / 3 * 2) + (((Width / 3) - rightlenth) / 2), Height / 2 + TextSize / 3, TextPaint);
+                    canvas.DrawText(RightText ?? "", (Width / 3 * 2) + (((Width / 3) - rightlenth) / 2), Height / 2 + TextSize / 3, TextPaint);
                 }
             }
             else
@@ -305,7 +305,10 @@ namespace weldavan.quarelio.fund.android.ui
         public void Check(int index)
         {
             SelectedSegment = index;
-            RefreshSegment();
+            if (RefreshSegment != null)
+            {
+                RefreshSegment();
+            }
         }
 
         //触摸事件
