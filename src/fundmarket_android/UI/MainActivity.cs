@@ -143,7 +143,10 @@ namespace weldavan.quarelio.fund.android.ui
         /// <returns></returns>
         public override bool OnKeyDown(Android.Views.Keycode keyCode, Android.Views.KeyEvent e)
         {
-
+            if (keyCode != Keycode.Back)
+            {
+                return base.OnKeyDown(keyCode, e);
+            }
             if (isRespondBack == false)
             {
                 return true;
