@@ -68,7 +68,7 @@ namespace weldavan.quarelio.fund.android.ui
             }
             else if (specMode == MeasureSpecMode.AtMost)
             {
-                result = Math.Min(result, specSize);
+                result = specSize;
             }
             return result;
         }
@@ -84,7 +84,7 @@ namespace weldavan.quarelio.fund.android.ui
             }
             else if (specMode == MeasureSpecMode.AtMost)
             {
-                result = Math.Min(result, specSize);
+                result = specSize;
             }
             return result;
         }
