@@ -188,23 +188,21 @@ namespace weldavan.quarelio.fund.core.controller
                     if (!UiData.BankCardMap.ContainsKey(item.TransactionsAccount)) {
                         UiData.BankCardMap.Add(item.TransactionsAccount, item);
                         if (item.SupportQueryFromBank == "1") {
-                            UiData.BankList[UiData.SelectBankIndex].NeedLastFour = true;
+                            SelectedItem.NeedLastFour = true;
                             if (UiData.RedeemFlags == "快速取现")
                             {
                                 UiData.NeedLastFour = true;
                                 SelectedItem.NeedLastFour = true;
-                                UiData.BankList[UiData.SelectBankIndex].NeedLastFour = true;
                             }
                         }
                         if (item.SupportQueryFromBank == "2")
                         {
-                            UiData.BankList[UiData.SelectBankIndex].NeedSPDBCardNum = true;
+                            SelectedItem.NeedSPDBCardNum = true;
                             if (UiData.RedeemFlags == "快速取现")
                             {
                                 UiData.NeedSPDBCardNum = true;
                                 SelectedItem.NeedSPDBCardNum = true;
                                 UiData.RelSPDBCardNum = GetFormatstring(item.BankAccount, true);
-                                UiData.BankList[UiData.SelectBankIndex].NeedSPDBCardNum = true;
                             }
                         }
                         PrepareUiData();
@@ -643,6 +641,21 @@ namespace weldavan.quarelio.fund.core.controller
             UiData.SMSCode = string.Empty;
             UiData.LastFour = GetFormatstring(t.Bank,false);
             UiData.SPDBCardNum = string.Empty;
+            bool f = false;
+            foreach (ICFundTransactionsAccountDetail fd in FastFundBuyInfoOutput.Detail)
+            {
+                if (fd.TransactionsAccount == t.Account)
+                {
+                    f = true;
+                }
+            }
+            UiData.CanFastRedeem = f;
+            if (!f)
+            {
+                FundCurrencyRedeemInput.FastRedemptionFlag = "0";
+                UiData.RedeemFlags = "普通取现";
+                UiData.RedeemFlags1 = "下个工作日到账";
+            }
             UiData.NeedLastFour = false;
             UiData.NeedSPDBCardNum = false;
             if (!UiData.BankCardMap.ContainsKey (t.Account)) 
