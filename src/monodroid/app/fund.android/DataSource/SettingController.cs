@@ -138,6 +138,7 @@ namespace weldavan.quarelio.fund.core.controller
                 param.WorkMode = TradePasswordModifyController.WorkMode.normal;
                 param.PasswordType = 1;
                 this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(FundGlobalEventType.BEvent_ShowFunction, item.FuncCode, param));
+                return;
             }
             else if(row ==1)
             {
@@ -145,6 +146,7 @@ namespace weldavan.quarelio.fund.core.controller
                 param.WorkMode = TradePasswordModifyController.WorkMode.normal;
                 param.PasswordType = 2;
                 this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(FundGlobalEventType.BEvent_ShowFunction, item.FuncCode, param));
+                return;
             }
             if (row == 3)
             {
