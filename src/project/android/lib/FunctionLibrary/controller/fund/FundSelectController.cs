@@ -169,7 +169,7 @@ namespace weldavan.quarelio.fund.core.controller
                 {
                     this.ViewTitle = "请选择";
                 }
-                else
+                else if (UiData.GroupList.Count == 1)
                 {
                     this.ViewTitle = UiData.GroupList[0].GroupName;
                 }
