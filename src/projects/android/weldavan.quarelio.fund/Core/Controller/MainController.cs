@@ -456,7 +456,7 @@ namespace weldavan.quarelio.fund.core.controller
 
         private void RemoveCustomController(ControllerBase controller)
         {
-            if (ControllerStack.Peek() == controller)
+            if (ControllerStack.Count > 0 && ControllerStack.Peek() == controller)
             {
                 log.Debug("Remove " + controller.GetType().Name);
                 ControllerStack.Pop();
@@ -538,7 +538,7 @@ namespace weldavan.quarelio.fund.core.controller
 
         private void RemoveCurrentFunction(string funcCode)
         {
-            if (funcCode == ControllerStack.Peek().FuncCode)
+            if (ControllerStack.Count > 0 && funcCode == ControllerStack.Peek().FuncCode)
             {
                 ControllerStack.Pop();
             }
