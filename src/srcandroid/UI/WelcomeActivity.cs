@@ -64,18 +64,7 @@ namespace weldavan.quarelio.fund.android.ui
             WelcomeController welcomeController = new WelcomeController();
             welcomeController.SetHomeView(this);
 
-            GlobalEventCenter.Instance.GlobalEvent += (sender, e) =>
-            {
-                if (e.EventType == GlobalEventType.LoginSuccess)
-                {
-                    var args = (GlobalEventFunctionArgs)e;
-                    MainController.Instance.InitFuncCode = args.FuncCode;
-                    var mainIntent = new Intent(this, typeof(MainActivity));
-                    mainIntent.SetFlags(ActivityFlags.ClearTop);
-                    StartActivity(mainIntent);
-                    this.Finish();
-                }
-            };
+            GlobalEventCenter.Instance.GlobalEvent += OnGlobalEvent;
             this.SetContentView(Resource.Layout.activity_welcome);
             progressbar = (ProgressBar)FindViewById(Resource.Id.progressbar);
             progressbarLayout = (RelativeLayout)FindViewById(Resource.Id.progressbarLayout);
@@ -122,6 +111,25 @@ namespace weldavan.quarelio.fund.android.ui
             {
                 this.ShowDialog("警告", "当前运行存在风险,可能被恶意程序所劫持,为保证您的资金安全，请关掉恶意软件再启动鑫盛理财", null, "确定", (obj) => { });
             }
+        }
+
+        private void OnGlobalEvent(object sender, object e)
+        {
+            var args = e as GlobalEventFunctionArgs;
+            if (args != null && args.EventType == GlobalEventType.LoginSuccess)
+            {
+                MainController.Instance.InitFuncCode = args.FuncCode;
+                var mainIntent = new Intent(this, typeof(MainActivity));
+                mainIntent.SetFlags(ActivityFlags.ClearTop);
+                StartActivity(mainIntent);
+                this.Finish();
+            }
+        }
+
+        protected override void OnDestroy()
+        {
+            GlobalEventCenter.Instance.GlobalEvent -= OnGlobalEvent;
+            base.OnDestroy();
         }
 
         // 检测开机首页是否处于栈顶
