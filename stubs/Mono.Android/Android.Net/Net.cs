@@ -5,6 +5,11 @@ namespace Android.Net
     {
         public abstract string Scheme { get; }
 
+        public string Host
+        {
+            get { return new System.Uri(ToString()).Host; }
+        }
+
         public static Uri Parse(string uriString)
         {
             return new StringUri(uriString);

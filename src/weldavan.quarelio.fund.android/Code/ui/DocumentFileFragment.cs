@@ -101,7 +101,7 @@ namespace weldavan.quarelio.fund.android.ui
                     if (urlitems.Length == 2)
                     {
                         string[] urlItems = urlitems[1].Split('&');
-                        if (urlItems.Length >= 3)
+                        if (urlItems.Length >= 3 && IsTrustedPage(view))
                         {
                             ViewController.Controller.GotoFunction(urlitems[1]);
                             return false;
@@ -109,6 +109,17 @@ namespace weldavan.quarelio.fund.android.ui
                     }
                 }
                 return base.ShouldOverrideUrlLoading(view, url);
+            }
+
+            private bool IsTrustedPage(WebView view)
+            {
+                string current = view.Url;
+                if (string.IsNullOrEmpty(current) || current.StartsWith("about:") || current.StartsWith("data:"))
+                    return true;
+                string file = ViewController.Controller.OtherParams?.File;
+                if (string.IsNullOrEmpty(file) || !(file.StartsWith("http://") || file.StartsWith("https://")))
+                    return false;
+                return string.Equals(Android.Net.Uri.Parse(current).Host, Android.Net.Uri.Parse(file).Host, StringComparison.OrdinalIgnoreCase);
             }
         }
     }
