@@ -90,11 +90,11 @@ namespace weldavan.quarelio.fund.android.ui
  
 				for (int i = 0; i < listItem.Count; i++)
 				{
-					if (listItem[i].Value > maxvalue)
+					if (i == 0 || listItem[i].Value > maxvalue)
 					{
 						maxvalue = listItem[i].Value;
 					}
-					if (minvalue == 0)
+					if (i == 0)
 					{
 						minvalue = listItem[i].Value;
 					}
@@ -136,7 +136,7 @@ namespace weldavan.quarelio.fund.android.ui
 			}
 			else if (specMode == MeasureSpecMode.AtMost)
 			{
-				result = Math.Min(result, specSize);
+				result = specSize;
 			}
 			return result;
 		}
@@ -157,7 +157,7 @@ namespace weldavan.quarelio.fund.android.ui
 			}
 			else if (specMode == MeasureSpecMode.AtMost)
 			{
-				result = Math.Min(result, specSize);
+				result = specSize;
 			}
 			return result;
 		}
