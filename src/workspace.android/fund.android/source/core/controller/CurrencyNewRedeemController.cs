@@ -381,15 +381,14 @@ namespace weldavan.quarelio.fund.core.controller
 
         void StartToStoreTime()
         {
-            int timeleft = TimeLeft;
             if (timer == null)
             {
                 timer = new Timer(1000);
                 timer.Elapsed += (sender, e) =>
                 {
-                    timeleft--;
-                    HomeView.ShowWaitTime(timeleft + "秒");
-                    if (timeleft == 0)
+                    TimeLeft--;
+                    HomeView.ShowWaitTime(TimeLeft + "秒");
+                    if (TimeLeft <= 0)
                     {
                         running = false;
                         timer.Stop();
