@@ -186,6 +186,19 @@ namespace Fund.Tests
             WaitFor(() => TypeButton("股票") != null);
         }
 
+        [Fact]
+        public void ARecommendedFundsRowOpensItsOwnFundWhenTheNewsNamesAFundNotOnSale()
+        {
+            Gateway.Data["News"][1]["NewsSummary"] = "fundlist&000009,000002,000004&1";
+            StartApp();
+            WaitFor(() => Find<Button>("visit_btn") != null && Find<Button>("visit_btn").Enabled);
+            Tap("visit_btn");
+            WaitFor(() => Find<ListView>("listView_recommand_fund") != null && Find<ListView>("listView_recommand_fund").ChildCount == 2);
+            Item("listView_recommand_fund", 1);
+            WaitFor(() => Find<TextView>("fund_num") != null);
+            Assert.Equal("000004", Find<TextView>("fund_num").Text);
+        }
+
         /// <summary>
         /// The fund list's market button with that name, or null.
         /// </summary>
