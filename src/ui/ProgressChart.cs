@@ -153,7 +153,7 @@ namespace weldavan.quarelio.fund.android.ui
             else if (specMode == MeasureSpecMode.AtMost)
             {
 
-                result = Math.Min(result, specSize);
+                result = specSize;
 
             }
 
@@ -181,7 +181,7 @@ namespace weldavan.quarelio.fund.android.ui
             else if (specMode == MeasureSpecMode.AtMost)
             {
 
-                result = Math.Min(result, specSize);
+                result = specSize;
 
             }
 
