@@ -369,6 +369,9 @@ namespace weldavan.quarelio.fund.android.ui
                         refresh(currentItem);
                     }
                     return true;
+                case MotionEventActions.Cancel:
+                    ViewController.EnableGesture();
+                    return true;
                 default:
                     return false;
             }
