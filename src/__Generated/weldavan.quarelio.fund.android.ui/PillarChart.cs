@@ -67,7 +67,7 @@ namespace weldavan.quarelio.fund.android.ui
                 {
                     if (listItem[i].Value > maxvalue)
                         maxvalue = (float)listItem[i].Value;
-                    if (minvalue == 0)
+                    if (i == 0)
                         minvalue = (float)listItem[i].Value;
                     if (listItem[i].Value < minvalue)
                         minvalue = (float)listItem[i].Value;
