@@ -123,7 +123,7 @@ namespace weldavan.quarelio.fund.android.ui
                 result = specSize;
             }
             else if (specMode == MeasureSpecMode.AtMost) {
-                result = Math.Min(result, specSize);
+                result = specSize;
             }
             return result;
         }
@@ -139,7 +139,7 @@ namespace weldavan.quarelio.fund.android.ui
             }
             else if (specMode == MeasureSpecMode.AtMost)
             {
-                result = Math.Min(result, specSize);
+                result = specSize;
             }
             return result;
         }
