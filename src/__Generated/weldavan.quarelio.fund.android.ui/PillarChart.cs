@@ -454,6 +454,7 @@ namespace weldavan.quarelio.fund.android.ui
                     Invalidate();
                     return true;
                 case MotionEventActions.Up:
+                case MotionEventActions.Cancel:
 					ViewController.EnableGesture();
                     return true;
             }       
