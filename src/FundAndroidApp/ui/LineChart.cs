@@ -134,7 +134,7 @@ namespace weldavan.quarelio.fund.android.ui
 			if (specMode == MeasureSpecMode.Exactly) {
 				result = specSize;
 			} else if (specMode == MeasureSpecMode.AtMost) {
-				result = Math.Min (result,specSize);
+				result = specSize;
 			}
 			return result;
 		}
@@ -146,7 +146,7 @@ namespace weldavan.quarelio.fund.android.ui
 			if (specMode == MeasureSpecMode.Exactly) {
 				result = specSize;
 			} else if (specMode == MeasureSpecMode.AtMost) {
-				result = Math.Min (result,specSize);
+				result = specSize;
 			}
 			return result;
 		}
