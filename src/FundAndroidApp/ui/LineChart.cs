@@ -375,6 +375,7 @@ namespace weldavan.quarelio.fund.android.ui
 				}
 				return true;			
 			case MotionEventActions.Up:
+			case MotionEventActions.Cancel:
 				ViewController.EnableGesture ();
 				return true;			
 			}
