@@ -187,7 +187,7 @@ namespace weldavan.quarelio.fund.android
                     {
                         if (!finalValue.StartsWith("0."))
                         {
-                            e.Editable.Delete(1, 2);
+                            e.Editable.Delete(0, 1);
                             return;
                         }
                     }
