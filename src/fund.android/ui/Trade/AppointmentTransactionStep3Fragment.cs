@@ -216,7 +216,7 @@ namespace weldavan.quarelio.fund.android.ui
                     }
                     if (es.StartsWith("0") && es.Length >= 2 && !es.StartsWith("0."))
                     {
-                        e.Editable.Delete(1, 2);
+                        e.Editable.Delete(0, 1);
                         return;
                     }
                     //小数点后只能2位
