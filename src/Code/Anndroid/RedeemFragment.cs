@@ -355,7 +355,7 @@ namespace weldavan.quarelio.fund.android.ui
                 //继续去掉前缀零
                 if (shareText.StartsWith("0") && shareText.Length >= 2 && !shareText.StartsWith("0."))
                 {
-                    e.Editable.Delete(1, 2);
+                    e.Editable.Delete(0, 1);
                     return;
                 }
 
