@@ -223,7 +223,7 @@ namespace weldavan.quarelio.fund.android.ui
                 if (str2.StartsWith("0")
                 && str2.Length >= 2 && !str2.StartsWith("0."))
                 {
-                    e.Editable.Delete(1, 2);
+                    e.Editable.Delete(0, 1);
                     return;
                 }
                 if (str2.IndexOf(".") > 0)
