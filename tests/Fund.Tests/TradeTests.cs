@@ -112,6 +112,21 @@ namespace Fund.Tests
         }
 
         [Fact]
+        public void AllReinvestedThenReinvestedAgainForOneFundStillSavesThatFund()
+        {
+            LogIn();
+            Open("408");
+            WaitFor(() => Texts().Contains("鑫盛成长混合"));
+            Tap("allreinvestment");
+            Row("listview", "鑫盛成长混合").FindViewById(weldavan.quarelio.fund.android.Resource.Id.btnLayout).PerformClick();
+            Tap("reinvestment");
+            Tap("savebtn");
+            EnterTradePassword();
+            WaitFor(() => DialogMessage() == "分红设置修改成功");
+            Assert.Equal("0", (string)Share("0002", "000003")["BonusType"]);
+        }
+
+        [Fact]
         public void RedeemingBondSharesFreezesThemAndRecordsTheRedemption()
         {
             LogIn();
