@@ -107,6 +107,21 @@ namespace Fund.Tests
         }
 
         [Fact]
+        public void PassiveTradeOpenedFirstShowsItsDetailWithItsBank()
+        {
+            LogIn();
+            TradeRecordController.OtherParams passive = new TradeRecordController.OtherParams();
+            passive.InitSegmentType = 2;
+            passive.Functioncode = "405";
+            Open("405", passive);
+            WaitFor(() => Texts().Contains("强行调增"));
+            Item("tradeRecordListView", 0);
+            WaitFor(() => Find<TextView>("trade_record_detail_tradeCode") != null);
+            Assert.Equal("20240430000005", Find<TextView>("trade_record_detail_tradeCode").Text);
+            Assert.Contains("招商银行(尾号5678)", Texts());
+        }
+
+        [Fact]
         public void PurchasePlanIsPausedAndANewOneSigned()
         {
             LogIn();
