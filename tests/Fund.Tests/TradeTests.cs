@@ -127,6 +127,19 @@ namespace Fund.Tests
         }
 
         [Fact]
+        public void BackEndSharesAloneAreListedForTheirDividendMode()
+        {
+            foreach (JToken share in Gateway.Data["Shares"])
+            {
+                share["ShareType"] = "2";
+            }
+            LogIn();
+            Open("408");
+            WaitFor(() => Texts().Contains("鑫盛成长混合"));
+            Assert.Contains("后端分红", Texts());
+        }
+
+        [Fact]
         public void RedeemingBondSharesFreezesThemAndRecordsTheRedemption()
         {
             LogIn();
