@@ -65,6 +65,18 @@ namespace Fund.Tests
         }
 
         [Fact]
+        public void RightMenuTileIsHeldForEditingAfterThePlusTileWasHeld()
+        {
+            LogIn();
+            WaitFor(() => Texts().Contains("银行卡管理"));
+            AbsoluteLayout content = Find<AbsoluteLayout>("mainactivity_rightzone_contentview");
+            var tiles = Enumerable.Range(0, content.ChildCount).Select(content.GetChildAt).OfType<AbsoluteLayout>().ToList();
+            tiles.Last().GetChildAt(0).PerformLongClick();
+            tiles.First().GetChildAt(0).PerformLongClick();
+            Assert.Contains("重置图标", Texts());
+        }
+
+        [Fact]
         public void RightMenuShortcutListIsSavedToTheOptions()
         {
             LogIn();
