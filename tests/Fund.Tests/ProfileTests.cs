@@ -98,6 +98,30 @@ namespace Fund.Tests
         }
 
         [Fact]
+        public void RiskTestKeepsItsAnswersWhenTheAppIsLeftAndReturnedTo()
+        {
+            LogIn();
+            Open("47");
+            WaitFor(() => Find<Button>("test_btn") != null);
+            Tap("test_btn");
+            for (int question = 0; question < 3; question++)
+            {
+                WaitFor(() => Texts().Contains((string)Gateway.Data["RiskExam"][question]["Title"]));
+                Item("list_body", 2);
+                if (question == 1)
+                {
+                    AndroidHost.Home();
+                    AndroidHost.Return(Result.Canceled, null);
+                    AndroidHost.RunFor(1000); // a question asked again would have come back
+                }
+                Tap("back_btn");
+            }
+
+            WaitFor(() => Find<TextView>("name2") != null && Find<TextView>("name2").Text == "进取型");
+            Assert.Equal("C|C|C|", (string)Gateway.Data["RiskEvaluations"].Last()["AnswerList"]);
+        }
+
+        [Fact]
         public void MessagesListAllThenTheBusinessMessagesChosenInThePopup()
         {
             LogIn();
