@@ -98,6 +98,9 @@ namespace Fund.Tests
             LogIn();
             Menu("全部基金");
             WaitFor(() => TypeButton("股票") != null);
+            // the market shown when it is hidden
+            TypeButton("股票").PerformClick();
+            WaitFor(() => Texts().Contains("鑫盛价值股票"));
             Tap("selection_btn");
             WaitFor(() => Texts().Contains("基金类型筛选") && Find<ListView>("draglistview").ChildCount == 4);
             ListView list = Find<ListView>("draglistview");
@@ -105,6 +108,7 @@ namespace Fund.Tests
             Tap("title_left_button");
             WaitFor(() => Find<TextView>("fund_code") != null && TypeButton("混合") != null);
             Assert.Null(TypeButton("股票"));
+            Assert.DoesNotContain("鑫盛价值股票", Texts());
             Assert.False(GlobalData.Instance.Options.FundSelectionList.First(s => s.FundTypeName == "股票").Visible);
         }
 
