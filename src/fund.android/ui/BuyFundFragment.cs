@@ -182,7 +182,7 @@ namespace weldavan.quarelio.fund.android.ui
                 }
                 if (text.StartsWith("0") && text.Length >= 2 && !text.StartsWith("0."))
                 {
-                    e.Editable.Delete(1, 2);
+                    e.Editable.Delete(0, 1);
                     return;
                 }
                 if (text.IndexOf(".") > 0)
