@@ -130,7 +130,7 @@ namespace weldavan.quarelio.fund.android.ui
                         {
                             if (!num.StartsWith("0."))
                             {
-                                e.Editable.Delete(1, 2);
+                                e.Editable.Delete(0, 1);
                                 return;
                             }
                         }
