@@ -65,7 +65,7 @@ namespace weldavan.quarelio.fund.android.ui {
                 radiusLengthWhite = PlatformTools.Dp2Px(7);
                 radiusLengthRed = PlatformTools.Dp2Px(5);
                 for (int i = 0; i < listItem.Count; i++) {
-                    if (listItem[i].Value > maxvalue) {
+                    if (i == 0 || listItem[i].Value > maxvalue) {
                         maxvalue = (float) listItem[i].Value;
                     }
                     if (i == 0 && minvalue == 0) {
