@@ -90,7 +90,7 @@ namespace weldavan.quarelio.fund.android.ui
 				
 				//遍历,找出最大值和最小值
 				for (int i = 0; i < listItem.Count; i++) {
-					if (listItem[i].Value > maxvalue) {
+					if (i == 0 || listItem[i].Value > maxvalue) {
 						maxvalue = (float)listItem[i].Value;
 					}
 					if (i == 0)
