@@ -153,7 +153,7 @@ namespace weldavan.quarelio.fund.android.ui
             else if (specMode == MeasureSpecMode.AtMost)
             {
 
-                result = Math.Min(result, specSize);
+                result = specSize;
 
             }
 
@@ -181,7 +181,7 @@ namespace weldavan.quarelio.fund.android.ui
             else if (specMode == MeasureSpecMode.AtMost)
             {
 
-                result = Math.Min(result, specSize);
+                result = specSize;
 
             }
 
@@ -368,6 +368,9 @@ namespace weldavan.quarelio.fund.android.ui
                         Invalidate();
                         refresh(currentItem);
                     }
+                    return true;
+                case MotionEventActions.Cancel:
+                    ViewController.EnableGesture();
                     return true;
                 default:
                     return false;

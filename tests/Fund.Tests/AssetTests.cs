@@ -98,6 +98,9 @@ namespace Fund.Tests
             LogIn();
             Menu("全部基金");
             WaitFor(() => TypeButton("股票") != null);
+            // the market shown when it is hidden
+            TypeButton("股票").PerformClick();
+            WaitFor(() => Texts().Contains("鑫盛价值股票"));
             Tap("selection_btn");
             WaitFor(() => Texts().Contains("基金类型筛选") && Find<ListView>("draglistview").ChildCount == 4);
             ListView list = Find<ListView>("draglistview");
@@ -105,6 +108,7 @@ namespace Fund.Tests
             Tap("title_left_button");
             WaitFor(() => Find<TextView>("fund_code") != null && TypeButton("混合") != null);
             Assert.Null(TypeButton("股票"));
+            Assert.DoesNotContain("鑫盛价值股票", Texts());
             Assert.False(GlobalData.Instance.Options.FundSelectionList.First(s => s.FundTypeName == "股票").Visible);
         }
 
@@ -184,6 +188,19 @@ namespace Fund.Tests
             Assert.Contains("鑫盛价值股票", Texts());
             Menu("全部基金");
             WaitFor(() => TypeButton("股票") != null);
+        }
+
+        [Fact]
+        public void ARecommendedFundsRowOpensItsOwnFundWhenTheNewsNamesAFundNotOnSale()
+        {
+            Gateway.Data["News"][1]["NewsSummary"] = "fundlist&000009,000002,000004&1";
+            StartApp();
+            WaitFor(() => Find<Button>("visit_btn") != null && Find<Button>("visit_btn").Enabled);
+            Tap("visit_btn");
+            WaitFor(() => Find<ListView>("listView_recommand_fund") != null && Find<ListView>("listView_recommand_fund").ChildCount == 2);
+            Item("listView_recommand_fund", 1);
+            WaitFor(() => Find<TextView>("fund_num") != null);
+            Assert.Equal("000004", Find<TextView>("fund_num").Text);
         }
 
         /// <summary>

@@ -90,10 +90,10 @@ namespace weldavan.quarelio.fund.android.ui
 				
 				//遍历,找出最大值和最小值
 				for (int i = 0; i < listItem.Count; i++) {
-					if (listItem[i].Value > maxvalue) {
+					if (i == 0 || listItem[i].Value > maxvalue) {
 						maxvalue = (float)listItem[i].Value;
 					}
-					if (minvalue == 0)
+					if (i == 0)
 						minvalue = (float)listItem[i].Value;
 					if (listItem[i].Value < minvalue) {
 						minvalue = (float)listItem[i].Value;
@@ -134,7 +134,7 @@ namespace weldavan.quarelio.fund.android.ui
 			if (specMode == MeasureSpecMode.Exactly) {
 				result = specSize;
 			} else if (specMode == MeasureSpecMode.AtMost) {
-				result = Math.Min (result,specSize);
+				result = specSize;
 			}
 			return result;
 		}
@@ -146,7 +146,7 @@ namespace weldavan.quarelio.fund.android.ui
 			if (specMode == MeasureSpecMode.Exactly) {
 				result = specSize;
 			} else if (specMode == MeasureSpecMode.AtMost) {
-				result = Math.Min (result,specSize);
+				result = specSize;
 			}
 			return result;
 		}
@@ -375,6 +375,7 @@ namespace weldavan.quarelio.fund.android.ui
 				}
 				return true;			
 			case MotionEventActions.Up:
+			case MotionEventActions.Cancel:
 				ViewController.EnableGesture ();
 				return true;			
 			}

@@ -67,7 +67,7 @@ namespace weldavan.quarelio.fund.android.ui
                 {
                     if (listItem[i].Value > maxvalue)
                         maxvalue = (float)listItem[i].Value;
-                    if (minvalue == 0)
+                    if (i == 0)
                         minvalue = (float)listItem[i].Value;
                     if (listItem[i].Value < minvalue)
                         minvalue = (float)listItem[i].Value;
@@ -80,7 +80,7 @@ namespace weldavan.quarelio.fund.android.ui
                         maxvalue = 1;
                         intervel = 1;
                         average = intervel / 4 + intervel / 8;
-                        averageWidth = (width - 2 * padding) / (listItem.Count - 1);
+                        averageWidth = (width - 2 * padding) / Math.Max(listItem.Count - 1, 1);
                         averageHeight = (height - header - footer) / 5;
                         averageHeightforOne = averageHeight / average;
                     }
@@ -88,7 +88,7 @@ namespace weldavan.quarelio.fund.android.ui
                     {
                         intervel = maxvalue;
                         averageHeight = height - header - footer;
-                        averageWidth = (width - 2 * padding) / (listItem.Count - 1);
+                        averageWidth = (width - 2 * padding) / Math.Max(listItem.Count - 1, 1);
                         averageHeightforOne = (height - header - footer) / (maxvalue + intervel / 5);
                     }
                 }
@@ -103,7 +103,7 @@ namespace weldavan.quarelio.fund.android.ui
                         intervel = 1;
                     }
                     average = intervel / 4 + intervel / 8;
-                    averageWidth = (width - 2 * padding) / (listItem.Count - 1);
+                    averageWidth = (width - 2 * padding) / Math.Max(listItem.Count - 1, 1);
                     averageHeight = (height - header - footer) / 5;
                     averageHeightforOne = averageHeight / average;
                 }
@@ -123,7 +123,7 @@ namespace weldavan.quarelio.fund.android.ui
                 result = specSize;
             }
             else if (specMode == MeasureSpecMode.AtMost) {
-                result = Math.Min(result, specSize);
+                result = specSize;
             }
             return result;
         }
@@ -139,7 +139,7 @@ namespace weldavan.quarelio.fund.android.ui
             }
             else if (specMode == MeasureSpecMode.AtMost)
             {
-                result = Math.Min(result, specSize);
+                result = specSize;
             }
             return result;
         }
@@ -454,6 +454,7 @@ namespace weldavan.quarelio.fund.android.ui
                     Invalidate();
                     return true;
                 case MotionEventActions.Up:
+                case MotionEventActions.Cancel:
 					ViewController.EnableGesture();
                     return true;
             }       
