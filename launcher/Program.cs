@@ -1,4 +1,4 @@
-// The host's part of starting the app (PLAN.md decision 8): starts the [Activity(MainLauncher = true)] activity through
+// The host's part of starting the app: starts the [Activity(MainLauncher = true)] activity through
 // the Android stand-in, runs the UI thread on the main thread, prints the screen and takes typed commands.
 using System;
 using System.Collections.Generic;

@@ -68,7 +68,7 @@ namespace Gateway
             AddProfileActions();
         }
 
-        // Each group of the jobs' actions adds its handlers in its own file.
+        // Each group of actions adds its handlers in its own file.
         partial void AddAccountActions();
 
         partial void AddAssetActions();

@@ -13,7 +13,7 @@ using Xunit;
 namespace Fund.Tests
 {
     /// <summary>
-    /// Jobs 5-7, 35 and 40: log in, the gesture password (set, check, modify), changing the trade or query password,
+    /// Log in, the gesture password (set, check, modify), changing the trade or query password,
     /// and the settings (gesture off, log out).
     /// </summary>
     public class AccountTests : AppHarness

@@ -9,7 +9,7 @@ using Xunit;
 namespace Fund.Tests
 {
     /// <summary>
-    /// Jobs 9-15: my assets, the holdings and income, the fund list and its columns, a fund's detail, the watch-list
+    /// My assets, the holdings and income, the fund list and its columns, a fund's detail, the watch-list
     /// and the recommended funds, driven as the launcher drives them.
     /// </summary>
     public class AssetTests : AppHarness

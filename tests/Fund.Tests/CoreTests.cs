@@ -8,7 +8,7 @@ using Xunit;
 namespace Fund.Tests
 {
     /// <summary>
-    /// The rules of the core layer that the jobs rest on.
+    /// The rules of the core layer that the screens rest on.
     /// </summary>
     public class CoreTests
     {

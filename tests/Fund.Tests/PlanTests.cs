@@ -14,7 +14,7 @@ using Xunit;
 namespace Fund.Tests
 {
     /// <summary>
-    /// Jobs 19, 20, 22-24: fixed investment plans, appointment trades, the trade records with their filters, an
+    /// Fixed investment plans, appointment trades, the trade records with their filters, an
     /// application's detail and its cancelling.
     /// </summary>
     public class PlanTests : AppHarness

@@ -12,7 +12,7 @@ using Xunit;
 namespace Fund.Tests
 {
     /// <summary>
-    /// Jobs 8, 34, 36-39, 41-45: opening an account, bank cards, the risk test, messages, the personal centre and info,
+    /// Opening an account, bank cards, the risk test, messages, the personal centre and info,
     /// about, recommended apps, feedback, documents, customer service and the wallet app.
     /// </summary>
     public class ProfileTests : AppHarness
@@ -241,7 +241,7 @@ namespace Fund.Tests
         }
 
         /// <summary>
-        /// Job 8 as a new customer does it: "开户" at 工商银行, the details and the SMS code the gateway printed, the trade
+        /// Opening an account as a new customer does it: "开户" at 工商银行, the details and the SMS code the gateway printed, the trade
         /// password twice, "完成"; the app then logs in with the new account, on to the gesture set-up. The opened account.
         /// </summary>
         private JToken OpenAccountAndLogIn()

@@ -9,7 +9,7 @@ using Xunit;
 namespace Fund.Tests
 {
     /// <summary>
-    /// Jobs 1-4: start-up, the main shell, the left menu and the right menu, driven as the launcher drives them.
+    /// Start-up, the main shell, the left menu and the right menu, driven as the launcher drives them.
     /// </summary>
     public class StartTests : AppHarness
     {

@@ -12,7 +12,7 @@ using Xunit;
 namespace Fund.Tests
 {
     /// <summary>
-    /// Jobs 16-18 and 21: buy, redeem, convert and the dividend mode, each confirmed with the trade password.
+    /// Buy, redeem, convert and the dividend mode, each confirmed with the trade password.
     /// </summary>
     public class TradeTests : AppHarness
     {

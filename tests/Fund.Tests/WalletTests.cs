@@ -10,7 +10,7 @@ using Xunit;
 namespace Fund.Tests
 {
     /// <summary>
-    /// Jobs 25-33: the wallet (money-market fund 000001), opened from the left menu as a person opens it.
+    /// The wallet (money-market fund 000001), opened from the left menu as a person opens it.
     /// </summary>
     public class WalletTests : AppHarness
     {
@@ -67,7 +67,7 @@ namespace Fund.Tests
         }
 
         /// <summary>
-        /// Job 27: the old withdraw screen (322) is the wallet's "取出" when the back end's base info 29/0004 is not "1";
+        /// The old withdraw screen (322) is the wallet's "取出" when the back end's base info 29/0004 is not "1";
         /// then no SMS code is asked (with "1" the wallet opens the new flow, 412, below).
         /// </summary>
         [Fact]
