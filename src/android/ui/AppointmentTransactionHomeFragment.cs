@@ -95,7 +95,7 @@ namespace weldavan.quarelio.fund.android.ui
 			contentListView = view.FindViewById<ListView> (Resource.Id.listview);
 			adapter = new ListViewAdapter (Activity,Controller);
 			contentListView.SetSelector (Resource.Drawable.list_selected);
-			((ListView)contentListView).Adapter = adapter;
+			contentListView.Adapter = adapter;
 			contentListView.SetSelector (Resource.Drawable.list_selected);
 			optionview = view.FindViewById<LinearLayout> (Resource.Id.optionview);
 			parent = view.FindViewById<RelativeLayout> (Resource.Id.parentview);

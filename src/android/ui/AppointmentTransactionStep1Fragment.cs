@@ -42,7 +42,7 @@ namespace weldavan.quarelio.fund.android.ui
 			View footer = LayoutInflater.FromContext (Activity).Inflate (Resource.Layout.step1_line, null);
 			contentListView.AddFooterView (footer);
 			contentListView.SetSelector (Resource.Drawable.list_selected);
-			((ListView)contentListView).Adapter = adapter;
+			contentListView.Adapter = adapter;
 
 			contentListView.ItemClick += delegate(object sender, AdapterView.ItemClickEventArgs e) {
 				 Controller.UserClickStep1Menu(e.Position);

@@ -81,7 +81,7 @@ namespace weldavan.quarelio.fund.android.ui
 	        public ListViewAdapter(Context context, ComplexResultController controller)
 	        {
 	            Controller = controller;
-	            inflater = (LayoutInflater)LayoutInflater.From(context);
+	            inflater = LayoutInflater.From(context);
 	        }
 
 	        public ComplexResultController Controller

@@ -62,7 +62,7 @@ namespace weldavan.quarelio.fund.android.ui
         public void HiddenKeyboard()
         {
 
-            ((MainActivity)MainActivity.Instance).HideSoftInput();
+            MainActivity.Instance.HideSoftInput();
         }
 
         public ISimpleTradeResultView SimpleResultView
@@ -342,7 +342,7 @@ namespace weldavan.quarelio.fund.android.ui
 
         void HideKeyboard()
         {
-            ((MainActivity)MainActivity.Instance).HideSoftInput();
+            MainActivity.Instance.HideSoftInput();
         }
 
         public IFundSelectView FundSelectView

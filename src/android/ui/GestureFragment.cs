@@ -68,7 +68,7 @@ namespace weldavan.quarelio.fund.android.ui
 			if(pointWidth==0)
 			{
 				pointWidth = (int)PlatformTools.Dp2Px(PlatformTools.GetScreenWidth())/6;
-				tipswidth = (int)tips_parent.LayoutParameters.Width/6;
+				tipswidth = tips_parent.LayoutParameters.Width/6;
 			}
 			line = view.FindViewById<GestureLine>(Resource.Id.gesture_line);
 			line.viewController = this;

@@ -47,13 +47,13 @@ namespace weldavan.quarelio.fund.android.ui {
 			}
 			if (lineList != null && lineList.Count != 0) {
 				foreach (Line line in lineList) {
-					canvas.DrawLine ((float)line.First.centerX, (float)line.First.centerY, (float)line.Second.centerX,
-					                 (float)line.Second.centerY, paint);
+					canvas.DrawLine (line.First.centerX, line.First.centerY, line.Second.centerX,
+					                 line.Second.centerY, paint);
 				}
 			}
 			if (currentPoint != null && shouldDraw) {
-				canvas.DrawLine((float)currentPoint.centerX, (float)currentPoint.centerY, (float)TouchPoint.X,
-				                (float)TouchPoint.Y, this.paint);
+				canvas.DrawLine(currentPoint.centerX, currentPoint.centerY, TouchPoint.X,
+				                TouchPoint.Y, this.paint);
 			}
 		}
 

@@ -324,11 +324,11 @@ namespace weldavan.quarelio.fund.android.ui
 			}
 			if (lineList != null && lineList.Count != 0) {
 				foreach (var l in lineList) {
-					canvas.DrawLine ((float)l.First.centerX, (float)l.First.centerY, (float)l.Second.centerX, (float)l.Second.centerY, paint);
+					canvas.DrawLine (l.First.centerX, l.First.centerY, l.Second.centerX, l.Second.centerY, paint);
 				}
 			}
 			if (currentPoint != null && shouldDraw) {
-				canvas.DrawLine ((float)currentPoint.centerX, (float)currentPoint.centerY, (float)TouchPoint.X, (float)TouchPoint.Y, paint);
+				canvas.DrawLine (currentPoint.centerX, currentPoint.centerY, TouchPoint.X, TouchPoint.Y, paint);
 			}
         }
 
@@ -439,11 +439,11 @@ namespace weldavan.quarelio.fund.android.ui
             {
 				int xx = item.leftX;
 				int yy = item.rightX;
-                if (x >= (int)xx && x < (int)yy)
+                if (x >= xx && x < yy)
                 {
 					 xx = item.topY;
 					 yy = item.bottomY;
-                    if (y >= (int)xx && y < (int)yy)
+                    if (y >= xx && y < yy)
                         return item;
                 }
             }
@@ -455,11 +455,11 @@ namespace weldavan.quarelio.fund.android.ui
             {
 				int xx =item.centerX - 2;
 				int yy =item.centerX + 2;
-                if (x >= (int)xx && x < (int)yy)
+                if (x >= xx && x < yy)
                 {
 					 xx =item.centerY  - 2;
 					 yy =item.centerY + 2;
-                    if (y >= (int)xx && y < (int)yy)
+                    if (y >= xx && y < yy)
                         return item;
                 }
             }

@@ -68,7 +68,7 @@ namespace weldavan.quarelio.fund.android.ui
 			listView.SetSelector (Resource.Drawable.transparent);
 			listView.Adapter = adapter;
 			listView.ItemClick += (object sender, AdapterView.ItemClickEventArgs e) => {
-				Controller.UserClickedMenu ((int)e.Position);
+				Controller.UserClickedMenu (e.Position);
 			};
 
 		}

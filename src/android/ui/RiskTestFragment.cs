@@ -203,7 +203,7 @@ namespace weldavan.quarelio.fund.android.ui
             public ListViewAdapter(Context context, RiskTestController controller)
             {
                 Controller = controller;
-                inflater = (LayoutInflater)LayoutInflater.From(context);
+                inflater = LayoutInflater.From(context);
             }
 
             public RiskTestController Controller

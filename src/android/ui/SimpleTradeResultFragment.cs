@@ -95,7 +95,7 @@ namespace weldavan.quarelio.fund.android.ui
 
             public ListViewAdapter(Context context, SimpleTradeResultController controller)
             {
-                this.inflater = (LayoutInflater)LayoutInflater.From(context);
+                this.inflater = LayoutInflater.From(context);
                 this.Controller = controller;
             }
 

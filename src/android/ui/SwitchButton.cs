@@ -46,7 +46,7 @@ namespace weldavan.quarelio.fund.android.ui
             //总共可移动的长度
             TotalWidth = Width - Height;
             //基础的半径长度
-            BasePointx = (int)Height / 2;
+            BasePointx = Height / 2;
             //外圆环的半径
             ShadowRadiusLength = (int)(Height / 2.0f);
             //圆芯的半径

@@ -245,7 +245,7 @@ namespace weldavan.quarelio.fund.core.controller
 			if(!String.IsNullOrEmpty(trackInfo)){
 				MultiCommand mCommand=new MultiCommand();
                 ICTrackInfoSubmitCommand command = fundBiz.GetTrackInfoSubmitCommand(this,null, "Query", "1.0", trackInfo);
-				mCommand.CommandList.Add((BaseCommand)command);
+				mCommand.CommandList.Add(command);
 				mCommand.Receiver=this;
 				mCommand.CallBack=null;
 				BZCommandExecute.getInstance().AsynExecuteNoWait(mCommand);

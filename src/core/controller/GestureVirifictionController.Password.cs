@@ -126,8 +126,8 @@ namespace weldavan.quarelio.fund.core.controller
 			swr.Close ();
 			sw.Close ();
 
-			GlobalNotifyEvent (this, new GlobalEventFunctionArgs ((int)GlobalNotifyType.GOFUNCTION, "38"));
-			GlobalNotifyEvent (this, new GlobalEventFunctionArgs ((int)GlobalNotifyType.GOFORGET, "32"));
+			GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFUNCTION, "38"));
+			GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFORGET, "32"));
 		}
 
 		// 跳过
@@ -147,15 +147,15 @@ namespace weldavan.quarelio.fund.core.controller
 			swr.Close ();
 			sw.Close ();
 
-			GlobalNotifyEvent (this, new GlobalEventFunctionArgs ((int)GlobalNotifyType.GOFUNCTION, "38"));
-			GlobalNotifyEvent (this, new GlobalEventFunctionArgs ((int)GlobalNotifyType.GOFORGET, "3"));
+			GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFUNCTION, "38"));
+			GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFORGET, "3"));
 		}
 
 		public void CheckSucces(string code)
 		{
 			MultiCommand mcom = new MultiCommand ();
 			LoginInput.LoginPassowrd =code ;
-			ICLoginCommand lc = this.fundBiz.GetLoginCommand ((object)this,null, LoginInput);
+			ICLoginCommand lc = this.fundBiz.GetLoginCommand (this,null, LoginInput);
 			mcom.CommandList.Add (lc);
 			mcom.Receiver = this;
 			mcom.CallBack = new CommandCallBack (CheckPasswordCallBack);
@@ -168,8 +168,8 @@ namespace weldavan.quarelio.fund.core.controller
 			if (!CheckCommand (command)) {
 				return;
 			}
-			GlobalNotifyEvent (this, new GlobalEventFunctionArgs ((int)GlobalNotifyType.GOFUNCTION, "38"));
-			GlobalNotifyEvent (this, new GlobalEventFunctionArgs ((int)GlobalNotifyType.GOFORGET, "3"));
+			GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFUNCTION, "38"));
+			GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFORGET, "3"));
 		
 
 		}
@@ -195,7 +195,7 @@ namespace weldavan.quarelio.fund.core.controller
 
 
 
-						ICCustomerPasswordSetCommand cmd = this.fundBiz.GetCustomerPasswordSetCommand ((object)this, null,CustomerPasswordSetInput);
+						ICCustomerPasswordSetCommand cmd = this.fundBiz.GetCustomerPasswordSetCommand (this, null,CustomerPasswordSetInput);
 						mcom.CommandList.Add (cmd);
 						mcom.Receiver = this;
 						mcom.CallBack = new CommandCallBack (SetPasswordCallBack);
@@ -245,11 +245,11 @@ namespace weldavan.quarelio.fund.core.controller
 
 						if(Identity ==0)
 						{
-						GlobalNotifyEvent (this, new GlobalEventFunctionArgs ((int)GlobalNotifyType.GOFUNCTION, "38"));
-						this.GlobalNotifyEvent (this, new GlobalEventFunctionArgs ((int)GlobalNotifyType.GOFORGET, "3"));
+						GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFUNCTION, "38"));
+						this.GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFORGET, "3"));
 						}else
 						{
-								GlobalNotifyEvent (this, new GlobalEventFunctionArgs ((int)GlobalNotifyType.GOFUNCTION, "38"));
+								GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFUNCTION, "38"));
 
 							this.Close () ;
 								GestureDataDelegate(this, new GestureVirifictionDataArgs (true));
@@ -271,8 +271,8 @@ namespace weldavan.quarelio.fund.core.controller
 					// 设置参数
 					ICLoginCommand cmd = (ICLoginCommand)bs;
 					if (cmd.Output.Code == "0000") {
-						GlobalNotifyEvent (this, new GlobalEventFunctionArgs ((int)GlobalNotifyType.GOFUNCTION, "38"));
-						this.GlobalNotifyEvent (this, new GlobalEventFunctionArgs ((int)GlobalNotifyType.GOFORGET, "3"));
+						GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFUNCTION, "38"));
+						this.GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFORGET, "3"));
 					} else {
 						RefrshType  = 1 ;
 						HomeView.RefreshUI ();

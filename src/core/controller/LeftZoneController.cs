@@ -29,7 +29,7 @@ namespace weldavan.quarelio.fund.core.controller
 		#region 回调
 		private void HandleGlobalEvent(object sender, GlobalEventArgs arg)
 		{
-			if (arg.EventType == (int)GlobalEventType.DISPLAY_SHARE_MENU)
+			if (arg.EventType == GlobalEventType.DISPLAY_SHARE_MENU)
 			{
 				this.PrepareUiData();
 				if (this.HomeView != null)
@@ -37,14 +37,14 @@ namespace weldavan.quarelio.fund.core.controller
 					this.HomeView.RefreshUI();
 				}
 			}
-			else if (arg.EventType == (int)GlobalEventType.REFRESH_BTN_FOLLOW)
+			else if (arg.EventType == GlobalEventType.REFRESH_BTN_FOLLOW)
 			{
 				if (this.HomeView != null)
 				{
 					this.HomeView.RefreshUI();
 				}
 			}
-			else if (arg.EventType == (int)GlobalEventType.USER_LOGIN_SUCCESS || arg.EventType == (int)GlobalEventType.USER_LOGOUT)
+			else if (arg.EventType == GlobalEventType.USER_LOGIN_SUCCESS || arg.EventType == GlobalEventType.USER_LOGOUT)
 			{
 				this.PrepareUiData();
 				if (this.HomeView != null)
@@ -86,12 +86,12 @@ namespace weldavan.quarelio.fund.core.controller
 					break;
 				}
 			}
-			GlobalNotifyEvent(this, new GlobalEventFunctionArgs((int)GlobalEventType.SHOW_FUNCTION, ClientFunction.FUND_DETAIL, otherParam));
+			GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventType.SHOW_FUNCTION, ClientFunction.FUND_DETAIL, otherParam));
 
 		}
 		public List<FundListItem> searchItem(string newText)
 		{
-			GlobalNotifyEvent(this, new GlobalEventArgs((int)GlobalEventType.CLICK_MENU_SEARCH));
+			GlobalNotifyEvent(this, new GlobalEventArgs(GlobalEventType.CLICK_MENU_SEARCH));
 			List<FundListItem> fundlistItem = new List<FundListItem> ();
 			string keyword = Regex.Escape(newText ?? String.Empty);
 			foreach (ICQuarelioQueryFundListInfoOutputDetail d in GlobalData.Instance.QuarelioHomeFundList.Detail)
@@ -124,7 +124,7 @@ namespace weldavan.quarelio.fund.core.controller
 			{
 				this.ShowDialog("提示信息", "请登录", "确定", "取消", obj =>
 				{
-					if (obj == "确定") this.GlobalNotifyEvent(this,new GlobalEventArgs((int)GlobalEventType.SHOW_LOGIN_VIEW));
+					if (obj == "确定") this.GlobalNotifyEvent(this,new GlobalEventArgs(GlobalEventType.SHOW_LOGIN_VIEW));
 				});
 				return;
 			}
@@ -136,26 +136,26 @@ namespace weldavan.quarelio.fund.core.controller
 					{
 						CurrencyController.OtherParams param = new CurrencyController.OtherParams();
 						param.Mode = 0; 
-						this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs((int)GlobalEventType.SHOW_FUNCTION, ClientFunction.WEI_QIAN_BAO, param));
+						this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventType.SHOW_FUNCTION, ClientFunction.WEI_QIAN_BAO, param));
 					}
 					else if (item.FuncCode == ClientFunction.TRADE_RECORD)
 					{
 						TradeRecordController.OtherParams param = new TradeRecordController.OtherParams();
 						param.EnterView = TrackView.VIEW_LEFT;
 						param.Functioncode = item.FuncCode;
-						this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs((int)GlobalEventType.SHOW_FUNCTION, item.FuncCode, param));
+						this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventType.SHOW_FUNCTION, item.FuncCode, param));
 					}
 					else
 					{
 						this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(
-						                               	(int) GlobalEventType.SHOW_FUNCTION, item.FuncCode));
+						                               	GlobalEventType.SHOW_FUNCTION, item.FuncCode));
 					}
 				}
 				else
 				{
 					this.ShowDialog("提示信息", "该功能暂未实现", "确定", "取消", obj =>
 					{
-						this.ShowDialog("提示信息", obj as String, null);
+						this.ShowDialog("提示信息", obj, null);
 					});
 				}
 			}
@@ -165,11 +165,11 @@ namespace weldavan.quarelio.fund.core.controller
 		{
             if (!GlobalData.Instance.HasLogin)
             {
-                GlobalNotifyEvent(this, new GlobalEventArgs((int)GlobalEventType.SHOW_LOGIN_VIEW));
+                GlobalNotifyEvent(this, new GlobalEventArgs(GlobalEventType.SHOW_LOGIN_VIEW));
             }
             else
             {
-			    this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs((int)GlobalEventType.SHOW_FUNCTION, ClientFunction.PERSONAL));
+			    this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventType.SHOW_FUNCTION, ClientFunction.PERSONAL));
             }
 		}
 		
@@ -177,7 +177,7 @@ namespace weldavan.quarelio.fund.core.controller
 
 		public void OnUserClickedLogin()
 		{
-			this.GlobalNotifyEvent(this, new GlobalEventArgs((int)GlobalEventType.SHOW_LOGIN_VIEW));
+			this.GlobalNotifyEvent(this, new GlobalEventArgs(GlobalEventType.SHOW_LOGIN_VIEW));
 		}
 
         public void OnUserClickedOpenAccount()
@@ -185,7 +185,7 @@ namespace weldavan.quarelio.fund.core.controller
             FundOpenAccountController.OtherParams param = new FundOpenAccountController.OtherParams();
             param.Title = "开户";
             param.EnterView = "LoginView";
-            GlobalNotifyEvent(this, new GlobalEventFunctionArgs((int)GlobalEventType.SHOW_FUNCTION, ClientFunction.OPEN_ACCOUNT, param));
+            GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventType.SHOW_FUNCTION, ClientFunction.OPEN_ACCOUNT, param));
         }
 
 		//自选

@@ -78,7 +78,7 @@ namespace weldavan.quarelio.fund.core.controller {
         // 保存
         public void Save() {
             // 数据刷新通知
-            MainController.Instance.GlobalNotifyEvent(this, new GlobalEventArgs((int)GlobalEventArgsType.DATA_REFRISH));
+            MainController.Instance.GlobalNotifyEvent(this, new GlobalEventArgs(GlobalEventArgsType.DATA_REFRISH));
             MultiCommand cmd = new MultiCommand();
             ICQuarelioModifyCustomerInfoCommand modifyCmd = fundBiz.GetQuarelioModifyCustomerInfoCommand(this, null, this.UiData.ModifyCustomerInfoInput);
             cmd.CommandList.Add(modifyCmd);

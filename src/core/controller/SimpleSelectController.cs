@@ -319,7 +319,7 @@ namespace weldavan.quarelio.fund.core.controller
 		{
 			if (SelectDataDelegate != null)
 			{
-				SelectedData sdata = new SelectedData(groupIndex, sessionIndex, rowIndex, (NameValue)DataSource.GetItem(Identity, groupIndex, sessionIndex, rowIndex));
+				SelectedData sdata = new SelectedData(groupIndex, sessionIndex, rowIndex, DataSource.GetItem(Identity, groupIndex, sessionIndex, rowIndex));
 				if (!IsMultiChoiceMode)
 				{
 					SelectDataDelegate(this, new SimpleSelectDataArgs(sdata));
@@ -339,7 +339,7 @@ namespace weldavan.quarelio.fund.core.controller
 		{
 			if (SelectDataDelegate != null)
 			{
-				SelectedData sdata = new SelectedData(groupIndex, sessionIndex, rowIndex, (NameValue)DataSource.GetItem(Identity, groupIndex, sessionIndex, rowIndex));
+				SelectedData sdata = new SelectedData(groupIndex, sessionIndex, rowIndex, DataSource.GetItem(Identity, groupIndex, sessionIndex, rowIndex));
 				if (!IsMultiChoiceMode)
 				{
 					SelectDataDelegate(this, new SimpleSelectDataArgs(sdata));
@@ -368,7 +368,7 @@ namespace weldavan.quarelio.fund.core.controller
 			{
 				return false;
 			}
-			SelectedData sdata = new SelectedData(groupIndex, sessionIndex, rowIndex, (NameValue)DataSource.GetItem(Identity, groupIndex, sessionIndex, rowIndex));
+			SelectedData sdata = new SelectedData(groupIndex, sessionIndex, rowIndex, DataSource.GetItem(Identity, groupIndex, sessionIndex, rowIndex));
 			return selectDataArgs.Contains(sdata);
 		}
 

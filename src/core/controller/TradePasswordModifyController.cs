@@ -241,7 +241,7 @@ namespace weldavan.quarelio.fund.core.controller
                     break;
                 }
             }
-            ((IBaseView)HomeView).RunInMainThread(ShowInfo);
+            HomeView.RunInMainThread(ShowInfo);
         }
 
         public override void Start(bool animated)

@@ -249,8 +249,8 @@ namespace weldavan.quarelio.fund.core.entity.gateway.def
             this.SeparatelyCalculateFlag = GatewayUtils.ReadString(buf, ref readIndex, 1);
             this.TerminationDate = GatewayUtils.ReadDate(buf, ref readIndex, 8);
             this.AgreementState = GatewayUtils.ReadString(buf, ref readIndex, 1);
-            this.SuccessExecuteCount =(int) GatewayUtils.ReadInteger(buf, ref readIndex, 8);
-            this.FailExecuteCount =(int) GatewayUtils.ReadInteger(buf, ref readIndex, 8);
+            this.SuccessExecuteCount =GatewayUtils.ReadInteger(buf, ref readIndex, 8);
+            this.FailExecuteCount =GatewayUtils.ReadInteger(buf, ref readIndex, 8);
             this.LastExecuteDate = GatewayUtils.ReadDate(buf, ref readIndex, 8);
             this.AssetsBalance = GatewayUtils.ReadDouble(buf, ref readIndex, 16, 2);
             this.Income = GatewayUtils.ReadDouble(buf, ref readIndex, 16, 2);

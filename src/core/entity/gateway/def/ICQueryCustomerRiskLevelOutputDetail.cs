@@ -146,23 +146,23 @@ namespace weldavan.quarelio.fund.core.entity.gateway.def
 	}
 	public virtual void deserialize(byte[] buf,ref int readIndex)
 	{
-		this.ApplicationNo=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
-		this.TransactionsDate=(DateTime)GatewayUtils.ReadDate(buf, ref readIndex, 8); 
-		this.AcceptTime=(DateTime)GatewayUtils.ReadDateTime(buf, ref readIndex, 14); 
-		this.CustomerNo=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
-		this.SeatNo=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
-		this.IdType=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
-		this.IdNo=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
-		this.QuestionList=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
-		this.AnswerList=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
-		this.Score=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
-		this.Level=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
-		this.LevelDesc=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
-		this.Flag=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
-		this.State=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
-		this.Type=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
-		this.InvalidDate=(DateTime)GatewayUtils.ReadDate(buf, ref readIndex, 8); 
-		this.Memo=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
+		this.ApplicationNo=GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
+		this.TransactionsDate=GatewayUtils.ReadDate(buf, ref readIndex, 8); 
+		this.AcceptTime=GatewayUtils.ReadDateTime(buf, ref readIndex, 14); 
+		this.CustomerNo=GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
+		this.SeatNo=GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
+		this.IdType=GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
+		this.IdNo=GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
+		this.QuestionList=GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
+		this.AnswerList=GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
+		this.Score=GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
+		this.Level=GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
+		this.LevelDesc=GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
+		this.Flag=GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
+		this.State=GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
+		this.Type=GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
+		this.InvalidDate=GatewayUtils.ReadDate(buf, ref readIndex, 8); 
+		this.Memo=GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
 		}
 }
 

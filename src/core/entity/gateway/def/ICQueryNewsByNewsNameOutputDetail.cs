@@ -26,8 +26,8 @@ namespace weldavan.quarelio.fund.core.entity.gateway.def
 	}
 	public virtual void deserialize(byte[] buf,ref int readIndex)
 	{
-		this.ResId=(int)GatewayUtils.ReadInteger(buf, ref readIndex, 8); 
-		this.ResType=(string)GatewayUtils.ReadString(buf, ref readIndex, 1); 
+		this.ResId=GatewayUtils.ReadInteger(buf, ref readIndex, 8); 
+		this.ResType=GatewayUtils.ReadString(buf, ref readIndex, 1); 
 		}
 }
 

@@ -122,20 +122,20 @@ namespace weldavan.quarelio.fund.core.entity.gateway.def
 	}
 	public virtual void deserialize(byte[] buf,ref int readIndex)
 	{
-		this.NewsId=(int)GatewayUtils.ReadInteger(buf, ref readIndex, 8); 
-		this.NewsType=(string)GatewayUtils.ReadString(buf, ref readIndex, 1); 
-		this.NewsTitle=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 3);  
-		this.NewsListTitle=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 3);  
-		this.NewsSummary=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 3);  
-		this.NewsFromSource=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 3);  
-		this.NewsPublicTime=(DateTime)GatewayUtils.ReadDateTime(buf, ref readIndex, 14); 
-		this.NewsPicPageContent=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 8);  
-		this.Pub0=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 4);  
-		this.Pub1=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 4);  
-		this.Pub2=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 4);  
-		this.Pub3=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 4);  
-		this.Pub4=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 4);  
-		this.Pub5=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 4);  
+		this.NewsId=GatewayUtils.ReadInteger(buf, ref readIndex, 8); 
+		this.NewsType=GatewayUtils.ReadString(buf, ref readIndex, 1); 
+		this.NewsTitle=GatewayUtils.ReadLongString(buf, ref readIndex, 3);  
+		this.NewsListTitle=GatewayUtils.ReadLongString(buf, ref readIndex, 3);  
+		this.NewsSummary=GatewayUtils.ReadLongString(buf, ref readIndex, 3);  
+		this.NewsFromSource=GatewayUtils.ReadLongString(buf, ref readIndex, 3);  
+		this.NewsPublicTime=GatewayUtils.ReadDateTime(buf, ref readIndex, 14); 
+		this.NewsPicPageContent=GatewayUtils.ReadLongString(buf, ref readIndex, 8);  
+		this.Pub0=GatewayUtils.ReadLongString(buf, ref readIndex, 4);  
+		this.Pub1=GatewayUtils.ReadLongString(buf, ref readIndex, 4);  
+		this.Pub2=GatewayUtils.ReadLongString(buf, ref readIndex, 4);  
+		this.Pub3=GatewayUtils.ReadLongString(buf, ref readIndex, 4);  
+		this.Pub4=GatewayUtils.ReadLongString(buf, ref readIndex, 4);  
+		this.Pub5=GatewayUtils.ReadLongString(buf, ref readIndex, 4);  
 		}
 }
 

@@ -82,15 +82,15 @@ namespace weldavan.quarelio.fund.core.entity.gateway.def
 	}
 	public virtual void deserialize(byte[] buf,ref int readIndex)
 	{
-		this.Sn=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
-		this.Title=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
-		this.OptionA=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
-		this.OptionB=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
-		this.OptionC=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
-		this.OptionD=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
-		this.Flag=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
-		this.State=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
-		this.Type=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
+		this.Sn=GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
+		this.Title=GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
+		this.OptionA=GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
+		this.OptionB=GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
+		this.OptionC=GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
+		this.OptionD=GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
+		this.Flag=GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
+		this.State=GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
+		this.Type=GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
 		}
 }
 

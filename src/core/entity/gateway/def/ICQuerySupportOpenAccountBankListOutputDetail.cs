@@ -66,13 +66,13 @@ namespace weldavan.quarelio.fund.core.entity.gateway.def
 	}
 	public virtual void deserialize(byte[] buf,ref int readIndex)
 	{
-		this.PaySeatNo=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
-		this.BankNo=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
-		this.BankName=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
-		this.BankLogo=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
-		this.BankDescHtml=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 4);  
-		this.BankFeeRateDesc=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 4);  
-		this.LogoUrl=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
+		this.PaySeatNo=GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
+		this.BankNo=GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
+		this.BankName=GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
+		this.BankLogo=GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
+		this.BankDescHtml=GatewayUtils.ReadLongString(buf, ref readIndex, 4);  
+		this.BankFeeRateDesc=GatewayUtils.ReadLongString(buf, ref readIndex, 4);  
+		this.LogoUrl=GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
 		}
 }
 

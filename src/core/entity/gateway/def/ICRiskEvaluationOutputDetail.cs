@@ -26,8 +26,8 @@ namespace weldavan.quarelio.fund.core.entity.gateway.def
 	}
 	public virtual void deserialize(byte[] buf,ref int readIndex)
 	{
-		this.AssetRiskLevel=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
-		this.Percent=(string)GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
+		this.AssetRiskLevel=GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
+		this.Percent=GatewayUtils.ReadLongString(buf, ref readIndex, 2);  
 		}
 }
 
