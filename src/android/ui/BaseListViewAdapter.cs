@@ -291,16 +291,14 @@ namespace weldavan.quarelio.fund.android.ui {
         /// 协议标题
         /// </summary>
         private View CreateAgreementTitleCell(CellItem cellItem, View cell) {
-            View reuseView = null;
-            return reuseView;
+            return null;
         }
 
         /// <summary>
         /// 协议内容
         /// </summary>
         private View CreateAgreementContentCell(CellItem cellItem, View cell) {
-            View reuseView = null;
-            return reuseView;
+            return null;
         }
 
         /// <summary>
@@ -358,16 +356,14 @@ namespace weldavan.quarelio.fund.android.ui {
         /// 左侧菜单长线
         /// </summary>
         private View CreateLeftMenuCell(CellItem cellItem, View cell) {
-            View reuseView = null;
-            return reuseView;
+            return null;
         }
 
         /// <summary>
         /// 左侧菜单短线
         /// </summary>
         private View CreateLeftMenuShortLineCell(CellItem cellItem, View cell) {
-            View reuseView = null;
-            return reuseView;
+            return null;
         }
 
         /// <summary>

@@ -232,8 +232,7 @@ namespace weldavan.quarelio.fund.android.ui
             String externalstorage = System.IO.Path.Combine();
 
             //将文件名拼接到路径后面
-            String path = externalstorage + "/" + name;
-            return path;
+            return externalstorage + "/" + name;
         }
 
         private byte[] GetImageData(Intent data)

@@ -449,8 +449,7 @@ namespace weldavan.quarelio.fund.core.controller
 
         private double FormateDouble(double d)
         {
-            double res = Convert.ToDouble(d.ToString("#0.00"));
-            return res;
+            return Convert.ToDouble(d.ToString("#0.00"));
         }
 
         private void PrepareUiData()

@@ -27,8 +27,7 @@ namespace weldavan.quarelio.fund.core.biz.gateway.client
 			
             input.StockType = stockType;
 			
-            var cmd = this.GetQuarelioQueryPerformanceCompareCommand(sender, callBack, input);
-            return cmd;
+            return this.GetQuarelioQueryPerformanceCompareCommand(sender, callBack, input);
         }
         /// <summary>
         /// 异步调用 06表现对比查询
@@ -85,8 +84,7 @@ namespace weldavan.quarelio.fund.core.biz.gateway.client
             
             input.FundCompareCondition = fundCompareCondition;
             
-            var cmd = this.GetQuarelioQueryInvestmentCombineCommand(sender, callBack, input);
-            return cmd;
+            return this.GetQuarelioQueryInvestmentCombineCommand(sender, callBack, input);
         }
         /// <summary>
         /// 异步调用 HmQuarelio01投资组合图表查询
@@ -137,8 +135,7 @@ namespace weldavan.quarelio.fund.core.biz.gateway.client
             
             input.FundCompareCondition = fundCompareCondition;
             
-            var cmd = this.GetQuarelioQueryIndustryInvestmentCommand(sender, callBack, input);
-            return cmd;
+            return this.GetQuarelioQueryIndustryInvestmentCommand(sender, callBack, input);
         }
         /// <summary>
         /// 异步调用 HmQuarelio06行业投资图表查询
@@ -199,8 +196,7 @@ namespace weldavan.quarelio.fund.core.biz.gateway.client
             
             input.Dividendtype = dividendtype;
             
-            var cmd = this.GetQuarelioSingleInvestmentTradingSimulatorCommand(sender, callBack, input);
-            return cmd;
+            return this.GetQuarelioSingleInvestmentTradingSimulatorCommand(sender, callBack, input);
         }
         /// <summary>
         /// 异步调用 HmQuarelio02单只基金投资交易模拟器
@@ -271,8 +267,7 @@ namespace weldavan.quarelio.fund.core.biz.gateway.client
             
             input.Dividendtype = dividendtype;
             
-            var cmd = this.GetQuarelioCombineInvestmentTradingSimulatorCommand(sender, callBack, input);
-            return cmd;
+            return this.GetQuarelioCombineInvestmentTradingSimulatorCommand(sender, callBack, input);
         }
         /// <summary>
         /// 异步调用 HmQuarelio03组合投资交易模拟器
@@ -347,8 +342,7 @@ namespace weldavan.quarelio.fund.core.biz.gateway.client
             
             input.Dividendtype = dividendtype;
             
-            var cmd = this.GetQuarelioFixedInvestmentTradingSimulatorCommand(sender, callBack, input);
-            return cmd;
+            return this.GetQuarelioFixedInvestmentTradingSimulatorCommand(sender, callBack, input);
         }
         /// <summary>
         /// 异步调用 HmQuarelio04定额投资交易模拟器
@@ -437,8 +431,7 @@ namespace weldavan.quarelio.fund.core.biz.gateway.client
             
             input.Dividendtype = dividendtype;
             
-            var cmd = this.GetQuarelioSmartInvestmentTradingSimulatorCommand(sender, callBack, input);
-            return cmd;
+            return this.GetQuarelioSmartInvestmentTradingSimulatorCommand(sender, callBack, input);
         }
         /// <summary>
         /// 异步调用 HmQuarelio05单只基金智能定投模拟器
@@ -527,8 +520,7 @@ namespace weldavan.quarelio.fund.core.biz.gateway.client
             
             input.Dividendtype = dividendtype;
             
-            var cmd = this.GetQuarelioCombineFixedInvestmentTradingSimulatorCommand(sender, callBack, input);
-            return cmd;
+            return this.GetQuarelioCombineFixedInvestmentTradingSimulatorCommand(sender, callBack, input);
         }
         /// <summary>
         /// 异步调用 HmQuarelio06组合定投模拟器
@@ -597,8 +589,7 @@ namespace weldavan.quarelio.fund.core.biz.gateway.client
             
             input.Type = type;
             
-            var cmd = this.GetQuarelioAskNewCommand(sender, callBack, input);
-            return cmd;
+            return this.GetQuarelioAskNewCommand(sender, callBack, input);
         }
         /// <summary>
         /// 异步调用 HmQuarelio07询问提交
@@ -651,8 +642,7 @@ namespace weldavan.quarelio.fund.core.biz.gateway.client
            
             ICQuarelioQueryAskTypeInput input = new ICQuarelioQueryAskTypeInput();
             
-            var cmd = this.GetQuarelioQueryAskTypeCommand(sender, callBack, input);
-            return cmd;
+            return this.GetQuarelioQueryAskTypeCommand(sender, callBack, input);
         }
         /// <summary>
         /// 异步调用 HmQuarelio01询问类型查询
@@ -703,8 +693,7 @@ namespace weldavan.quarelio.fund.core.biz.gateway.client
             
             input.Content = content;
             
-            var cmd = this.GetQuarelioAskAnswerCommand(sender, callBack, input);
-            return cmd;
+            return this.GetQuarelioAskAnswerCommand(sender, callBack, input);
         }
         /// <summary>
         /// 异步调用 HmQuarelio03提交评论
@@ -765,8 +754,7 @@ namespace weldavan.quarelio.fund.core.biz.gateway.client
             
             input.Pagesize = pagesize;
             
-            var cmd = this.GetQuarelioQueryAskListCommand(sender, callBack, input);
-            return cmd;
+            return this.GetQuarelioQueryAskListCommand(sender, callBack, input);
         }
         /// <summary>
         /// 异步调用 HmQuarelio02问询列表查询
@@ -825,8 +813,7 @@ namespace weldavan.quarelio.fund.core.biz.gateway.client
             
             input.QuestionId = questionId;
             
-            var cmd = this.GetQuarelioQueryAskDetailCommand(sender, callBack, input);
-            return cmd;
+            return this.GetQuarelioQueryAskDetailCommand(sender, callBack, input);
         }
         /// <summary>
         /// 异步调用 HmQuarelio04询问详情查询

@@ -861,16 +861,14 @@ namespace weldavan.quarelio.fund.mono.biz.gateway.client
             }
             IPlatformTools platformTools = ObjectService.Get<IPlatformTools>();
             String path = GetMD5(GlobalData.Instance.Options.LoginAccount) + "_" + GlobalData.Instance.Options.LoginAccountType + "_userHeaderImage.png";
-            String refPath = platformTools.GetAbsolutePath(path);
-            return refPath;
+            return platformTools.GetAbsolutePath(path);
         }
 
         public string GetLastUserHeaderImage()
         {
             IPlatformTools platformTools = ObjectService.Get<IPlatformTools>();
             String path = GlobalData.Instance.Options.LoginAccount + "_" + GlobalData.Instance.Options.LoginAccountType + "_userHeaderImage.png";
-            String refPath = platformTools.GetAbsolutePath(path);
-            return refPath;
+            return platformTools.GetAbsolutePath(path);
         }
 
         public void SaveUserHeader(byte[] head)
