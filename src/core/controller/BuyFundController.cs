@@ -223,7 +223,7 @@ namespace weldavan.quarelio.fund.core.controller
             //判断是否做过风险测评
             if (String.IsNullOrEmpty(GlobalData.Instance.LoginOutput.RiskLevel))
             {
-                GlobalNotifyEvent(this, new GlobalEventFunctionArgs(268435460, "47"));
+                GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventDefine.EVENT_NEED_SHOW_FUNCTION, ClientFunction.RISK_TEST));
             }
         }
         #endregion
@@ -402,7 +402,7 @@ namespace weldavan.quarelio.fund.core.controller
                     param.EnterView = "Purchase";
                     param.QueryCustomerInfoOutput = QueryCustomerInfoOutput;
                     param.OpenAccountDataDelegate = this.AddBankCardCallBack;
-                    GlobalNotifyEvent(this,new GlobalEventFunctionArgs(268435460, "41", param));
+                    GlobalNotifyEvent(this,new GlobalEventFunctionArgs(GlobalEventDefine.EVENT_NEED_SHOW_FUNCTION, ClientFunction.OPEN_ACCOUNT, param));
                 }
             }
         }

@@ -312,7 +312,7 @@ namespace weldavan.quarelio.fund.core.controller
             base.OnViewAppear(view);
             if (string.IsNullOrEmpty(GlobalData.Instance.LoginOutput.RiskLevel))
             {
-                GlobalNotifyEvent(this, new GlobalEventFunctionArgs(268435460, "47"));
+                GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventDefine.EVENT_NEED_SHOW_FUNCTION, ClientFunction.RISK_TEST));
             }
         }
         protected override void InitData()
@@ -408,7 +408,7 @@ namespace weldavan.quarelio.fund.core.controller
                         if(acpet == "确定")
                         {
                             Close();
-                            this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(268435460, "13"));
+                            this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventDefine.EVENT_NEED_SHOW_FUNCTION, ClientFunction.MY_BANK_CARD));
                         }
                         else if(acpet == "取消")
                         {

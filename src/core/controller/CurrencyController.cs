@@ -127,21 +127,21 @@ namespace weldavan.quarelio.fund.core.controller
 
         public void GoToTradeRecord()
         {
-            this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventFunctionArgs.E_EventType.OpenFunction, "55"));
+            this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventFunctionArgs.E_EventType.OpenFunction, ClientFunction.CURRENCY_TRADE_RECORD));
         }
 
         public void GoToAccumulatedDetail()
         {
             AccumulatedDetailController.OtheParam op = new AccumulatedDetailController.OtheParam();
             op.Money = fundBiz.FormatEditDecimal(UiData.Item.UnuserableRemain);
-            this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventFunctionArgs.E_EventType.OpenFunction, "53", op));
+            this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventFunctionArgs.E_EventType.OpenFunction, ClientFunction.ACCUMULATED_DETAIL, op));
         }
 
         public void GoToExtremelyIncomeDetail(string workMode)
         {
             ExtremelyIncomeDetailController.OtheParam op = new ExtremelyIncomeDetailController.OtheParam();
             op.WorkMode = workMode;
-            this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventFunctionArgs.E_EventType.OpenFunction, "54", op));
+            this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventFunctionArgs.E_EventType.OpenFunction, ClientFunction.EXTREMELY_INCOME_DETAIL, op));
         }
 
         public void UserClickIn()
@@ -155,7 +155,7 @@ namespace weldavan.quarelio.fund.core.controller
 
                 CurrencyBuyController.OtherParams op = new CurrencyBuyController.OtherParams();
                 op.assert = UiData.Item.Remain;
-                this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventFunctionArgs.E_EventType.OpenFunction, "321", op));
+                this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventFunctionArgs.E_EventType.OpenFunction, ClientFunction.CURRENCY_PURCHASE, op));
             }
         }
 
@@ -169,13 +169,13 @@ namespace weldavan.quarelio.fund.core.controller
             {
                 if (GlobalData.Instance.IsNewWay == "1")
                 {
-                   this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventFunctionArgs.E_EventType.OpenFunction, "412"));
+                   this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventFunctionArgs.E_EventType.OpenFunction, ClientFunction.NEW_CURRENCY_REDEEM));
                 }
                 else
                 {
                     CurrencyRedeemController.OtherParams op = new CurrencyRedeemController.OtherParams();
                     op.assert = UiData.Item.Remain;
-                    this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventFunctionArgs.E_EventType.OpenFunction, "322", op));
+                    this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventFunctionArgs.E_EventType.OpenFunction, ClientFunction.CURRENCY_REDEEM, op));
                 }
             }
         }
@@ -188,7 +188,7 @@ namespace weldavan.quarelio.fund.core.controller
 
         public void AutoClick()
         {
-            this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventFunctionArgs.E_EventType.OpenFunction, "332"));
+            this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventFunctionArgs.E_EventType.OpenFunction, ClientFunction.AUTOMATIC_SAVE));
         }
 
         private void CheckVersion()

@@ -126,8 +126,8 @@ namespace weldavan.quarelio.fund.core.controller
 			swr.Close ();
 			sw.Close ();
 
-			GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFUNCTION, "38"));
-			GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFORGET, "32"));
+			GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFUNCTION, ClientFunction.GESTURE_VIRIFICTION));
+			GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFORGET, ClientFunction.LOGIN));
 		}
 
 		// 跳过
@@ -147,8 +147,8 @@ namespace weldavan.quarelio.fund.core.controller
 			swr.Close ();
 			sw.Close ();
 
-			GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFUNCTION, "38"));
-			GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFORGET, "3"));
+			GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFUNCTION, ClientFunction.GESTURE_VIRIFICTION));
+			GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFORGET, ClientFunction.MY_ASSERT));
 		}
 
 		public void CheckSucces(string code)
@@ -168,8 +168,8 @@ namespace weldavan.quarelio.fund.core.controller
 			if (!CheckCommand (command)) {
 				return;
 			}
-			GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFUNCTION, "38"));
-			GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFORGET, "3"));
+			GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFUNCTION, ClientFunction.GESTURE_VIRIFICTION));
+			GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFORGET, ClientFunction.MY_ASSERT));
 		
 
 		}
@@ -245,11 +245,11 @@ namespace weldavan.quarelio.fund.core.controller
 
 						if(Identity ==0)
 						{
-						GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFUNCTION, "38"));
-						this.GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFORGET, "3"));
+						GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFUNCTION, ClientFunction.GESTURE_VIRIFICTION));
+						this.GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFORGET, ClientFunction.MY_ASSERT));
 						}else
 						{
-								GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFUNCTION, "38"));
+								GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFUNCTION, ClientFunction.GESTURE_VIRIFICTION));
 
 							this.Close () ;
 								GestureDataDelegate(this, new GestureVirifictionDataArgs (true));
@@ -271,8 +271,8 @@ namespace weldavan.quarelio.fund.core.controller
 					// 设置参数
 					ICLoginCommand cmd = (ICLoginCommand)bs;
 					if (cmd.Output.Code == "0000") {
-						GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFUNCTION, "38"));
-						this.GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFORGET, "3"));
+						GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFUNCTION, ClientFunction.GESTURE_VIRIFICTION));
+						this.GlobalNotifyEvent (this, new GlobalEventFunctionArgs (GlobalNotifyType.GOFORGET, ClientFunction.MY_ASSERT));
 					} else {
 						RefrshType  = 1 ;
 						HomeView.RefreshUI ();

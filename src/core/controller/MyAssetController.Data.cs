@@ -197,19 +197,19 @@ namespace weldavan.quarelio.fund.core.controller
             MyAssetDetailController.OtherParams param = new MyAssetDetailController.OtherParams();
             param.TitleType = 0;
             param.EnterView = "myAssetView";
-            GlobalNotifyEvent(this, new GlobalEventFunctionArgs(HomeView.MyAssetView, "34",param));
+            GlobalNotifyEvent(this, new GlobalEventFunctionArgs(HomeView.MyAssetView, ClientFunction.MY_ASSERT_DETAIL,param));
         }
 
         public void UserClickBottomBtnNone()
         {
-            GlobalNotifyEvent(this, new GlobalEventFunctionArgs(HomeView.MyAssetView, "4"));
+            GlobalNotifyEvent(this, new GlobalEventFunctionArgs(HomeView.MyAssetView, ClientFunction.FUND_LIST));
         }
 
         public void UserGotoCurrency()
         {
             CurrencyController.OtherParams param = new CurrencyController.OtherParams();
             param.Mode = 1;
-            GlobalNotifyEvent(this, new GlobalEventFunctionArgs(HomeView.MyAssetView, "10", param));
+            GlobalNotifyEvent(this, new GlobalEventFunctionArgs(HomeView.MyAssetView, ClientFunction.WEI_QIAN_BAO, param));
         }
 
         public void UserClickHtml(int i)
@@ -244,7 +244,7 @@ namespace weldavan.quarelio.fund.core.controller
                         paramm.FundName = detail.FundName;
                         paramm.SupportPurchase = detail.SupportPurchase;
                         paramm.NetValue = detail.NetValue;
-                        GlobalNotifyEvent(this, new GlobalEventFunctionArgs(HomeView.MyAssetView, "44", paramm));
+                        GlobalNotifyEvent(this, new GlobalEventFunctionArgs(HomeView.MyAssetView, ClientFunction.FUND_DETAIL, paramm));
                         break;
                     }
                 }
@@ -254,14 +254,14 @@ namespace weldavan.quarelio.fund.core.controller
                 RecommandFundController.OtherParams paramm = new RecommandFundController.OtherParams();
                 paramm.BoldMode = "0";
                 paramm.FundCode = temp[1];
-                GlobalNotifyEvent(this, new GlobalEventFunctionArgs(HomeView.MyAssetView, "50", paramm));
+                GlobalNotifyEvent(this, new GlobalEventFunctionArgs(HomeView.MyAssetView, ClientFunction.RECOMMAND_FUND, paramm));
             }
             else if (temp[0] == "fundlist1")
             {
                 RecommandFundController.OtherParams paramm = new RecommandFundController.OtherParams();
                 paramm.BoldMode = "1";
                 paramm.FundCode = temp[1];
-                GlobalNotifyEvent(this, new GlobalEventFunctionArgs(HomeView.MyAssetView, "50", paramm));
+                GlobalNotifyEvent(this, new GlobalEventFunctionArgs(HomeView.MyAssetView, ClientFunction.RECOMMAND_FUND, paramm));
             }
             else if (temp[0] == "purchase")
             {
@@ -284,7 +284,7 @@ namespace weldavan.quarelio.fund.core.controller
                     paramm.FundCode = detail.PurchaseFundCode;
                     paramm.FundName = fundBiz.GetFundName(detail.PurchaseFundCode);
                     paramm.EnterView = "myAssetView";
-                    GlobalNotifyEvent(this, new GlobalEventFunctionArgs(HomeView.MyAssetView, "304", paramm));
+                    GlobalNotifyEvent(this, new GlobalEventFunctionArgs(HomeView.MyAssetView, ClientFunction.PURCHASE, paramm));
                 }
             }
             else if (temp[0] == "subscribe")
@@ -319,7 +319,7 @@ namespace weldavan.quarelio.fund.core.controller
                     paramm.FundName = detail.FundName;
                     paramm.EnterView = "myAssetView";
                     paramm.Mode = BuyFundController.WorkMode.Subscribe;
-                    GlobalNotifyEvent(this, new GlobalEventFunctionArgs(HomeView.MyAssetView, "300", paramm));
+                    GlobalNotifyEvent(this, new GlobalEventFunctionArgs(HomeView.MyAssetView, ClientFunction.SUBSCRIBE, paramm));
                 }
             }
         }
@@ -343,7 +343,7 @@ namespace weldavan.quarelio.fund.core.controller
                         {
                             CurrencyBuyController.OtherParams paramm = new CurrencyBuyController.OtherParams();
                             paramm.assert = Double.Parse(detail.IncomeValue);
-                            GlobalNotifyEvent(this, new GlobalEventFunctionArgs(HomeView.MyAssetView, "321",paramm));
+                            GlobalNotifyEvent(this, new GlobalEventFunctionArgs(HomeView.MyAssetView, ClientFunction.CURRENCY_PURCHASE,paramm));
                         }
                     }
                 }

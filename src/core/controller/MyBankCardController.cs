@@ -113,7 +113,7 @@ namespace weldavan.quarelio.fund.core.controller
                     otherParams.InView = "2";
                     otherParams.QueryCustomerInfoOutput = this.QueryCustomerInfoOutput;
                     otherParams.OpenAccountDataDelegate = this.AddBankCardCallBack;
-                    GlobalNotifyEvent(this, new GlobalEventFunctionArgs(FundGlobalEventType.BEvent_ShowFunction, "41", otherParams));
+                    GlobalNotifyEvent(this, new GlobalEventFunctionArgs(FundGlobalEventType.BEvent_ShowFunction, ClientFunction.OPEN_ACCOUNT, otherParams));
                 }
             }
         }
@@ -234,7 +234,7 @@ namespace weldavan.quarelio.fund.core.controller
             param.Account = item.Account;
             param.EnterView = "bankCard";
             param.SegmentType = 1;
-            this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(FundGlobalEventType.BEvent_ShowFunction, "34", param));
+            this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(FundGlobalEventType.BEvent_ShowFunction, ClientFunction.MY_ASSERT_DETAIL, param));
         }
     }
 }

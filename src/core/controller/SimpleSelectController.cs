@@ -247,7 +247,7 @@ namespace weldavan.quarelio.fund.core.controller
 					otherParams.InView = "1";
 					otherParams.QueryCustomerInfoOutput = QueryCustomerInfoOutput;
 					otherParams.OpenAccountDataDelegate = AddBankCardCallBack;
-					GlobalNotifyEvent(this, new GlobalEventFunctionArgs(0x10000004, "41", otherParams));
+					GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventDefine.EVENT_NEED_SHOW_FUNCTION, ClientFunction.OPEN_ACCOUNT, otherParams));
 				}
 			}
 		}
