@@ -129,7 +129,7 @@ namespace weldavan.quarelio.fund.android.ui
                 mDragItemInfo.obj = adapter.GetSeletion(dragPosition - FirstVisiblePosition);
                 dragPoint = y - itemView.Top;
                 dragOffset = (int)(ev.RawY - y);
-                View dragger = itemView.FindViewById(2131231100);
+                View dragger = itemView.FindViewById(Resource.Id.drag_list_item_image);
                 if (dragger != null && x > dragger.Left - 20)
                 {
                     dragItemView = itemView;
