@@ -1,4 +1,4 @@
-// Stand-in for Xamarin.Android's Mono.Android: empty namespaces that the app names only in `using` lines (Android.Os among them, which Mono.Android lacks).
+// Stand-in for Xamarin.Android's Mono.Android: empty namespaces that the app names only in `using` lines.
 namespace Android.Database
 {
     internal static class NamespacePlaceholder
@@ -35,13 +35,6 @@ namespace Android.Media
 }
 
 namespace Android.Net.Sip
-{
-    internal static class NamespacePlaceholder
-    {
-    }
-}
-
-namespace Android.Os
 {
     internal static class NamespacePlaceholder
     {

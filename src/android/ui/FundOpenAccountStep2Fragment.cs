@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Android.App;
 using Android.Content;
-using Android.Os;
+using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
