@@ -66,7 +66,7 @@ namespace weldavan.quarelio.fund.android.ui
         {
             inflater = Android.Views.LayoutInflater.From(context);
             // 布局中的下拉刷新部分
-            headView = ((Android.Views.LayoutInflater)inflater).Inflate(Resource.Layout.head, null) as LinearLayout;
+            headView = inflater.Inflate(Resource.Layout.head, null) as LinearLayout;
 
             // 下拉刷新部分，下拉时小箭头样式
             arrowImageView = headView.FindViewById<ImageView>(Resource.Id.head_arrowImageView);

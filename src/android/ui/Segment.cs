@@ -97,7 +97,7 @@ namespace weldavan.quarelio.fund.android.ui
             {
               
                 if (TextSize == 0){
-                    TextSize = (int)this.Height / 2;
+                    TextSize = this.Height / 2;
                 }
                 
                 //如果自动计算长度
@@ -222,7 +222,7 @@ namespace weldavan.quarelio.fund.android.ui
             {
                 if (TextSize == 0)
                 {
-                    TextSize = (int)this.Height / 2;
+                    TextSize = this.Height / 2;
                 }
                 if (LeftText != null && RightText != null)
                 {

@@ -180,7 +180,7 @@ namespace weldavan.quarelio.fund.core.controller {
             if (this.bonusSetData.Count > 0) {
                 OnUserConfirm();
             } else {
-                ShowDialog("提示", "您尚未做任何修改", (Action)null);
+                ShowDialog("提示", "您尚未做任何修改", null);
             }
         }
 

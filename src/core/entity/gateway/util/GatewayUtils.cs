@@ -329,8 +329,8 @@ namespace weldavan.quarelio.fund.core.entity.gateway.util
             if (strLenStr.Length > len) {
                 throw new Exception("String too length to build for longstring!");
             }
-            tempStr += BuildString((int)strlen, len);
-            tempStr += BuildString(inputValue, (int)strlen);
+            tempStr += BuildString(strlen, len);
+            tempStr += BuildString(inputValue, strlen);
             return tempStr;
         }
 
@@ -347,8 +347,8 @@ namespace weldavan.quarelio.fund.core.entity.gateway.util
             if (strLenStr.Length > len) {
                 throw new Exception("String too length to build for longstring!");
             }
-            sb.Append(BuildString((int)strlen, len));
-            sb.Append(BuildString(inputValue, (int)strlen));
+            sb.Append(BuildString(strlen, len));
+            sb.Append(BuildString(inputValue, strlen));
         }
 
 	    /// <summary>
