@@ -211,8 +211,7 @@ namespace weldavan.quarelio.fund.android.ui
 
         private float getDistance(float x, float y)
         {
-            var distance = (float)Math.Sqrt((x - position.X) * (x - position.X) + (y - position.Y) * (y - position.Y));
-            return distance;
+            return (float)Math.Sqrt((x - position.X) * (x - position.X) + (y - position.Y) * (y - position.Y));
         }
 
         #region 以下为属性方法

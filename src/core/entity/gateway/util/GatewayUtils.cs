@@ -124,8 +124,7 @@ namespace weldavan.quarelio.fund.core.entity.gateway.util
                 signalStr = "-";
                 instr = instr.Replace("-", string.Empty);
             }
-            int v = int.Parse(signalStr + instr);
-            return v;
+            return int.Parse(signalStr + instr);
         }
 	    /// <summary>
 	    /// 从输入byte数组中读取整数
@@ -144,8 +143,7 @@ namespace weldavan.quarelio.fund.core.entity.gateway.util
                 signalStr = "-";
                 instr = instr.Replace("-", string.Empty);
             }
-            int v = int.Parse(signalStr + instr);
-		    return v;
+		    return int.Parse(signalStr + instr);
 	    }
 
 	    /// <summary>
@@ -165,8 +163,7 @@ namespace weldavan.quarelio.fund.core.entity.gateway.util
                 signalStr = "-";
                 instr = instr.Replace("-", string.Empty);
             }
-            long v = long.Parse(signalStr + instr);
-		    return v;
+		    return long.Parse(signalStr + instr);
 	    }
 
         private static int GetPower(int power) {
