@@ -203,11 +203,11 @@ namespace weldavan.quarelio.fund.android.ui
                 if (GlobalData.Instance.HasLogin && GlobalData.Instance.Options.HasGesturePassword && GlobalData.Instance.Options.SkipPassword != 1)
                 {
                     MainController.Instance.GlobalNotifyEvent(this,
-                        new GlobalEventFunctionArgs(268435460, "32", new LoginController.OtherParams(LoginController.WorkMode.Validate)));
+                        new GlobalEventFunctionArgs(GlobalEventDefine.EVENT_NEED_SHOW_FUNCTION, ClientFunction.LOGIN, new LoginController.OtherParams(LoginController.WorkMode.Validate)));
                 }
                 if (GlobalData.Instance.HasLogin)
                 {
-                    MainController.Instance.GlobalNotifyEvent(this, new GlobalEventArgs(268435470));
+                    MainController.Instance.GlobalNotifyEvent(this, new GlobalEventArgs(GlobalEventDefine.EVENT_NEED_CLOSE_RIGHTMENU_DELETE));
                 }
             }
             else
@@ -542,7 +542,7 @@ namespace weldavan.quarelio.fund.android.ui
 
                 if (Controller.rightZoneController.closevisible)
                 {
-                    MainController.Instance.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(268435470, string.Empty));
+                    MainController.Instance.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventDefine.EVENT_NEED_CLOSE_RIGHTMENU_DELETE, string.Empty));
                 }
                 else
                 {

@@ -76,7 +76,7 @@ namespace weldavan.quarelio.fund.core.controller
 
         public void AddAutoClick()
         {
-            GlobalNotifyEvent(this, new GlobalEventFunctionArgs(268435460, "333"));
+            GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventDefine.EVENT_NEED_SHOW_FUNCTION, "333"));
         }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace weldavan.quarelio.fund.core.controller
                     otherParams.InView = "2";
                     otherParams.QueryCustomerInfoOutput = QueryCustomerInfoOutput;
                     otherParams.OpenAccountDataDelegate = AddBankCardCallBack;
-                    GlobalNotifyEvent(this, new GlobalEventFunctionArgs(268435460, "41", otherParams));
+                    GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventDefine.EVENT_NEED_SHOW_FUNCTION, ClientFunction.OPEN_ACCOUNT, otherParams));
                 }
             }
         }

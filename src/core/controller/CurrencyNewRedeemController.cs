@@ -144,7 +144,7 @@ namespace weldavan.quarelio.fund.core.controller
                     if (acpet == "确定")
                     {
                         this.Close();
-                        this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(268435460, "13"));
+                        this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventDefine.EVENT_NEED_SHOW_FUNCTION, ClientFunction.MY_BANK_CARD));
                     }
                     else if (acpet == "取消")
                     {

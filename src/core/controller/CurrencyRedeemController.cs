@@ -135,7 +135,7 @@ namespace weldavan.quarelio.fund.core.controller
                 HomeView.ShowDialog("提示", "您的银行卡不支持微钱宝，请在银行卡管理中添加新卡", "确定", "取消", delegate(string acpet) {
                     if (acpet == "确定"){
                         Close();
-                        GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventId.FUN_ADD_CARD, "13"));
+                        GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventId.FUN_ADD_CARD, ClientFunction.MY_BANK_CARD));
                     } else if (acpet == "取消") {
                         Close();
                     }

@@ -136,7 +136,7 @@ namespace weldavan.quarelio.fund.core.controller
                 param.FundCode = listOutputDetail.PurchaseFundCode;
                 param.FundName = fundBiz.GetFundName(listOutputDetail.PurchaseFundCode);
                 param.EnterView = "fundDetailView";
-                base.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(268435460, "304", param));
+                base.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventDefine.EVENT_NEED_SHOW_FUNCTION, ClientFunction.PURCHASE, param));
             }
         }
 

@@ -563,7 +563,7 @@ namespace weldavan.quarelio.fund.core.controller
                 controller.FundName = fundBiz.GetFundName(detail.PurchaseFundCode);
                 controller.Mode = BuyFundController.WorkMode.Purchase;
                 controller.EnterView = "fundListView";
-                this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(268435460, "304", controller));
+                this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventDefine.EVENT_NEED_SHOW_FUNCTION, ClientFunction.PURCHASE, controller));
             }
             else
             {
@@ -587,7 +587,7 @@ namespace weldavan.quarelio.fund.core.controller
                 }
             }
 
-            GlobalNotifyEvent(this, new GlobalEventFunctionArgs(268435460, "44", conpon));
+            GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventDefine.EVENT_NEED_SHOW_FUNCTION, ClientFunction.FUND_DETAIL, conpon));
         }
 
         //关注
@@ -839,7 +839,7 @@ namespace weldavan.quarelio.fund.core.controller
                             RecommandFundController.OtherParams controller = new RecommandFundController.OtherParams();
                             controller.BoldMode = "0";
                             controller.FundCode = summarys[1];
-                            this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(268435460, "50", controller));
+                            this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventDefine.EVENT_NEED_SHOW_FUNCTION, ClientFunction.RECOMMAND_FUND, controller));
                             UiData.ShouldShowRecommandFund = false;
                             return;
                         }
@@ -848,7 +848,7 @@ namespace weldavan.quarelio.fund.core.controller
                             RecommandFundController.OtherParams controller = new RecommandFundController.OtherParams();
                             controller.BoldMode = "1";
                             controller.FundCode = summarys[1];
-                            this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(268435460, "50", controller));
+                            this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventDefine.EVENT_NEED_SHOW_FUNCTION, ClientFunction.RECOMMAND_FUND, controller));
                             UiData.ShouldShowRecommandFund = false;
                             return;
                         }

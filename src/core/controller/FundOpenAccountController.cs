@@ -1469,7 +1469,7 @@ namespace weldavan.quarelio.fund.core.controller
             DocumentFileController.Params param = new DocumentFileController.Params();
             param.File = BaseController.HTTPS_HOST + FundOpenAccountController.OPEN_ACCOUNT_MONEY_LIMIT_URL;
             param.ViewTitle = "划款限额一览";
-            GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventFunctionArgs.FunctionEven.H5_FILE, "42", param));
+            GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventFunctionArgs.FunctionEven.H5_FILE, ClientFunction.DCOUMENT_FILE, param));
         }
 
         private void GoToShowAgreement1()

@@ -341,7 +341,7 @@ namespace weldavan.quarelio.fund.core.controller
 
                     //notify login success
                     loginSuccessPassword = LoginInput.LoginPassowrd;
-                    this.GlobalNotifyEvent(this, new GlobalEventArgs(268435466));
+                    this.GlobalNotifyEvent(this, new GlobalEventArgs(GlobalEventDefine.EVENT_LOGIN_SUCCESS));
 
                     //如果当前登录时新用户名，就清除之前的跳过密码设置，也不自动启动手势验证
                     newUser = false;
@@ -509,7 +509,7 @@ namespace weldavan.quarelio.fund.core.controller
                     openAccountCtrl.Close(false);
                     LoginWorkMode = WorkMode.Normal;
                 }
-                this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(268435460, "3"));
+                this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventDefine.EVENT_NEED_SHOW_FUNCTION, ClientFunction.MY_ASSERT));
             }
         }
 
@@ -584,7 +584,7 @@ namespace weldavan.quarelio.fund.core.controller
 
         private void ShowMainController(string initFuncCode)
         {
-            this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(268435460, initFuncCode));
+            this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventDefine.EVENT_NEED_SHOW_FUNCTION, initFuncCode));
         }
 
         #endregion
@@ -738,7 +738,7 @@ namespace weldavan.quarelio.fund.core.controller
             GlobalData.Instance.Options.HasGesturePassword = true;
             loginSuccessPassword = String.Empty;
             this.fundBiz.SaveOptions();
-            this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(268435460, "3"));
+            this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventDefine.EVENT_NEED_SHOW_FUNCTION, ClientFunction.MY_ASSERT));
         }
 
         public void GestureNotify(string inputData, int notifyType)
@@ -764,8 +764,8 @@ namespace weldavan.quarelio.fund.core.controller
                 GlobalData.Instance.LoginOutput = null;
                 GlobalData.Instance.HasLogin = false;
 
-                GlobalNotifyEvent(this, new GlobalEventArgs(268435472));
-                this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(268435460, "32", new OtherParams(WorkMode.ExitLogin)));
+                GlobalNotifyEvent(this, new GlobalEventArgs(GlobalEventDefine.EVENT_LOGOUT_SUCCESS));
+                this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventDefine.EVENT_NEED_SHOW_FUNCTION, ClientFunction.LOGIN, new OtherParams(WorkMode.ExitLogin)));
             }
             else if (notifyType == 3) //重新登陆，重登陆到登陆界面
             {
@@ -775,8 +775,8 @@ namespace weldavan.quarelio.fund.core.controller
                 GlobalData.Instance.HasLogin = false;
 
 
-                GlobalNotifyEvent(this, new GlobalEventArgs(268435472));
-                this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(268435460, "32", new OtherParams(WorkMode.ExitLogin)));
+                GlobalNotifyEvent(this, new GlobalEventArgs(GlobalEventDefine.EVENT_LOGOUT_SUCCESS));
+                this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventDefine.EVENT_NEED_SHOW_FUNCTION, ClientFunction.LOGIN, new OtherParams(WorkMode.ExitLogin)));
             }
             else if (notifyType == 10001)
             {
@@ -784,7 +784,7 @@ namespace weldavan.quarelio.fund.core.controller
                 log.Debug("NOTIFY_SKIP_GESTURE");
                 GlobalData.Instance.Options.SkipPassword = 1;
                 this.fundBiz.SaveOptions();
-                this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(268435460, "3"));
+                this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventDefine.EVENT_NEED_SHOW_FUNCTION, ClientFunction.MY_ASSERT));
             }
         }
         #endregion

@@ -1409,7 +1409,7 @@ namespace weldavan.quarelio.fund.core.controller
                     GlobalData.Instance.NeedTrackClose = true;
                     GlobalData.Instance.OldView = "view_transfer";
                     GlobalData.Instance.TradeType = "myassertdetail";
-                    GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventFunctionArgs.GlobalFucntionEnum.NEW_TOPVIEW, "306", otherParams));
+                    GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventFunctionArgs.GlobalFucntionEnum.NEW_TOPVIEW, ClientFunction.TRANSFER, otherParams));
                 }
             }
             
@@ -1453,7 +1453,7 @@ namespace weldavan.quarelio.fund.core.controller
                     GlobalData.Instance.NeedTrackClose = true;
                     GlobalData.Instance.OldView = "view_redeem";
                     GlobalData.Instance.TradeType = "myassertdetail";
-                    GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventFunctionArgs.GlobalFucntionEnum.NEW_TOPVIEW, "305", otherParams));
+                    GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventFunctionArgs.GlobalFucntionEnum.NEW_TOPVIEW, ClientFunction.REDEEM, otherParams));
                 }
             }
         }
@@ -1522,7 +1522,7 @@ namespace weldavan.quarelio.fund.core.controller
                     GlobalData.Instance.NeedTrackClose = true;
                     GlobalData.Instance.OldView = "view_buy";
                     GlobalData.Instance.TradeType = "myassertdetail";
-                    GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventFunctionArgs.GlobalFucntionEnum.NEW_TOPVIEW, "304", otherParams));
+                    GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventFunctionArgs.GlobalFucntionEnum.NEW_TOPVIEW, ClientFunction.PURCHASE, otherParams));
                 }
             }
             

@@ -80,7 +80,7 @@ namespace weldavan.quarelio.fund.core.controller
             op.FundName = fundBiz.GetFundName(op.FundCode);
             op.SupportPurchase = uif.SupportPurchase;
             op.NetValue = uif.Title2;
-            GlobalEventFunctionArgs args = new GlobalEventFunctionArgs(268435460, "44", op);
+            GlobalEventFunctionArgs args = new GlobalEventFunctionArgs(GlobalEventDefine.EVENT_NEED_SHOW_FUNCTION, ClientFunction.FUND_DETAIL, op);
             GlobalNotifyEvent(this, args);
         }
 
@@ -101,7 +101,7 @@ namespace weldavan.quarelio.fund.core.controller
                 op.TransactionsName = UserSelectedTransactionAccountName;
                 op.TransactionsAccount = UserSelectedTransactionAccount;
                 op.EnterView = "optionalFundView";
-                GlobalEventFunctionArgs args = new GlobalEventFunctionArgs(268435460, "304", op);
+                GlobalEventFunctionArgs args = new GlobalEventFunctionArgs(GlobalEventDefine.EVENT_NEED_SHOW_FUNCTION, ClientFunction.PURCHASE, op);
                 GlobalNotifyEvent(this, args);
             }
 
@@ -145,7 +145,7 @@ namespace weldavan.quarelio.fund.core.controller
             op.TransactionAccount = UserSelectedTransactionAccount;
             op.TransactionAccountName = UserSelectedTransactionAccountName;
             op.AvailShare = UserSelectedAvailShare;
-            GlobalEventFunctionArgs args = new GlobalEventFunctionArgs(268435460, "305", op);
+            GlobalEventFunctionArgs args = new GlobalEventFunctionArgs(GlobalEventDefine.EVENT_NEED_SHOW_FUNCTION, ClientFunction.REDEEM, op);
             GlobalNotifyEvent(this, args);
         }
 
@@ -169,7 +169,7 @@ namespace weldavan.quarelio.fund.core.controller
             op.TransactionAccount = UserSelectedTransactionAccount;
             op.TransactionsAccountName = UserSelectedTransactionAccountName;
             op.AvailShare = UserSelectedAvailShare;
-            GlobalEventFunctionArgs args = new GlobalEventFunctionArgs(268435460, "306", op);
+            GlobalEventFunctionArgs args = new GlobalEventFunctionArgs(GlobalEventDefine.EVENT_NEED_SHOW_FUNCTION, ClientFunction.TRANSFER, op);
             GlobalNotifyEvent(this, args);
         }
 

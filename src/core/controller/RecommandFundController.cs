@@ -145,7 +145,7 @@ namespace weldavan.quarelio.fund.core.controller
                 otherParams.FundName = this.fundBiz.GetFundName(temp.PurchaseFundCode);
                 otherParams.EnterView = "recommandFundView";
 
-                this.GlobalNotifyEvent(this, new entity.GlobalEventFunctionArgs(entity.ViewType.VIEWTYPE_BUYFUND, "304", otherParams));
+                this.GlobalNotifyEvent(this, new entity.GlobalEventFunctionArgs(entity.ViewType.VIEWTYPE_BUYFUND, entity.ClientFunction.PURCHASE, otherParams));
             }
         }
 

@@ -121,11 +121,11 @@ namespace weldavan.quarelio.fund.core.controller
 						}else if(item.FuncCode=="34"){
 							MyAssetDetailController.OtherParams otherParams=new MyAssetDetailController.OtherParams();
 							otherParams.TitleType=0;
-							GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventType.SWITCH_FUNCTION_CONTROLLER,"34", otherParams));
+							GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventType.SWITCH_FUNCTION_CONTROLLER,ClientFunction.MY_ASSERT_DETAIL, otherParams));
 						}else if(item.FuncCode=="8"){
 							OptionalFundController.OtherParams optionalParams=new OptionalFundController.OtherParams();
 							optionalParams.GroupIndex=0;
-							GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventType.SWITCH_FUNCTION_CONTROLLER, "8",optionalParams));
+							GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventType.SWITCH_FUNCTION_CONTROLLER, ClientFunction.OPTIONAL_FUND_LIST,optionalParams));
 						}
 						else{
 							GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventType.SWITCH_FUNCTION_CONTROLLER, item.FuncCode));

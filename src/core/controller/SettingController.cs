@@ -201,7 +201,7 @@ namespace weldavan.quarelio.fund.core.controller
             GestureVirifictionDataSource dataSource = new GestureVirifictionDataSource();
             otherParams.DataSource = dataSource;
             otherParams.GestureDataDelegate = new GestureVirifictionDataDelegate(this.OnGestureCallback);
-            GlobalNotifyEvent(this, new GlobalEventFunctionArgs(FundGlobalEventType.BEvent_ShowFunction, "38", otherParams));
+            GlobalNotifyEvent(this, new GlobalEventFunctionArgs(FundGlobalEventType.BEvent_ShowFunction, ClientFunction.GESTURE_VIRIFICTION, otherParams));
         }
 
         public void ChangeSwith(bool useGesturePassword) 
@@ -308,7 +308,7 @@ namespace weldavan.quarelio.fund.core.controller
 
                     // 退出成功，进入登录页面
                     LoginController.OtherParams param = new LoginController.OtherParams(LoginController.WorkMode.ExitLogin);
-                    this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(FundGlobalEventType.BEvent_ShowFunction, "32", param));
+                    this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(FundGlobalEventType.BEvent_ShowFunction, ClientFunction.LOGIN, param));
                 }
             });
         }
@@ -318,16 +318,16 @@ namespace weldavan.quarelio.fund.core.controller
             switch (funcCode)
             {
                 case "16":
-                    this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(FundGlobalEventType.BEvent_ShowFunction, "16"));
+                    this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(FundGlobalEventType.BEvent_ShowFunction, ClientFunction.TRADE_PASSWORD_MODIFY));
                     break;
                 case "18":
-                    this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(FundGlobalEventType.BEvent_ShowFunction, "18"));
+                    this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(FundGlobalEventType.BEvent_ShowFunction, ClientFunction.OPINION_FEEDBACK));
                     break;
                 case "19":
-                    this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(FundGlobalEventType.BEvent_ShowFunction, "19"));
+                    this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(FundGlobalEventType.BEvent_ShowFunction, ClientFunction.APP_RECOMMEND));
                     break;
                 case "20":
-                    this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(FundGlobalEventType.BEvent_ShowFunction, "20"));
+                    this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(FundGlobalEventType.BEvent_ShowFunction, ClientFunction.ABOUT_QUARELIO));
                     break;
                 default:
                     break;

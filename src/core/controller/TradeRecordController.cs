@@ -541,7 +541,7 @@ namespace weldavan.quarelio.fund.core.controller
                 controller.EnterView = "view_auto";
                 this.pushQueryTrack(OldView, "traderecord", "view_autodetail");
             }
-            this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventsType.RequestSwitchView, "33", otherparam));
+            this.GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventsType.RequestSwitchView, ClientFunction.TRADE_RECORD_DETAIL, otherparam));
         }
 
         private string GetAmonut(double amount, double share)

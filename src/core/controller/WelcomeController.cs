@@ -577,7 +577,7 @@ namespace weldavan.quarelio.fund.core.controller
         {
             if (!this.refreshedBaseData)
             {
-                GlobalNotifyEvent(this, new GlobalEventArgs(268435467));
+                GlobalNotifyEvent(this, new GlobalEventArgs(GlobalEventDefine.EVENT_NEED_REFRESH_BASE_DATA));
             }
             ShowMainController("41");
         }
@@ -591,9 +591,9 @@ namespace weldavan.quarelio.fund.core.controller
         {
             if (!this.refreshedBaseData)
             {
-                GlobalNotifyEvent(this, new GlobalEventArgs(268435467));
+                GlobalNotifyEvent(this, new GlobalEventArgs(GlobalEventDefine.EVENT_NEED_REFRESH_BASE_DATA));
             }
-            GlobalNotifyEvent(this, new GlobalEventFunctionArgs(268435457, initFuncCode));
+            GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventDefine.EVENT_NEED_SHOW_MAINPAGE, initFuncCode));
         }
 
         public void ShowGesture(int index)
@@ -605,7 +605,7 @@ namespace weldavan.quarelio.fund.core.controller
             param.DataSource = dataSource;
             param.GestureDataDelegate = OnGestureCallback;
 
-            GlobalNotifyEvent(this, new GlobalEventFunctionArgs(268435457, "38", param));
+            GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventDefine.EVENT_NEED_SHOW_MAINPAGE, ClientFunction.GESTURE_VIRIFICTION, param));
         }
 
         public void OnGestureCallback(GestureVirifictionController sender, GestureVirifictionDataArgs value)
