@@ -76,7 +76,7 @@ namespace weldavan.quarelio.fund.core.controller
 
         public void AddAutoClick()
         {
-            GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventDefine.EVENT_NEED_SHOW_FUNCTION, "333"));
+            GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventDefine.EVENT_NEED_SHOW_FUNCTION, ClientFunction.ADDAUTOMATIC_SAVE));
         }
 
         /// <summary>
