@@ -68,7 +68,7 @@ namespace weldavan.quarelio.fund.core.controller
 
         public void StartFundCurrencyPay()
         {
-            this.GlobalNotifyEvent(this, new core.entity.GlobalEventFunctionArgs(core.entity.FundGlobalEventType.BEvent_ShowFunction, "0101"));
+            this.GlobalNotifyEvent(this, new core.entity.GlobalEventFunctionArgs(core.entity.FundGlobalEventType.BEvent_ShowFunction, core.entity.ClientFunction.OPEN_CURRENCY));
         }
     }
 }

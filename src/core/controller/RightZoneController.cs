@@ -111,18 +111,18 @@ namespace weldavan.quarelio.fund.core.controller
 							param.EnterView="rightZoon";
 							param.Functioncode=item.FuncCode;
 							GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventType.SWITCH_FUNCTION_CONTROLLER, item.FuncCode,param));
-						}else if(item.FuncCode=="405")
+						}else if(item.FuncCode==ClientFunction.HISTORY_APPLICATION)
 						{
 							TradeRecordController.OtherParams param = new TradeRecordController.OtherParams();
 							param.InitSegmentType=1;
-							param.Functioncode ="405";
+							param.Functioncode =ClientFunction.HISTORY_APPLICATION;
 							param.EnterView="rightZoon";
 							GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventType.SWITCH_FUNCTION_CONTROLLER, item.FuncCode,param));
-						}else if(item.FuncCode=="34"){
+						}else if(item.FuncCode==ClientFunction.MY_ASSERT_DETAIL){
 							MyAssetDetailController.OtherParams otherParams=new MyAssetDetailController.OtherParams();
 							otherParams.TitleType=0;
 							GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventType.SWITCH_FUNCTION_CONTROLLER,ClientFunction.MY_ASSERT_DETAIL, otherParams));
-						}else if(item.FuncCode=="8"){
+						}else if(item.FuncCode==ClientFunction.OPTIONAL_FUND_LIST){
 							OptionalFundController.OtherParams optionalParams=new OptionalFundController.OtherParams();
 							optionalParams.GroupIndex=0;
 							GlobalNotifyEvent(this, new GlobalEventFunctionArgs(GlobalEventType.SWITCH_FUNCTION_CONTROLLER, ClientFunction.OPTIONAL_FUND_LIST,optionalParams));
