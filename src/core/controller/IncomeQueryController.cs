@@ -354,9 +354,7 @@ namespace weldavan.quarelio.fund.core.controller
             running = true;
             startTimer.AutoReset = true;
             startTimer.Interval = 50;
-            bool addHandler = !timerHandlerAdded;
-            timerHandlerAdded = true;
-            if (addHandler)
+            if (!timerHandlerAdded)
             startTimer.Elapsed += delegate
             {
                 ((IBaseView)HomeView).RunInMainThread(() =>
@@ -379,6 +377,7 @@ namespace weldavan.quarelio.fund.core.controller
                     }
                 });
             };
+            timerHandlerAdded = true;
             
             Rotate();
         }
