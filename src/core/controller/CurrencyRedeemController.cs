@@ -247,14 +247,7 @@ namespace weldavan.quarelio.fund.core.controller
             UiData.BankIcon = t.BankIcon;
             UiData.NeedLastFour = false;
             UiData.NeedSPDBCardNum = false;
-            bool f = false;
-            for (int i = 0; i < FastFundBuyInfoOutput.Detail.Count; ++i)
-            {
-                if (FastFundBuyInfoOutput.Detail[i].TransactionsAccount == quarelioQueryCurrencyPayStateOutput.OpenTransactionsAccount)
-                {
-                   f = true;
-                }
-            }
+            bool f = IsFastRedeemAccount(quarelioQueryCurrencyPayStateOutput.OpenTransactionsAccount);
             if (f)
             {
                 FundCurrencyRedeemInput.FastRedemptionFlag = "1";
@@ -629,6 +622,19 @@ namespace weldavan.quarelio.fund.core.controller
             HomeView.RefreshCard ();
         }
 
+        // 该交易账户是否支持快速取现
+        private bool IsFastRedeemAccount(string transactionsAccount)
+        {
+            foreach (ICFundTransactionsAccountDetail fd in FastFundBuyInfoOutput.Detail)
+            {
+                if (fd.TransactionsAccount == transactionsAccount)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
         private void OnSelectBankCallback(SimpleSelectController sender, SimpleSelectDataArgs args)
         {
             sender.Close();
@@ -641,14 +647,7 @@ namespace weldavan.quarelio.fund.core.controller
             UiData.SMSCode = string.Empty;
             UiData.LastFour = GetFormatstring(t.Bank,false);
             UiData.SPDBCardNum = string.Empty;
-            bool f = false;
-            foreach (ICFundTransactionsAccountDetail fd in FastFundBuyInfoOutput.Detail)
-            {
-                if (fd.TransactionsAccount == t.Account)
-                {
-                    f = true;
-                }
-            }
+            bool f = IsFastRedeemAccount(t.Account);
             UiData.CanFastRedeem = f;
             if (!f)
             {
