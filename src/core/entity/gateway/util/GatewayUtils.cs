@@ -262,7 +262,7 @@ namespace weldavan.quarelio.fund.core.entity.gateway.util
         /// <param name="inputValue">输入值</param>
         /// <param name="len">长度</param>
 	    /// <returns></returns>
-        public static String BuildString(int inputValue, int len) {
+        public static String BuildString(long inputValue, int len) {
             String intStr = string.Empty + inputValue;
             if (intStr.Length > len) {
                  return intStr.Substring(intStr.Length - len);
@@ -280,11 +280,7 @@ namespace weldavan.quarelio.fund.core.entity.gateway.util
 	    /// <returns></returns>
 	    public static String BuildString(double inputValue, int len, int decimalLen) {
 		    long longVal = (long)Math.Round(inputValue * GetPower(decimalLen), 6);
-		    String intStr = string.Empty + longVal;
-		    if (intStr.Length > len) {
-		        return intStr.Substring(intStr.Length - len);
-		    }
-		    return GetZeroString(len - intStr.Length) + intStr;
+		    return BuildString(longVal, len);
 	    }
 
 	    /// <summary>

@@ -170,7 +170,7 @@ namespace weldavan.quarelio.fund.mono.dao.gateway.client.util
 			}
 			return inputValue + GatewayUtils.GetSpaceString(len - GatewayUtils.GetStringByteLen(inputValue));
 		}
-		public static string BuildString(int inputValue, int len)
+		public static string BuildString(long inputValue, int len)
 		{
 			string text = string.Empty + inputValue;
 			if (text.Length > len)
@@ -182,12 +182,7 @@ namespace weldavan.quarelio.fund.mono.dao.gateway.client.util
 		public static string BuildString(double inputValue, int len, int decimalLen)
 		{
 			long scaledValue = (long)Math.Round(inputValue * (double)GatewayUtils.GetPower(decimalLen), 6);
-			string text = string.Empty + scaledValue;
-			if (text.Length > len)
-			{
-				return text.Substring(text.Length - len);
-			}
-			return GatewayUtils.GetZeroString(len - text.Length) + text;
+			return GatewayUtils.BuildString(scaledValue, len);
 		}
 		public static string BuildString(DateTime inputValue, int len)
 		{
