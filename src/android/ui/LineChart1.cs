@@ -68,7 +68,7 @@ namespace weldavan.quarelio.fund.android.ui {
                     if (i == 0 || listItem[i].Value > maxvalue) {
                         maxvalue = (float) listItem[i].Value;
                     }
-                    if (i == 0 && minvalue == 0) {
+                    if (i == 0) {
                         minvalue = (float) listItem[i].Value;
                     }
                     if (listItem[i].Value < minvalue) {
