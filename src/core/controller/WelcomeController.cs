@@ -115,7 +115,7 @@ namespace weldavan.quarelio.fund.core.controller
                 GlobalData.Instance.ClientSign = fundBiz.GetPureMD5(clientSign);
             }
 
-            GlobalData.Instance.GatewayServiceUrl = Environment.GetEnvironmentVariable("FUND_GATEWAY_URL") ?? "http://203.0.113.26/mobile-gateway";
+            GlobalData.Instance.GatewayServiceUrl = Environment.GetEnvironmentVariable("FUND_GATEWAY_URL") ?? "https://203.0.113.26/mobile-gateway";
 
             RefreshBaseData();
         }
