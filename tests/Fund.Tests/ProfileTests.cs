@@ -237,7 +237,7 @@ namespace Fund.Tests
 
             Open("0101");
             WaitFor(() => AndroidHost.StartedIntents.Count == 2);
-            Assert.StartsWith("itms-apps://", AndroidHost.StartedIntents.Last().Data.ToString());
+            Assert.Equal("http://www.quarelio.example/app/android_currency_download.jsp", AndroidHost.StartedIntents.Last().Data.ToString());
         }
 
         /// <summary>

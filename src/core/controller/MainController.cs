@@ -20,7 +20,7 @@ namespace weldavan.quarelio.fund.core.controller
         public RightZoneController rightZoneController;
         string telUrl = "tel://5550100";
         string appUrl = "huaancurrency://";
-        string appstoreUrl = "itms-apps://itunes.apple.com/cn/app/example-app/id000000000?mt=8";
+        string appstoreUrl = "http://www.quarelio.example/app/android_currency_download.jsp";
         private bool isFirstShow = true;
 
         public MainController()
