@@ -105,11 +105,20 @@ namespace weldavan.quarelio.fund.android.ui
 				}
 
 				intervel = maxvalue - minvalue;
+				if (intervel == 0)
+				{
+					intervel = (float)Math.Sqrt(maxvalue);
+				}
+				if (intervel == 0)
+				{
+					maxvalue = 1;
+					intervel = 1;
+				}
 
 				average = intervel / 4 + intervel / 8;
 
 
-				averageWidth = (width - 2 * padding) / (listItem.Count - 1);
+				averageWidth = (width - 2 * padding) / Math.Max(listItem.Count - 1, 1);
 				averageHeight = (height - header - footer) / 5;
 				averageHeightforOne = averageHeight / average;
 				FirstInit = true;

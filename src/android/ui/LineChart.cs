@@ -112,7 +112,7 @@ namespace weldavan.quarelio.fund.android.ui
 				
 				average = (intervel / 4)+(intervel/8);
 
-				averageWidth = ((width - 2 * padding) / (listItem.Count - 1));
+				averageWidth = ((width - 2 * padding) / Math.Max(listItem.Count - 1, 1));
 				averageHeight = (height - header - footer) / 5;
 				averageHeightforOne = averageHeight / average;
 
