@@ -31,11 +31,13 @@ namespace weldavan.quarelio.fund.core.controller
 
         public string format = "yyyy-MM-dd";
 
+        private Action<object, GlobalEventArgs> globalEventHandler;
+
         public ComplexSelectController()
         {
             UiData = new UIData();
 
-            GlobalEventCenter.Instance.GlobalEvent += (arg1, arg) =>
+            globalEventHandler = (arg1, arg) =>
             {
                 if (arg.EventType == GlobalEventType.UltimeTouch)
                 {
@@ -43,7 +45,14 @@ namespace weldavan.quarelio.fund.core.controller
                 }
             
             };
+            GlobalEventCenter.Instance.GlobalEvent += globalEventHandler;
 
+        }
+
+        public override void Close(bool animated)
+        {
+            GlobalEventCenter.Instance.GlobalEvent -= globalEventHandler;
+            base.Close(animated);
         }
 
         public override string Title

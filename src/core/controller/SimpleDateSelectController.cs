@@ -23,11 +23,13 @@ namespace weldavan.quarelio.fund.core.controller
 
         public string format = "yyyy-MM-dd";
 
+        private Action<object, GlobalEventArgs> globalEventHandler;
+
         private SimpleDateSelectController()
         {
             UiData = new UIData();
 
-            GlobalEventCenter.Instance.GlobalEvent += (arg1, arg) =>
+            globalEventHandler = (arg1, arg) =>
             {
                 if (arg.EventType == GlobalEventType.UltimeTouch)
                 {
@@ -35,7 +37,14 @@ namespace weldavan.quarelio.fund.core.controller
                 }
 
             };
+            GlobalEventCenter.Instance.GlobalEvent += globalEventHandler;
 
+        }
+
+        public override void Close(bool animated)
+        {
+            GlobalEventCenter.Instance.GlobalEvent -= globalEventHandler;
+            base.Close(animated);
         }
 
         public static SimpleDateSelectController CreateNewInstance(string title)
