@@ -9,6 +9,7 @@ using Android.App;
 using Android.Content;
 using Android.Views;
 using Android.Widget;
+using AndroidHUD;
 using Gateway;
 using weldavan.common.utils;
 using weldavan.quarelio.fund.android.ui;
@@ -65,6 +66,7 @@ namespace Fund.Tests
         public void StartApp()
         {
             AndroidHost.Reset();
+            AndHUD.Shared.Dismiss(); // the HUD is static in the stand-in; a new process shows none
             NewInstance(typeof(GlobalData), "instance");
             NewInstance(typeof(GlobalEventCenter), "instance");
             ((Dictionary<Type, object>)typeof(ObjectService).GetField("services", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
@@ -95,9 +97,10 @@ namespace Fund.Tests
             Assert.True(AndroidHost.RunUntil(() => { lock (Gateway) { return done(); } }, timeoutMs), "the screen did not get there");
         }
 
+        // The waiting HUD's mask takes every touch on a device, so a finger (Tap, TapAt, Type, Item) reaches the screen once it is gone.
         public void Tap(string id)
         {
-            WaitFor(() => Find<View>(id) != null);
+            WaitFor(() => Find<View>(id) != null && !AndHUD.Shared.IsShowing);
             Find<View>(id).PerformClick();
         }
 
@@ -107,7 +110,7 @@ namespace Fund.Tests
         /// </summary>
         public void TapAt(string id, float x, float y)
         {
-            WaitFor(() => Find<View>(id) != null);
+            WaitFor(() => Find<View>(id) != null && !AndHUD.Shared.IsShowing);
             AndroidHost.RunPending();
             AndroidHost.Touch(Find<View>(id), MotionEventActions.Down, x, y);
             AndroidHost.Touch(Find<View>(id), MotionEventActions.Up, x, y);
@@ -118,7 +121,7 @@ namespace Fund.Tests
         /// </summary>
         public void Type(string id, string text)
         {
-            WaitFor(() => Find<TextView>(id) != null);
+            WaitFor(() => Find<TextView>(id) != null && !AndHUD.Shared.IsShowing);
             Find<TextView>(id).RequestFocus();
             Find<TextView>(id).Text = text;
         }
@@ -218,7 +221,7 @@ namespace Fund.Tests
         /// </summary>
         public void Item(string id, int row)
         {
-            WaitFor(() => Find<AdapterView>(id) != null && Find<AdapterView>(id).ChildCount > row);
+            WaitFor(() => Find<AdapterView>(id) != null && Find<AdapterView>(id).ChildCount > row && !AndHUD.Shared.IsShowing);
             AdapterView list = Find<AdapterView>(id);
             list.PerformItemClick(list.GetChildAt(row), row, row);
         }
