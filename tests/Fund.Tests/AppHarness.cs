@@ -82,13 +82,16 @@ namespace Fund.Tests
         public void LogIn()
         {
             StartApp();
+            // after the login the followed funds load, replacing the set a star tapped meanwhile would have changed
+            bool loaded = false;
+            GlobalEventCenter.Instance.GlobalEvent += (sender, e) => loaded |= e.EventType == GlobalEventType.GLOBALEVENT_SUPPORT_COMPLEX_FINISHED;
             WaitFor(() => Find<Button>("login_btn") != null && Find<Button>("login_btn").Enabled);
             Tap("login_btn");
             Type("editText_account", IdNo);
             Type("editText_password", LoginPassword);
             Tap("button_login");
             // the login ends on the gesture set-up screen, which would replace a screen opened before it
-            WaitFor(() => GlobalData.Instance.HasLogin && Find<TextView>("gesture_message") != null);
+            WaitFor(() => GlobalData.Instance.HasLogin && Find<TextView>("gesture_message") != null && loaded);
         }
 
         public void WaitFor(Func<bool> done, int timeoutMs = 15000)
