@@ -66,7 +66,6 @@ namespace Fund.Tests
         public void StartApp()
         {
             AndroidHost.Reset();
-            AndHUD.Shared.Dismiss(); // the HUD is static in the stand-in; a new process shows none
             NewInstance(typeof(GlobalData), "instance");
             NewInstance(typeof(GlobalEventCenter), "instance");
             ((Dictionary<Type, object>)typeof(ObjectService).GetField("services", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();

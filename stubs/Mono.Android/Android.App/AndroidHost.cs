@@ -170,13 +170,14 @@ namespace Android.App
             RunUntil(() => false, ms);
         }
 
-        // Forgets activities, dialogs, popups, toasts, intents and the UI queue.
+        // Forgets activities, dialogs, popups, toasts, the waiting HUD, intents and the UI queue.
         public static void Reset()
         {
             Stack.Clear();
             Dialogs.Clear();
             Popups.Clear();
             Toasts.Clear();
+            AndroidHUD.AndHUD.Shared.Dismiss();
             StartedIntents.Clear();
             Outside = null;
             answer = null;
